@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts a local MariaDB server on 127.0.0.1 (port $DB_PORT, data in $DB_DIR) unless one already answers
-# there, creates the database and user of the connection string below, and loads db/schema.sql into it.
+# there, creates the database and user of the connection string below, and loads db/schema/*.sql into it.
 # Prints the connection string that the program and the tests take.
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
@@ -24,6 +24,6 @@ if ! mariadb-admin --protocol=tcp -h127.0.0.1 -P"$DB_PORT" -u"$DB_USER" -p"$DB_P
     CREATE USER IF NOT EXISTS '$DB_USER'@'127.0.0.1' IDENTIFIED BY '$DB_PASS';
     CREATE USER IF NOT EXISTS '$DB_USER'@'localhost' IDENTIFIED BY '$DB_PASS';
     GRANT ALL ON *.* TO '$DB_USER'@'127.0.0.1'; GRANT ALL ON *.* TO '$DB_USER'@'localhost';"
-  mariadb --protocol=tcp -h127.0.0.1 -P"$DB_PORT" -u"$DB_USER" -p"$DB_PASS" "$DB_NAME" < "$here/schema.sql"
+  cat "$here"/schema/*.sql | mariadb --protocol=tcp -h127.0.0.1 -P"$DB_PORT" -u"$DB_USER" -p"$DB_PASS" "$DB_NAME"
 fi
 echo "Server=127.0.0.1;Port=$DB_PORT;Database=$DB_NAME;User Id=$DB_USER;Password=$DB_PASS;Application Name=Devart"
