@@ -143,12 +143,12 @@ public sealed class ActivationForm : Form
                     // ParseNumber on the second group splits keys with this prefix: below 5000
                     // they are saved at once, and 5000 or more also need an existing licence or an
                     // unlock code.
-                    if (keyPart1TextBox.Text.Substring(0, 3) == StringDecoder.Lookup(-1691904551) && AppHelpers.ParseNumber(keyPart2TextBox.Text.Trim()) < 5000)
+                    if (keyPart1TextBox.Text.Length >= 3 && keyPart1TextBox.Text.Substring(0, 3) == StringDecoder.Lookup(-1691904551) && AppHelpers.ParseNumber(keyPart2TextBox.Text.Trim()) < 5000)
                     {
                         AppHelpers.SaveLicenseKey(text2);
                         accepted = true;
                     }
-                    else if (keyPart1TextBox.Text.Substring(0, 3) == StringDecoder.Lookup(-1691904551) && AppHelpers.ParseNumber(keyPart2TextBox.Text.Trim()) > 4999)
+                    else if (keyPart1TextBox.Text.Length >= 3 && keyPart1TextBox.Text.Substring(0, 3) == StringDecoder.Lookup(-1691904551) && AppHelpers.ParseNumber(keyPart2TextBox.Text.Trim()) > 4999)
                     {
                         if (AppHelpers.HasExistingLicense())
                         {

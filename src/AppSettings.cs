@@ -10,7 +10,7 @@ public static class AppSettings
 
 	public static int StartupMode = 0;
 
-	public static DatabaseKind InstallMode = DatabaseKind.LocalFile;
+	public static DatabaseKind InstallMode = DatabaseKind.Access;
 
 	/// <summary>
 	/// If empty at startup, a local file database is selected.

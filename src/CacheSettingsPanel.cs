@@ -166,7 +166,7 @@ public sealed class CacheSettingsPanel : UserControl
     public CacheSettingsPanel()
     {
         InitializeComponent();
-        sharedButton = AppHelpers.cxj;
+        sharedButton = AppHelpers.MainButton;
         if (!AppHelpers.cwa)
         {
             companyTitleLabel.Text = StringDecoder.Lookup(-1692134673);
@@ -199,7 +199,7 @@ public sealed class CacheSettingsPanel : UserControl
         Point progressLocation = savePanel.Location;
         progressLocation.Y += saveButton.Top;
         progressLocation.X += saveButton.Left;
-        AppHelpers.cyk(this, 5, progressLocation);
+        AppHelpers.ShowBusyIndicator(this, 5, progressLocation);
         Application.DoEvents();
         int parsed = -1;
         int mainNumber = 0;
@@ -239,7 +239,7 @@ public sealed class CacheSettingsPanel : UserControl
         {
             if (secondSeriesCheckBox.Checked)
             {
-                secondNumber = AppHelpers.ebx();
+                secondNumber = AppHelpers.NextOrderNumber();
                 parsed = -1;
                 int.TryParse(secondNumberTextBox.Text, out parsed);
                 if (parsed < secondNumber)
@@ -297,7 +297,7 @@ public sealed class CacheSettingsPanel : UserControl
             // LoadProfile.
             if (mainSeriesCheckBox.Checked)
             {
-                fourthNumber = AppHelpers.ecg();
+                fourthNumber = AppHelpers.GetNextPlanNumber();
                 parsed = -1;
                 int.TryParse(fourthNumberTextBox.Text, out parsed);
                 if (parsed < fourthNumber)
@@ -342,32 +342,32 @@ public sealed class CacheSettingsPanel : UserControl
                 string[] lines = companyAddressTextBox.Lines;
                 // Tries an update first. If no row is affected, the insert below creates the row,
                 // so the same code serves the first save and later ones.
-                command.CommandText = StringDecoder.Lookup(-1692133929) + AppHelpers.ebm(companyNameTextBox.Text) +
-                    StringDecoder.Lookup(-1692133902) + AppHelpers.ebm(lines[0]) +
-                    StringDecoder.Lookup(-1692133991) + AppHelpers.ebm(lines[1]) +
-                    StringDecoder.Lookup(-1692133980) + AppHelpers.ebm(lines[2]) +
-                    StringDecoder.Lookup(-1692133965) + AppHelpers.ebm(lines[3]) +
-                    StringDecoder.Lookup(-1692136866) + AppHelpers.ebm(lines[4]) +
-                    StringDecoder.Lookup(-1692136859) + AppHelpers.ebm(lines[5]) +
-                    StringDecoder.Lookup(-1692136848) + AppHelpers.ebm(lines[6]) +
-                    StringDecoder.Lookup(-1692136929) + AppHelpers.ebm(lines[7]) +
-                    StringDecoder.Lookup(-1692136918) + AppHelpers.ebm(companyReferenceTextBox.Text) +
-                    StringDecoder.Lookup(-1692136910) + AppHelpers.cyj(AppHelpers.eaj()) +
+                command.CommandText = StringDecoder.Lookup(-1692133929) + AppHelpers.EscapeSql(companyNameTextBox.Text) +
+                    StringDecoder.Lookup(-1692133902) + AppHelpers.EscapeSql(lines[0]) +
+                    StringDecoder.Lookup(-1692133991) + AppHelpers.EscapeSql(lines[1]) +
+                    StringDecoder.Lookup(-1692133980) + AppHelpers.EscapeSql(lines[2]) +
+                    StringDecoder.Lookup(-1692133965) + AppHelpers.EscapeSql(lines[3]) +
+                    StringDecoder.Lookup(-1692136866) + AppHelpers.EscapeSql(lines[4]) +
+                    StringDecoder.Lookup(-1692136859) + AppHelpers.EscapeSql(lines[5]) +
+                    StringDecoder.Lookup(-1692136848) + AppHelpers.EscapeSql(lines[6]) +
+                    StringDecoder.Lookup(-1692136929) + AppHelpers.EscapeSql(lines[7]) +
+                    StringDecoder.Lookup(-1692136918) + AppHelpers.EscapeSql(companyReferenceTextBox.Text) +
+                    StringDecoder.Lookup(-1692136910) + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) +
                     StringDecoder.Lookup(-1692136741);
                 // ExecuteNonQuery returns the number of affected rows. Zero means there was no row
                 // to update yet.
                 if (command.ExecuteNonQuery() < 1)
                 {
-                    command.CommandText = StringDecoder.Lookup(-1692136736) + AppHelpers.ebm(companyNameTextBox.Text) +
-                        separator + AppHelpers.ebm(lines[0]) +
-                        separator + AppHelpers.ebm(lines[1]) +
-                        separator + AppHelpers.ebm(lines[2]) +
-                        separator + AppHelpers.ebm(lines[3]) +
-                        separator + AppHelpers.ebm(lines[4]) +
-                        separator + AppHelpers.ebm(lines[5]) +
-                        separator + AppHelpers.ebm(lines[6]) +
-                        separator + AppHelpers.ebm(lines[7]) +
-                        separator + AppHelpers.ebm(companyReferenceTextBox.Text) + closing;
+                    command.CommandText = StringDecoder.Lookup(-1692136736) + AppHelpers.EscapeSql(companyNameTextBox.Text) +
+                        separator + AppHelpers.EscapeSql(lines[0]) +
+                        separator + AppHelpers.EscapeSql(lines[1]) +
+                        separator + AppHelpers.EscapeSql(lines[2]) +
+                        separator + AppHelpers.EscapeSql(lines[3]) +
+                        separator + AppHelpers.EscapeSql(lines[4]) +
+                        separator + AppHelpers.EscapeSql(lines[5]) +
+                        separator + AppHelpers.EscapeSql(lines[6]) +
+                        separator + AppHelpers.EscapeSql(lines[7]) +
+                        separator + AppHelpers.EscapeSql(companyReferenceTextBox.Text) + closing;
                     command.ExecuteNonQuery();
                 }
 
@@ -436,11 +436,11 @@ public sealed class CacheSettingsPanel : UserControl
                     contactFlag = 'N';
                 }
 
-                command.CommandText = StringDecoder.Lookup(-1692136556) + AppHelpers.ebm(contactTextBox.Text) +
-                    separator + contactFlag + separator + AppHelpers.ebm(contactSecondTextBox.Text) + closing;
+                command.CommandText = StringDecoder.Lookup(-1692136556) + AppHelpers.EscapeSql(contactTextBox.Text) +
+                    separator + contactFlag + separator + AppHelpers.EscapeSql(contactSecondTextBox.Text) + closing;
                 command.ExecuteNonQuery();
-                AppHelpers.cwj = AppHelpers.ebm(contactTextBox.Text);
-                AppHelpers.cwl = AppHelpers.ebm(contactSecondTextBox.Text);
+                AppHelpers.cwj = AppHelpers.EscapeSql(contactTextBox.Text);
+                AppHelpers.cwl = AppHelpers.EscapeSql(contactSecondTextBox.Text);
             }
 
             // Each option is stored by deleting its row and inserting it again only when it is on.
@@ -471,11 +471,11 @@ public sealed class CacheSettingsPanel : UserControl
                 {
                     command.CommandText = StringDecoder.Lookup(-1692137285);
                     command.ExecuteNonQuery();
-                    AppHelpers.cwz = true;
+                    AppHelpers.UseCompanyPrefix = true;
                 }
                 else
                 {
-                    AppHelpers.cwz = false;
+                    AppHelpers.UseCompanyPrefix = false;
                 }
             }
 
@@ -515,10 +515,10 @@ public sealed class CacheSettingsPanel : UserControl
             {
                 command.CommandText = StringDecoder.Lookup(-1692135917);
                 command.ExecuteNonQuery();
-                // The rate text passes through AppHelpers.ebw before it goes into the SQL. The
-                // name passes through AppHelpers.ebm, like the other text values.
-                command.CommandText = StringDecoder.Lookup(-1692135722) + AppHelpers.ebw(rateValueTextBox.Text) +
-                    StringDecoder.Lookup(-1692135606) + AppHelpers.ebm(rateNameTextBox.Text.Trim()) +
+                // The rate text passes through AppHelpers.ToSqlNumber before it goes into the SQL. The
+                // name passes through AppHelpers.EscapeSql, like the other text values.
+                command.CommandText = StringDecoder.Lookup(-1692135722) + AppHelpers.ToSqlNumber(rateValueTextBox.Text) +
+                    StringDecoder.Lookup(-1692135606) + AppHelpers.EscapeSql(rateNameTextBox.Text.Trim()) +
                     StringDecoder.Lookup(-1692135590);
                 command.ExecuteNonQuery();
             }
@@ -531,7 +531,7 @@ public sealed class CacheSettingsPanel : UserControl
                 // persisted.
                 if (logoPathTextBox.Text.Trim() != string.Empty)
                 {
-                    command.CommandText = StringDecoder.Lookup(-1692135642) + AppHelpers.ebm(logoPathTextBox.Text.Trim()) +
+                    command.CommandText = StringDecoder.Lookup(-1692135642) + AppHelpers.EscapeSql(logoPathTextBox.Text.Trim()) +
                         StringDecoder.Lookup(-1692135522);
                     command.ExecuteNonQuery();
                 }
@@ -550,8 +550,8 @@ public sealed class CacheSettingsPanel : UserControl
 
                 command.CommandText = StringDecoder.Lookup(-1692135504);
                 command.ExecuteNonQuery();
-                command.CommandText = StringDecoder.Lookup(-1692136333) + AppHelpers.ebm(secondRateNameTextBox.Text) +
-                    separator + AppHelpers.ebw(secondRateValueTextBox.Text) + separator + activeValue +
+                command.CommandText = StringDecoder.Lookup(-1692136333) + AppHelpers.EscapeSql(secondRateNameTextBox.Text) +
+                    separator + AppHelpers.ToSqlNumber(secondRateValueTextBox.Text) + separator + activeValue +
                     StringDecoder.Lookup(-1692136221);
                 command.ExecuteNonQuery();
             }
@@ -567,7 +567,7 @@ public sealed class CacheSettingsPanel : UserControl
 
                 command.CommandText = StringDecoder.Lookup(-1692136319);
                 command.ExecuteNonQuery();
-                command.CommandText = StringDecoder.Lookup(-1692136120) + AppHelpers.ebm(footerTextBox.Text) + closing;
+                command.CommandText = StringDecoder.Lookup(-1692136120) + AppHelpers.EscapeSql(footerTextBox.Text) + closing;
                 command.ExecuteNonQuery();
             }
 
@@ -580,7 +580,7 @@ public sealed class CacheSettingsPanel : UserControl
 
                 command.CommandText = StringDecoder.Lookup(-1692136186);
                 command.ExecuteNonQuery();
-                command.CommandText = StringDecoder.Lookup(-1692135991) + AppHelpers.ebm(headerTextBox.Text) + closing;
+                command.CommandText = StringDecoder.Lookup(-1692135991) + AppHelpers.EscapeSql(headerTextBox.Text) + closing;
                 command.ExecuteNonQuery();
             }
 
@@ -593,7 +593,7 @@ public sealed class CacheSettingsPanel : UserControl
 
                 command.CommandText = StringDecoder.Lookup(-1692136057);
                 command.ExecuteNonQuery();
-                command.CommandText = StringDecoder.Lookup(-1692138935) + AppHelpers.ebm(noteTextBox.Text) + closing;
+                command.CommandText = StringDecoder.Lookup(-1692138935) + AppHelpers.EscapeSql(noteTextBox.Text) + closing;
                 command.ExecuteNonQuery();
             }
 
@@ -607,7 +607,7 @@ public sealed class CacheSettingsPanel : UserControl
                     command.ExecuteNonQuery();
                 }
 
-                AppHelpers.cxd = secondExtraCheckBox.Checked;
+                AppHelpers.PrintTimestamp = secondExtraCheckBox.Checked;
             }
 
             if (mainExtraChanged)
@@ -686,7 +686,7 @@ public sealed class CacheSettingsPanel : UserControl
                 command.ExecuteNonQuery();
                 // The format gets one '#' for each digit beyond two. For example, 4 digits adds
                 // "##" and 2 digits adds nothing.
-                AppHelpers.cxo = StringDecoder.Lookup(-1692013114) + string.Empty.PadRight(digits - 2, '#');
+                AppHelpers.NumberFormat = StringDecoder.Lookup(-1692013114) + string.Empty.PadRight(digits - 2, '#');
             }
 
             if (intervalChanged)
@@ -717,8 +717,8 @@ public sealed class CacheSettingsPanel : UserControl
                 string rate = string.Empty;
                 for (int row = 0; row < currencyGrid.RowCount; row++)
                 {
-                    code = AppHelpers.ebm(string.Concat(currencyGrid[2, row].Value));
-                    name = AppHelpers.ebm(string.Concat(currencyGrid[3, row].Value));
+                    code = AppHelpers.EscapeSql(string.Concat(currencyGrid[2, row].Value));
+                    name = AppHelpers.EscapeSql(string.Concat(currencyGrid[3, row].Value));
                     // Row 0 is the default currency. Its rate is always written as the fixed
                     // literal, and the rate cell is ignored.
                     if (row == 0)
@@ -727,7 +727,7 @@ public sealed class CacheSettingsPanel : UserControl
                     }
                     else
                     {
-                        rate = AppHelpers.eaw(string.Concat(currencyGrid[4, row].Value), StringDecoder.Lookup(-1692137651));
+                        rate = AppHelpers.FormatNumber(string.Concat(currencyGrid[4, row].Value), StringDecoder.Lookup(-1692137651));
                         // A rate that is zero, negative or does not parse is replaced by the same
                         // literal that is used for the default row.
                         if (AppHelpers.ParseNumber(rate) <= 0)
@@ -739,12 +739,12 @@ public sealed class CacheSettingsPanel : UserControl
                     // Update by code first, insert when no row matched. Rows deleted from the grid
                     // are handled only by the statement before the loop.
                     command.CommandText = StringDecoder.Lookup(-1692137663) + name + StringDecoder.Lookup(-1692137612) +
-                        AppHelpers.ebw(rate) + StringDecoder.Lookup(-1692137725) + AppHelpers.cyj(AppHelpers.eaj()) +
+                        AppHelpers.ToSqlNumber(rate) + StringDecoder.Lookup(-1692137725) + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) +
                         StringDecoder.Lookup(-1692011735) + code + StringDecoder.Lookup(-1692021648);
                     if (command.ExecuteNonQuery() < 1)
                     {
                         command.CommandText = StringDecoder.Lookup(-1692137672) + code + separator + name +
-                            StringDecoder.Lookup(-1692021324) + AppHelpers.ebw(rate) + StringDecoder.Lookup(-1692137599);
+                            StringDecoder.Lookup(-1692021324) + AppHelpers.ToSqlNumber(rate) + StringDecoder.Lookup(-1692137599);
                         command.ExecuteNonQuery();
                     }
                 }
@@ -753,7 +753,7 @@ public sealed class CacheSettingsPanel : UserControl
                 string defaultCode = string.Empty;
                 if (currencyGrid.RowCount > 0)
                 {
-                    defaultCode = AppHelpers.ebm(string.Concat(currencyGrid[2, 0].Value));
+                    defaultCode = AppHelpers.EscapeSql(string.Concat(currencyGrid[2, 0].Value));
                 }
 
                 command.CommandText = StringDecoder.Lookup(-1692137574) + defaultCode + StringDecoder.Lookup(-1692021648);
@@ -768,7 +768,7 @@ public sealed class CacheSettingsPanel : UserControl
                 // is stored upper-cased, so users are matched without regard to case.
                 foreach (string[] entry in permissions)
                 {
-                    command.CommandText = StringDecoder.Lookup(-1692138383) + AppHelpers.ebm(entry[0].ToUpper()) +
+                    command.CommandText = StringDecoder.Lookup(-1692138383) + AppHelpers.EscapeSql(entry[0].ToUpper()) +
                         separator + entry[1] + separator + entry[2] + separator + entry[3] + separator + entry[4] +
                         separator + entry[5] + separator + entry[6] + separator + entry[7] + separator + entry[8] +
                         separator + entry[9] + separator + entry[10] + closing;
@@ -778,11 +778,11 @@ public sealed class CacheSettingsPanel : UserControl
 
             if (displayChanged)
             {
-                command.CommandText = StringDecoder.Lookup(-1692138288) + AppHelpers.ebm(displayComboBox.Text) +
-                    StringDecoder.Lookup(-1692136910) + AppHelpers.cyj(AppHelpers.eaj()) + StringDecoder.Lookup(-1692138354);
+                command.CommandText = StringDecoder.Lookup(-1692138288) + AppHelpers.EscapeSql(displayComboBox.Text) +
+                    StringDecoder.Lookup(-1692136910) + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) + StringDecoder.Lookup(-1692138354);
                 if (command.ExecuteNonQuery() < 1)
                 {
-                    command.CommandText = StringDecoder.Lookup(-1692138330) + AppHelpers.ebm(displayComboBox.Text) + closing;
+                    command.CommandText = StringDecoder.Lookup(-1692138330) + AppHelpers.EscapeSql(displayComboBox.Text) + closing;
                     command.ExecuteNonQuery();
                 }
 
@@ -851,17 +851,17 @@ public sealed class CacheSettingsPanel : UserControl
         {
             AppHelpers.ebp();
             AppHelpers.ebe();
-            AppHelpers.cyj(true);
+            AppHelpers.SetWaitCursor(true);
             foreach (string code in changedCurrencies)
             {
                 AppHelpers.cym(code);
             }
 
             LoadCurrencies();
-            AppHelpers.cyj(false);
+            AppHelpers.SetWaitCursor(false);
         }
 
-        AppHelpers.cyk(this, 1);
+        AppHelpers.HideBusy(this, 1);
     }
 
     /// <summary>
@@ -897,7 +897,7 @@ public sealed class CacheSettingsPanel : UserControl
 
     private void CacheSettingsPanel_Load(object sender, EventArgs e)
     {
-        BackColor = AppHelpers.cxy;
+        BackColor = AppHelpers.PanelBackColor;
         // Loading is deferred to the timer so the panel is drawn first. The tick handler disables
         // the timer, so loading runs once.
         loadTimer.Enabled = true;
@@ -909,7 +909,7 @@ public sealed class CacheSettingsPanel : UserControl
         companyTitleLabel.Font = new Font(Font, FontStyle.Bold);
         documentsTitleLabel.Font = new Font(Font, FontStyle.Bold);
         numberingTitleLabel.Font = new Font(Font, FontStyle.Bold);
-        AppHelpers.cyj(this);
+        AppHelpers.ApplyTheme(this);
     }
 
     private void TabControl_DrawItem(object sender, DrawItemEventArgs e)
@@ -963,15 +963,15 @@ public sealed class CacheSettingsPanel : UserControl
         intervalComboBox.Text = StringDecoder.Lookup(-1692124575);
         // The decimals selection is derived from the ending of the current number format, which
         // SaveButton_Click builds by padding with '#'.
-        if (AppHelpers.cxo.EndsWith(StringDecoder.Lookup(-1692124646)))
+        if (AppHelpers.NumberFormat.EndsWith(StringDecoder.Lookup(-1692124646)))
         {
             decimalsComboBox.Text = StringDecoder.Lookup(-1692020880);
         }
-        else if (AppHelpers.cxo.EndsWith(StringDecoder.Lookup(-1692124627)))
+        else if (AppHelpers.NumberFormat.EndsWith(StringDecoder.Lookup(-1692124627)))
         {
             decimalsComboBox.Text = StringDecoder.Lookup(-1692124595);
         }
-        else if (AppHelpers.cxo.EndsWith(StringDecoder.Lookup(-1692124633)))
+        else if (AppHelpers.NumberFormat.EndsWith(StringDecoder.Lookup(-1692124633)))
         {
             decimalsComboBox.Text = StringDecoder.Lookup(-1692124603);
         }
@@ -1003,13 +1003,13 @@ public sealed class CacheSettingsPanel : UserControl
             }
             else if (key == StringDecoder.Lookup(-1692124425))
             {
-                rateValueTextBox.Text = AppHelpers.eaw(string.Concat(reader[valueColumn]), StringDecoder.Lookup(-1692124275));
+                rateValueTextBox.Text = AppHelpers.FormatNumber(string.Concat(reader[valueColumn]), StringDecoder.Lookup(-1692124275));
                 rateNameTextBox.Text = string.Concat(reader[StringDecoder.Lookup(-1692013377)]);
             }
             else if (key == StringDecoder.Lookup(-1692124540))
             {
                 secondRateNameTextBox.Text = string.Concat(reader[valueColumn]);
-                secondRateValueTextBox.Text = AppHelpers.eaw(string.Concat(reader[StringDecoder.Lookup(-1692013252)]), AppHelpers.cxo);
+                secondRateValueTextBox.Text = AppHelpers.FormatNumber(string.Concat(reader[StringDecoder.Lookup(-1692013252)]), AppHelpers.NumberFormat);
                 if (string.Concat(reader[StringDecoder.Lookup(-1692013257)]) == StringDecoder.Lookup(-1692013106))
                 {
                     secondRateActiveCheckBox.Checked = false;
@@ -1084,7 +1084,7 @@ public sealed class CacheSettingsPanel : UserControl
                 if (string.Concat(reader[valueColumn]) == StringDecoder.Lookup(-1692015809))
                 {
                     secondExtraCheckBox.Checked = true;
-                    AppHelpers.cxd = true;
+                    AppHelpers.PrintTimestamp = true;
                 }
             }
             else if (key == StringDecoder.Lookup(-1692124406))
@@ -1168,7 +1168,7 @@ public sealed class CacheSettingsPanel : UserControl
 
     private void RateHelpButton_Click(object sender, EventArgs e)
     {
-        AppHelpers.cyj(this, StringDecoder.Lookup(-1692124992), StringDecoder.Lookup(-1692134766), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        AppHelpers.ShowMessageBox(this, StringDecoder.Lookup(-1692124992), StringDecoder.Lookup(-1692134766), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     /// <summary>
@@ -1178,7 +1178,7 @@ public sealed class CacheSettingsPanel : UserControl
     private void LoadTimer_Tick(object sender, EventArgs e)
     {
         loadTimer.Enabled = false;
-        AppHelpers.cyj(true);
+        AppHelpers.SetWaitCursor(true);
         Enabled = false;
         if (!AppHelpers.cwa)
         {
@@ -1192,7 +1192,7 @@ public sealed class CacheSettingsPanel : UserControl
         LoadProfile();
         LoadTexts();
         ResetChangeFlags();
-        AppHelpers.cyj(false);
+        AppHelpers.SetWaitCursor(false);
         Enabled = true;
     }
 
@@ -1214,7 +1214,7 @@ public sealed class CacheSettingsPanel : UserControl
     /// </summary>
     private void LoadProfile()
     {
-        profile = AppHelpers.ear(1);
+        profile = AppHelpers.GetProfile(1);
         companyNameTextBox.Text = profile.Label;
         string lineBreak = StringDecoder.Lookup(-1692016471);
         // The eight parts are joined in the same order as lines[0] to lines[7] in
@@ -1243,7 +1243,7 @@ public sealed class CacheSettingsPanel : UserControl
             mainOptionCheckBox.Visible = true;
             mainOptionCheckBox.Checked = AppHelpers.cxa;
             secondOptionCheckBox.Visible = true;
-            secondOptionCheckBox.Checked = AppHelpers.cwz;
+            secondOptionCheckBox.Checked = AppHelpers.UseCompanyPrefix;
             thirdOptionCheckBox.Visible = true;
             thirdOptionCheckBox.Checked = AppHelpers.cxb;
             fourthOptionCheckBox.Visible = true;
@@ -1361,15 +1361,15 @@ public sealed class CacheSettingsPanel : UserControl
     {
         if (secondSeriesCheckBox.Checked)
         {
-            AppHelpers.cyj(true);
-            int next = AppHelpers.ebx();
+            AppHelpers.SetWaitCursor(true);
+            int next = AppHelpers.NextOrderNumber();
             if (profile.Width > next)
             {
                 next = profile.Width;
             }
 
             secondNumberTextBox.Text = next.ToString().PadLeft(4, '0');
-            AppHelpers.cyj(false);
+            AppHelpers.SetWaitCursor(false);
         }
 
         secondNumberLabel.Visible = secondSeriesCheckBox.Checked;
@@ -1384,7 +1384,7 @@ public sealed class CacheSettingsPanel : UserControl
     {
         if (thirdSeriesCheckBox.Checked)
         {
-            AppHelpers.cyj(true);
+            AppHelpers.SetWaitCursor(true);
             int next = AppHelpers.ebs();
             if (profile.Height > next)
             {
@@ -1392,7 +1392,7 @@ public sealed class CacheSettingsPanel : UserControl
             }
 
             thirdNumberTextBox.Text = next.ToString().PadLeft(4, '0');
-            AppHelpers.cyj(false);
+            AppHelpers.SetWaitCursor(false);
         }
 
         thirdNumberLabel.Visible = thirdSeriesCheckBox.Checked;
@@ -1405,15 +1405,15 @@ public sealed class CacheSettingsPanel : UserControl
     {
         if (fourthSeriesCheckBox.Checked)
         {
-            AppHelpers.cyj(true);
-            int next = AppHelpers.ecg();
+            AppHelpers.SetWaitCursor(true);
+            int next = AppHelpers.GetNextPlanNumber();
             if (profile.Depth > next)
             {
                 next = profile.Depth;
             }
 
             fourthNumberTextBox.Text = next.ToString().PadLeft(4, '0');
-            AppHelpers.cyj(false);
+            AppHelpers.SetWaitCursor(false);
         }
 
         fourthNumberLabel.Visible = fourthSeriesCheckBox.Checked;
@@ -1446,7 +1446,7 @@ public sealed class CacheSettingsPanel : UserControl
 
     private void SecondRateHelpButton_Click(object sender, EventArgs e)
     {
-        AppHelpers.cyj(this, StringDecoder.Lookup(-1692124743), StringDecoder.Lookup(-1692134766), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        AppHelpers.ShowMessageBox(this, StringDecoder.Lookup(-1692124743), StringDecoder.Lookup(-1692134766), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     private void SecondSeriesHelpButton_Click(object sender, EventArgs e)
@@ -1466,14 +1466,14 @@ public sealed class CacheSettingsPanel : UserControl
     }
 
     /// <summary>
-    /// Allows digits, backspace (8) and the decimal separator in AppHelpers.cxp. A second separator
+    /// Allows digits, backspace (8) and the decimal separator in AppHelpers.DecimalSeparator. A second separator
     /// is dropped when the text already contains one.
     /// </summary>
     private void DecimalTextBox_KeyPress(object sender, KeyPressEventArgs e)
     {
-        if (e.KeyChar == 8 || char.IsNumber(e.KeyChar) || e.KeyChar == AppHelpers.cxp)
+        if (e.KeyChar == 8 || char.IsNumber(e.KeyChar) || e.KeyChar == AppHelpers.DecimalSeparator)
         {
-            if (e.KeyChar == AppHelpers.cxp && ((TextBox)sender).Text.IndexOf(AppHelpers.cxp) > -1)
+            if (e.KeyChar == AppHelpers.DecimalSeparator && ((TextBox)sender).Text.IndexOf(AppHelpers.DecimalSeparator) > -1)
             {
                 e.KeyChar = '\0';
             }
@@ -1509,7 +1509,7 @@ public sealed class CacheSettingsPanel : UserControl
     private void LoadTexts()
     {
         Tagged texts;
-        AppHelpers.cyj(out texts);
+        AppHelpers.GetFooter(out texts);
         headerTextBox.Text = texts.Key;
         footerTextBox.Text = texts.Value;
         noteTextBox.Text = texts.Note;
@@ -1600,7 +1600,7 @@ public sealed class CacheSettingsPanel : UserControl
             id = (int)reader[StringDecoder.Lookup(-1692126498)];
             code = string.Concat(reader[StringDecoder.Lookup(-1692011491)]);
             name = string.Concat(reader[StringDecoder.Lookup(-1692126483)]);
-            rate = AppHelpers.eaw(string.Concat(reader[StringDecoder.Lookup(-1692126468)]), StringDecoder.Lookup(-1692137651));
+            rate = AppHelpers.FormatNumber(string.Concat(reader[StringDecoder.Lookup(-1692126468)]), StringDecoder.Lookup(-1692137651));
             // The default currency is inserted at row 0 and the others are appended. This keeps
             // the invariant that row 0 is the default, which saving and PositionDefaultRateLabel
             // rely on.
@@ -1976,7 +1976,7 @@ public sealed class CacheSettingsPanel : UserControl
             ShowPermissionRow(row);
         }
 
-        AppHelpers.cyj(permissionsGrid, false);
+        AppHelpers.ApplyGridStyle(permissionsGrid, false);
     }
 
     /// <summary>
@@ -2108,10 +2108,10 @@ public sealed class CacheSettingsPanel : UserControl
             return;
         }
 
-        // In the rate column, the separator that AppHelpers.cxp does not use is refused. So are
+        // In the rate column, the separator that AppHelpers.DecimalSeparator does not use is refused. So are
         // any other characters except digits, the separator and backspace.
-        bool wrongSeparator = (e.KeyChar == ',' && AppHelpers.cxp == '.') || (e.KeyChar == '.' && AppHelpers.cxp == ',');
-        if (wrongSeparator || !(char.IsNumber(e.KeyChar) || e.KeyChar == AppHelpers.cxp || e.KeyChar == 8))
+        bool wrongSeparator = (e.KeyChar == ',' && AppHelpers.DecimalSeparator == '.') || (e.KeyChar == '.' && AppHelpers.DecimalSeparator == ',');
+        if (wrongSeparator || !(char.IsNumber(e.KeyChar) || e.KeyChar == AppHelpers.DecimalSeparator || e.KeyChar == 8))
         {
             e.KeyChar = '\0';
         }
@@ -2183,12 +2183,12 @@ public sealed class CacheSettingsPanel : UserControl
 
     private void ContactHelpButton_Click(object sender, EventArgs e)
     {
-        AppHelpers.cyj(this, StringDecoder.Lookup(-1692125748), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        AppHelpers.ShowMessageBox(this, StringDecoder.Lookup(-1692125748), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     private void ContactSecondHelpButton_Click(object sender, EventArgs e)
     {
-        AppHelpers.cyj(this, StringDecoder.Lookup(-1692125813), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        AppHelpers.ShowMessageBox(this, StringDecoder.Lookup(-1692125813), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     private void Contact_Changed(object sender, EventArgs e)
@@ -2199,7 +2199,7 @@ public sealed class CacheSettingsPanel : UserControl
 
     private void GeneralHelpButton_Click(object sender, EventArgs e)
     {
-        AppHelpers.cyj(this, StringDecoder.Lookup(-1692128419), StringDecoder.Lookup(-1692134766), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        AppHelpers.ShowMessageBox(this, StringDecoder.Lookup(-1692128419), StringDecoder.Lookup(-1692134766), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     private void MainFlag_Changed(object sender, EventArgs e)

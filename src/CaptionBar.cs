@@ -167,7 +167,7 @@ public sealed partial class CaptionBar : System.Windows.Forms.UserControl {
     // Event Handling
     private void CaptionLabel_Click(object a, System.EventArgs e)
     {
-        AppHelpers.Workspace.ActivateCaption(this);
+        AppHelpers.MainForm.ActivateCaption(this);
     }
     private void CaptionLabel_MouseEnter(object a, System.EventArgs e)
     {
@@ -209,7 +209,7 @@ public sealed partial class CaptionBar : System.Windows.Forms.UserControl {
     }
     private void CloseButton_Click(object a, System.EventArgs e)
     {
-        AppHelpers.Workspace.CloseCaption(this);
+        AppHelpers.MainForm.CloseCaption(this);
     }
     private void CaptionLabel_MouseDown(object a, System.Windows.Forms.MouseEventArgs e)
     {
@@ -232,7 +232,7 @@ public sealed partial class CaptionBar : System.Windows.Forms.UserControl {
             // reported, even back inside that range.
             if (dragging | deltaX > 25 | deltaY > 25) {
                 dragging = true;
-                AppHelpers.Workspace.HandleCaptionDrag(this, DragPhase.Moving);
+                AppHelpers.MainForm.HandleCaptionDrag(this, DragPhase.Moving);
             }
         }
     }
@@ -243,7 +243,7 @@ public sealed partial class CaptionBar : System.Windows.Forms.UserControl {
         // the Click handler.
         if (dragging) {
             dragging = false;
-            AppHelpers.Workspace.HandleCaptionDrag(this, DragPhase.Dropped);
+            AppHelpers.MainForm.HandleCaptionDrag(this, DragPhase.Dropped);
         }
     }
     private void CaptionBar_Load(object a, System.EventArgs e)

@@ -109,11 +109,11 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
         /// </summary>
         public CsvImportPanel(int itemId)
         {
-            this.supportItemId = AppHelpers.CurrentSupportItemId;
+            this.supportItemId = AppHelpers.DatabaseIndex;
             this.InitializeComponent();
             this.containerId = itemId;
             this.parentItemId = itemId;
-            this.runButton = AppHelpers.MainRunButton;
+            this.runButton = AppHelpers.MainButton;
         }
 
         public CsvImportPanel(int itemId, int supportId)
@@ -122,7 +122,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
             this.InitializeComponent();
             this.containerId = itemId;
             this.parentItemId = itemId;
-            this.runButton = AppHelpers.MainRunButton;
+            this.runButton = AppHelpers.MainButton;
         }
 
         /// <summary>
@@ -797,7 +797,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
                         string insertPrefix = "INSERT INTO " + "MRPTRANS (ORDERITEMID, SUPPORTITEMID, TRANSQTY, " +
                                               "DATERECEIVED, SERIAL, DIRTY) VALUES(";
                         System.Data.IDbCommand command = selectCommand;
-                        command.CommandText = insertPrefix + this.containerId + ", " + itemId + ", " + AppHelpers.FormatNumber(quantity) + ", '" +
+                        command.CommandText = insertPrefix + this.containerId + ", " + itemId + ", " + AppHelpers.ToSqlNumber(quantity) + ", '" +
                                               AppHelpers.EscapeSql(dateText) + "', " + serial + ", 1)";
                         selectCommand.ExecuteNonQuery();
                         // An import started without a container adopts the first container used.
@@ -894,7 +894,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
                 }
             }
 
-            AppHelpers.MainWindow.RefreshItem(this.containerId);
+            AppHelpers.MainForm.ItemChanged(this.containerId);
             string message = string.Empty;
             if (importFailed)
             {
@@ -911,8 +911,8 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
             if (!importFailed)
             {
                 this.importInProgress = false;
-                string currentState = AppHelpers.SaveState(this);
-                AppHelpers.RestoreState(this, this.savedState);
+                string currentState = AppHelpers.GetCaption(this);
+                AppHelpers.SetCaption(this, this.savedState);
                 RecordGridPanel2 gridPanel = new RecordGridPanel2(this.parentItemId, this.supportItemId);
                 this.Controls.Add(gridPanel);
                 gridPanel.Top = 0;
@@ -920,22 +920,22 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
                 gridPanel.Size = this.Size;
                 gridPanel.Anchor = ((AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left) | AnchorStyles.Right);
                 gridPanel.BringToFront();
-                AppHelpers.RestoreState(this, currentState);
+                AppHelpers.SetCaption(this, currentState);
                 return;
             }
 
             // A failed import closes this panel instead of showing the result grid.
-            AppHelpers.MainWindow.ClosePanel(this);
-            AppHelpers.MainWindow.ShowPage(7);
+            AppHelpers.MainForm.CloseChild(this);
+            AppHelpers.MainForm.ShowPage(7);
         }
 
         private void CsvImportPanel_Load(object sender, System.EventArgs e)
         {
             AppHelpers.ApplyTheme(this);
-            this.savedState = AppHelpers.SaveState(this);
+            this.savedState = AppHelpers.GetCaption(this);
             this.BackColor = AppHelpers.PanelBackColor;
             DataGridViewExtensions.SetBufferedDrawing(this.importGrid, true);
-            this.importGrid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderCellStyle().Style;
+            this.importGrid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
             string name = string.Empty;
             string suffix = string.Empty;
             this.encodingComboBox.Items.Clear();
@@ -968,9 +968,9 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
         {
             this.startTimer.Enabled = false;
             this.LoadItemDetails();
-            if (AppHelpers.ShowStatus)
+            if (AppHelpers.cxk)
             {
-                AppHelpers.SetStatusButton(this.statusButton, AppHelpers.StatusText);
+                AppHelpers.SetStatusButton(this.statusButton, AppHelpers.cwy);
                 this.statusButton.Visible = true;
             }
         }
@@ -1005,7 +1005,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
             // their state restored and this control removed directly.
             if (this.Parent.Name == "Containers" || this.Parent.Name == "PaidTransactions")
             {
-                AppHelpers.MainWindow.ClosePanel(this);
+                AppHelpers.MainForm.CloseChild(this);
                 return;
             }
 
@@ -1014,7 +1014,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
                 ((newMRP.Items)this.Parent).ComeTofront();
             }
 
-            AppHelpers.RestoreState(this, this.savedState);
+            AppHelpers.SetCaption(this, this.savedState);
             this.Parent.Controls.Remove(this);
         }
 

@@ -120,7 +120,7 @@ public sealed class CsvImportView : UserControl
     private bool importRunning;
     private Button oldWindow;
 
-    List<Encoding> textEncodings = AppHelpers.eal();
+    List<Encoding> textEncodings = AppHelpers.GetAvailableEncodings();
 
     List<int> connItemIDlist = new List<int>();
     List<string> connWhCodelist = new List<string>();
@@ -132,7 +132,7 @@ public sealed class CsvImportView : UserControl
     public CsvImportView()
     {
         InitializeComponent();
-        oldWindow = AppHelpers.cxj;
+        oldWindow = AppHelpers.MainButton;
     }
 
     protected override void Dispose(bool disposing)
@@ -1473,7 +1473,7 @@ public sealed class CsvImportView : UserControl
         {
             dgvTextFile.Columns[jNow].HeaderText = StringDecoder.Lookup(-1692022748) + (jNow + 1);
         }
-        AppHelpers.cyk(this, 0);
+        AppHelpers.HideBusy(this, 0);
         ComboBox[] boxes = mappingBoxes();
         foreach (ComboBox box in boxes)
         {
@@ -1504,13 +1504,13 @@ public sealed class CsvImportView : UserControl
         panelMapping.Visible = true;
         fixPanel();
         btnOpenFile.Visible = false;
-        AppHelpers.cyj(dgvTextFile, false);
+        AppHelpers.ApplyGridStyle(dgvTextFile, false);
     }
 
     private void CsvImportView_Load(object sender, EventArgs e)
     {
-        this.BackColor = AppHelpers.cxy;
-        dgvTextFile.ColumnHeadersDefaultCellStyle = AppHelpers.eah().Style;
+        this.BackColor = AppHelpers.PanelBackColor;
+        dgvTextFile.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
         label2.Text = StringDecoder.Lookup(-1691888365);
         int mappingLeft;
         string encodingName, defaultMark;
@@ -1535,7 +1535,7 @@ public sealed class CsvImportView : UserControl
         mappingLeft = panelMapping.Left + panelMappingFields.Left;
         dgvTextFile.Width = mappingLeft - dgvTextFile.Left - 10;
         btnImport.Text = StringDecoder.Lookup(-1692009783);
-        AppHelpers.cyj(dgvTextFile, false);
+        AppHelpers.ApplyGridStyle(dgvTextFile, false);
         labelStep1.Font = new Font(this.Font, FontStyle.Bold);
         labelStep1.BackColor = labelStep4.BackColor;
         labelStep2.BackColor = labelStep4.BackColor;
@@ -1562,7 +1562,7 @@ public sealed class CsvImportView : UserControl
         cboFileEncoding.Visible = true;
         if (AppHelpers.cxk)
         {
-            AppHelpers.cyj(btnInfo, StringDecoder.Lookup(-1691891158) + AppHelpers.cwy);
+            AppHelpers.SetStatusButton(btnInfo, StringDecoder.Lookup(-1691891158) + AppHelpers.cwy);
             btnInfo.Visible = true;
         }
         loadAttributeCaptions();
@@ -1827,7 +1827,7 @@ public sealed class CsvImportView : UserControl
         }
         dgvTextFile.Columns[30].HeaderText = StringDecoder.Lookup(-1692044050);
         dgvTextFile.Columns[30].Visible = false;
-        AppHelpers.cyj(true);
+        AppHelpers.SetWaitCursor(true);
         Application.DoEvents();
         string duration;
         using (TextFieldParser OpenCsvFile = new TextFieldParser(tempFile, enc))
@@ -1988,7 +1988,7 @@ public sealed class CsvImportView : UserControl
         }
         labelProgress.Text = labelProgress.Text.Replace(StringDecoder.Lookup(-1691891699), duration);
         btnStop.Visible = true;
-        AppHelpers.cyj(false);
+        AppHelpers.SetWaitCursor(false);
     }
 
     private void runImport()
@@ -2065,7 +2065,7 @@ public sealed class CsvImportView : UserControl
         importRunning = true;
         btnStop.Visible = true;
         string supplierPriceText = string.Empty;
-        AppHelpers.cyj(true);
+        AppHelpers.SetWaitCursor(true);
         bool saveCaptions;
         string caption1, caption2, caption3;
 
@@ -2143,15 +2143,15 @@ public sealed class CsvImportView : UserControl
                 customerPrice = 0d;
                 customerQty = 0d;
             }
-            if (AppHelpers.ebm(itemName).Trim() == string.Empty)
+            if (AppHelpers.EscapeSql(itemName).Trim() == string.Empty)
             {
-                dbcmd.CommandText = StringDecoder.Lookup(-1692096552) + AppHelpers.ebm(itemCode) + StringDecoder.Lookup(-1691891712);
+                dbcmd.CommandText = StringDecoder.Lookup(-1692096552) + AppHelpers.EscapeSql(itemCode) + StringDecoder.Lookup(-1691891712);
             }
             else
             {
-                dbcmd.CommandText = StringDecoder.Lookup(-1692096552) + AppHelpers.ebm(itemCode) + StringDecoder.Lookup(-1692021660) + AppHelpers.ebm(itemName).Trim() + StringDecoder.Lookup(-1692021648);
+                dbcmd.CommandText = StringDecoder.Lookup(-1692096552) + AppHelpers.EscapeSql(itemCode) + StringDecoder.Lookup(-1692021660) + AppHelpers.EscapeSql(itemName).Trim() + StringDecoder.Lookup(-1692021648);
             }
-            itemId = AppHelpers.eax(dbcmd.ExecuteScalar());
+            itemId = AppHelpers.ToInt(dbcmd.ExecuteScalar());
             if (itemId > 0)
             {
                 if (chkUpdateExisting.Checked)
@@ -2159,7 +2159,7 @@ public sealed class CsvImportView : UserControl
                     resultText = StringDecoder.Lookup(-1692043991);
                     if (cboPrice.SelectedIndex > 0)
                     {
-                        priceSql = StringDecoder.Lookup(-1691891650) + AppHelpers.cyj(price) + StringDecoder.Lookup(-1692037669);
+                        priceSql = StringDecoder.Lookup(-1691891650) + AppHelpers.ToSqlNumber(price) + StringDecoder.Lookup(-1692037669);
                     }
                     else
                     {
@@ -2167,47 +2167,47 @@ public sealed class CsvImportView : UserControl
                     }
                     if (cboCurrency.SelectedIndex > 0)
                     {
-                        currencySql = StringDecoder.Lookup(-1691891515) + AppHelpers.ebm(currency) + StringDecoder.Lookup(-1691891494);
+                        currencySql = StringDecoder.Lookup(-1691891515) + AppHelpers.EscapeSql(currency) + StringDecoder.Lookup(-1691891494);
                     }
                     if (cboCustom.SelectedIndex > 0)
                     {
-                        customSql = StringDecoder.Lookup(-1691891476) + AppHelpers.ebm(customField) + StringDecoder.Lookup(-1691891494);
+                        customSql = StringDecoder.Lookup(-1691891476) + AppHelpers.EscapeSql(customField) + StringDecoder.Lookup(-1691891494);
                     }
                     if (cboDescription.SelectedIndex > 0)
                     {
-                        descriptionSql = StringDecoder.Lookup(-1691891463) + AppHelpers.ebm(description) + StringDecoder.Lookup(-1691891494);
+                        descriptionSql = StringDecoder.Lookup(-1691891463) + AppHelpers.EscapeSql(description) + StringDecoder.Lookup(-1691891494);
                     }
                     if (cboUnit.SelectedIndex > 0)
                     {
-                        unitSql = StringDecoder.Lookup(-1691891583) + AppHelpers.ebm(unit) + StringDecoder.Lookup(-1691891494);
+                        unitSql = StringDecoder.Lookup(-1691891583) + AppHelpers.EscapeSql(unit) + StringDecoder.Lookup(-1691891494);
                     }
                     if (cboPrice2.SelectedIndex > 0)
                     {
-                        price2Sql = StringDecoder.Lookup(-1691891568) + AppHelpers.cyj(price2) + StringDecoder.Lookup(-1692037669);
+                        price2Sql = StringDecoder.Lookup(-1691891568) + AppHelpers.ToSqlNumber(price2) + StringDecoder.Lookup(-1692037669);
                     }
                     if (cboPrice3.SelectedIndex > 0)
                     {
-                        price3Sql = StringDecoder.Lookup(-1691891552) + AppHelpers.cyj(price3) + StringDecoder.Lookup(-1692037669);
+                        price3Sql = StringDecoder.Lookup(-1691891552) + AppHelpers.ToSqlNumber(price3) + StringDecoder.Lookup(-1692037669);
                     }
                     if (cboCategory.SelectedIndex > 0)
                     {
-                        categorySql = StringDecoder.Lookup(-1691891533) + AppHelpers.ebm(category) + StringDecoder.Lookup(-1691891494);
+                        categorySql = StringDecoder.Lookup(-1691891533) + AppHelpers.EscapeSql(category) + StringDecoder.Lookup(-1691891494);
                     }
                     if (cboStockLevel.SelectedIndex > 0)
                     {
-                        stockSql = StringDecoder.Lookup(-1691891386) + AppHelpers.cyj(stockLevel) + StringDecoder.Lookup(-1692037669);
+                        stockSql = StringDecoder.Lookup(-1691891386) + AppHelpers.ToSqlNumber(stockLevel) + StringDecoder.Lookup(-1692037669);
                     }
                     if (cboAttribute1.SelectedIndex > 0)
                     {
-                        attribute1Sql = StringDecoder.Lookup(-1691891372) + AppHelpers.ebm(attribute1) + StringDecoder.Lookup(-1691891494);
+                        attribute1Sql = StringDecoder.Lookup(-1691891372) + AppHelpers.EscapeSql(attribute1) + StringDecoder.Lookup(-1691891494);
                     }
                     if (cboAttribute2.SelectedIndex > 0)
                     {
-                        attribute2Sql = StringDecoder.Lookup(-1691891350) + AppHelpers.ebm(attribute2) + StringDecoder.Lookup(-1691891494);
+                        attribute2Sql = StringDecoder.Lookup(-1691891350) + AppHelpers.EscapeSql(attribute2) + StringDecoder.Lookup(-1691891494);
                     }
                     if (cboAttribute3.SelectedIndex > 0)
                     {
-                        attribute3Sql = StringDecoder.Lookup(-1691891336) + AppHelpers.ebm(attribute3) + StringDecoder.Lookup(-1691891494);
+                        attribute3Sql = StringDecoder.Lookup(-1691891336) + AppHelpers.EscapeSql(attribute3) + StringDecoder.Lookup(-1691891494);
                     }
                     extraSql = string.Empty;
                     if (cboExtraName.SelectedIndex > 0 && extraName != string.Empty)
@@ -2217,7 +2217,7 @@ public sealed class CsvImportView : UserControl
                     }
                     if (cboRemark.SelectedIndex > 0)
                     {
-                        remarkSql = StringDecoder.Lookup(-1691891432) + AppHelpers.ebm(remark) + StringDecoder.Lookup(-1691891494);
+                        remarkSql = StringDecoder.Lookup(-1691891432) + AppHelpers.EscapeSql(remark) + StringDecoder.Lookup(-1691891494);
                     }
                 }
                 else
@@ -2230,10 +2230,10 @@ public sealed class CsvImportView : UserControl
                 {
                     priceLogged = false;
                     recalcPrice = false;
-                    dbcmd.CommandText = StringDecoder.Lookup(-1691891403) + priceSql + currencySql + StringDecoder.Lookup(-1691891241) + AppHelpers.cyj(AppHelpers.eaj()) + StringDecoder.Lookup(-1692040285) + AppHelpers.cwx + StringDecoder.Lookup(-1692073257) + itemId;
+                    dbcmd.CommandText = StringDecoder.Lookup(-1691891403) + priceSql + currencySql + StringDecoder.Lookup(-1691891241) + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) + StringDecoder.Lookup(-1692040285) + AppHelpers.cwx + StringDecoder.Lookup(-1692073257) + itemId;
                     if (dbcmd.ExecuteNonQuery() < 1)
                     {
-                        dbcmd.CommandText = StringDecoder.Lookup(-1691891230) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.cwx + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(currency) + StringDecoder.Lookup(-1692021324) + AppHelpers.cyj(price) + StringDecoder.Lookup(-1691890076);
+                        dbcmd.CommandText = StringDecoder.Lookup(-1691891230) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.cwx + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(currency) + StringDecoder.Lookup(-1692021324) + AppHelpers.ToSqlNumber(price) + StringDecoder.Lookup(-1691890076);
                         dbcmd.ExecuteNonQuery();
                         recalcPrice = true;
                         resultText = StringDecoder.Lookup(-1691890054);
@@ -2241,12 +2241,12 @@ public sealed class CsvImportView : UserControl
                     }
                     if (chkUpdateExisting.Checked)
                     {
-                        dbcmd.CommandText = StringDecoder.Lookup(-1691890165) + customSql + descriptionSql + unitSql + categorySql + stockSql + attribute1Sql + attribute2Sql + attribute3Sql + extraSql + remarkSql + price2Sql + price3Sql + StringDecoder.Lookup(-1691890133) + AppHelpers.cyj(AppHelpers.eaj()) + StringDecoder.Lookup(-1692039005) + itemId;
+                        dbcmd.CommandText = StringDecoder.Lookup(-1691890165) + customSql + descriptionSql + unitSql + categorySql + stockSql + attribute1Sql + attribute2Sql + attribute3Sql + extraSql + remarkSql + price2Sql + price3Sql + StringDecoder.Lookup(-1691890133) + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) + StringDecoder.Lookup(-1692039005) + itemId;
                         dbcmd.ExecuteNonQuery();
                     }
                     if (recalcPrice)
                     {
-                        AppHelpers.ebu(dbcmd, itemId);
+                        AppHelpers.UpdateItemStock(dbcmd, itemId);
                     }
                     if (chkUpdateExisting.Checked && importCustomer)
                     {
@@ -2255,7 +2255,7 @@ public sealed class CsvImportView : UserControl
                             partnerId = saveItemPartner(dbcmd, itemId, ref customerCode, ref customerName, customerItemCode, string.Empty, 1d, customerPrice, customerQty, true);
                             if (partnerId > 0)
                             {
-                                dbcmd.CommandText = StringDecoder.Lookup(-1691890121) + partnerId + StringDecoder.Lookup(-1692065602) + AppHelpers.ebm(customerName) + StringDecoder.Lookup(-1692065462) + AppHelpers.ebm(customerItemCode) + StringDecoder.Lookup(-1692065416) + itemId;
+                                dbcmd.CommandText = StringDecoder.Lookup(-1691890121) + partnerId + StringDecoder.Lookup(-1692065602) + AppHelpers.EscapeSql(customerName) + StringDecoder.Lookup(-1692065462) + AppHelpers.EscapeSql(customerItemCode) + StringDecoder.Lookup(-1692065416) + itemId;
                                 dbcmd.ExecuteNonQuery();
                                 resultText = StringDecoder.Lookup(-1692043991);
                             }
@@ -2296,23 +2296,23 @@ public sealed class CsvImportView : UserControl
                 dbcmd.Transaction = conn.BeginTransaction();
                 try
                 {
-                    dbcmd.CommandText = StringDecoder.Lookup(-1691889925) + AppHelpers.ebm(itemCode)
-                        + StringDecoder.Lookup(-1692024228) + AppHelpers.ebm(itemName)
-                        + StringDecoder.Lookup(-1692024228) + AppHelpers.ebm(customField)
-                        + StringDecoder.Lookup(-1692024228) + AppHelpers.ebm(description)
-                        + StringDecoder.Lookup(-1692024228) + AppHelpers.ebm(unit)
+                    dbcmd.CommandText = StringDecoder.Lookup(-1691889925) + AppHelpers.EscapeSql(itemCode)
+                        + StringDecoder.Lookup(-1692024228) + AppHelpers.EscapeSql(itemName)
+                        + StringDecoder.Lookup(-1692024228) + AppHelpers.EscapeSql(customField)
+                        + StringDecoder.Lookup(-1692024228) + AppHelpers.EscapeSql(description)
+                        + StringDecoder.Lookup(-1692024228) + AppHelpers.EscapeSql(unit)
                         + StringDecoder.Lookup(-1692021324) + typeFlag
-                        + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(currency)
-                        + StringDecoder.Lookup(-1692021324) + AppHelpers.cyj(price)
-                        + StringDecoder.Lookup(-1692019370) + AppHelpers.cyj(stockLevel)
-                        + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(category)
-                        + StringDecoder.Lookup(-1692024228) + AppHelpers.ebm(itemType)
-                        + StringDecoder.Lookup(-1692021324) + AppHelpers.cyj(supplierPrice)
-                        + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(attribute1)
-                        + StringDecoder.Lookup(-1692024228) + AppHelpers.ebm(attribute2)
-                        + StringDecoder.Lookup(-1692024228) + AppHelpers.ebm(attribute3)
+                        + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(currency)
+                        + StringDecoder.Lookup(-1692021324) + AppHelpers.ToSqlNumber(price)
+                        + StringDecoder.Lookup(-1692019370) + AppHelpers.ToSqlNumber(stockLevel)
+                        + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(category)
+                        + StringDecoder.Lookup(-1692024228) + AppHelpers.EscapeSql(itemType)
+                        + StringDecoder.Lookup(-1692021324) + AppHelpers.ToSqlNumber(supplierPrice)
+                        + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(attribute1)
+                        + StringDecoder.Lookup(-1692024228) + AppHelpers.EscapeSql(attribute2)
+                        + StringDecoder.Lookup(-1692024228) + AppHelpers.EscapeSql(attribute3)
                         + StringDecoder.Lookup(-1692021324) + hasExtra
-                        + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(remark)
+                        + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(remark)
                         + StringDecoder.Lookup(-1692021324) + price2
                         + StringDecoder.Lookup(-1692019370) + price3
                         + StringDecoder.Lookup(-1692023870);
@@ -2322,7 +2322,7 @@ public sealed class CsvImportView : UserControl
                     {
                         saveItemExtra(dbcmd, itemId, extraName, extraValue);
                     }
-                    dbcmd.CommandText = StringDecoder.Lookup(-1691891230) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.cwx + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(currency) + StringDecoder.Lookup(-1692021324) + AppHelpers.cyj(price) + StringDecoder.Lookup(-1691889721);
+                    dbcmd.CommandText = StringDecoder.Lookup(-1691891230) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.cwx + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(currency) + StringDecoder.Lookup(-1692021324) + AppHelpers.ToSqlNumber(price) + StringDecoder.Lookup(-1691889721);
                     dbcmd.ExecuteNonQuery();
                     priceLogged = true;
                     if (importCustomer)
@@ -2330,7 +2330,7 @@ public sealed class CsvImportView : UserControl
                         partnerId = saveItemPartner(dbcmd, itemId, ref customerCode, ref customerName, customerItemCode, string.Empty, 1d, customerPrice, 0d, true);
                         if (partnerId > 0)
                         {
-                            dbcmd.CommandText = StringDecoder.Lookup(-1691890121) + partnerId + StringDecoder.Lookup(-1692065602) + AppHelpers.ebm(customerName) + StringDecoder.Lookup(-1692065462) + AppHelpers.ebm(customerItemCode) + StringDecoder.Lookup(-1692065416) + itemId;
+                            dbcmd.CommandText = StringDecoder.Lookup(-1691890121) + partnerId + StringDecoder.Lookup(-1692065602) + AppHelpers.EscapeSql(customerName) + StringDecoder.Lookup(-1692065462) + AppHelpers.EscapeSql(customerItemCode) + StringDecoder.Lookup(-1692065416) + itemId;
                             dbcmd.ExecuteNonQuery();
                         }
                     }
@@ -2349,14 +2349,14 @@ public sealed class CsvImportView : UserControl
             }
             if (priceLogged || priceSql != string.Empty)
             {
-                dbcmd.CommandText = StringDecoder.Lookup(-1692042675) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.cyj(DateTime.Now) + StringDecoder.Lookup(-1691889690) + AppHelpers.cyj(price) + StringDecoder.Lookup(-1691889678) + AppHelpers.cwx + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(Environment.UserName) + StringDecoder.Lookup(-1692024234);
+                dbcmd.CommandText = StringDecoder.Lookup(-1692042675) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.ToSqlDate(DateTime.Now) + StringDecoder.Lookup(-1691889690) + AppHelpers.ToSqlNumber(price) + StringDecoder.Lookup(-1691889678) + AppHelpers.cwx + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(Environment.UserName) + StringDecoder.Lookup(-1692024234);
                 dbcmd.ExecuteNonQuery();
             }
         }
         saveCaptions = false;
         if (!attribute1Fixed && cboAttribute1.SelectedIndex > 0 && !saveCaptions)
         {
-            dbcmd.CommandText = StringDecoder.Lookup(-1691889774) + AppHelpers.ebm(labelAttribute1.Text) + StringDecoder.Lookup(-1692136910) + AppHelpers.cyj(AppHelpers.eaj()) + StringDecoder.Lookup(-1691890614);
+            dbcmd.CommandText = StringDecoder.Lookup(-1691889774) + AppHelpers.EscapeSql(labelAttribute1.Text) + StringDecoder.Lookup(-1692136910) + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) + StringDecoder.Lookup(-1691890614);
             if (dbcmd.ExecuteNonQuery() < 1)
             {
                 saveCaptions = true;
@@ -2364,7 +2364,7 @@ public sealed class CsvImportView : UserControl
         }
         if (!attribute2Fixed && cboAttribute2.SelectedIndex > 0 && !saveCaptions)
         {
-            dbcmd.CommandText = StringDecoder.Lookup(-1691890592) + AppHelpers.ebm(labelAttribute2.Text) + StringDecoder.Lookup(-1692136910) + AppHelpers.cyj(AppHelpers.eaj()) + StringDecoder.Lookup(-1691890614);
+            dbcmd.CommandText = StringDecoder.Lookup(-1691890592) + AppHelpers.EscapeSql(labelAttribute2.Text) + StringDecoder.Lookup(-1692136910) + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) + StringDecoder.Lookup(-1691890614);
             if (dbcmd.ExecuteNonQuery() < 1)
             {
                 saveCaptions = true;
@@ -2372,7 +2372,7 @@ public sealed class CsvImportView : UserControl
         }
         if (!attribute3Fixed && cboAttribute3.SelectedIndex > 0 && !saveCaptions)
         {
-            dbcmd.CommandText = StringDecoder.Lookup(-1691890664) + AppHelpers.ebm(labelAttribute3.Text) + StringDecoder.Lookup(-1692136910) + AppHelpers.cyj(AppHelpers.eaj()) + StringDecoder.Lookup(-1691890614);
+            dbcmd.CommandText = StringDecoder.Lookup(-1691890664) + AppHelpers.EscapeSql(labelAttribute3.Text) + StringDecoder.Lookup(-1692136910) + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) + StringDecoder.Lookup(-1691890614);
             if (dbcmd.ExecuteNonQuery() < 1)
             {
                 saveCaptions = true;
@@ -2395,7 +2395,7 @@ public sealed class CsvImportView : UserControl
             {
                 caption3 = labelAttribute3.Text;
             }
-            dbcmd.CommandText = StringDecoder.Lookup(-1691890640) + AppHelpers.ebm(caption1) + StringDecoder.Lookup(-1692024228) + AppHelpers.ebm(caption2) + StringDecoder.Lookup(-1692024228) + AppHelpers.ebm(caption3) + StringDecoder.Lookup(-1691890522);
+            dbcmd.CommandText = StringDecoder.Lookup(-1691890640) + AppHelpers.EscapeSql(caption1) + StringDecoder.Lookup(-1692024228) + AppHelpers.EscapeSql(caption2) + StringDecoder.Lookup(-1692024228) + AppHelpers.EscapeSql(caption3) + StringDecoder.Lookup(-1691890522);
             dbcmd.ExecuteNonQuery();
         }
         foreach (int changedItemId in rowImported)
@@ -2408,21 +2408,21 @@ public sealed class CsvImportView : UserControl
         labelStep4.Font = labelStepDone.Font;
         labelStep4.BackColor = labelStepDone.BackColor;
         panelProgress.Visible = false;
-        AppHelpers.cyj(false);
+        AppHelpers.SetWaitCursor(false);
         label2.Text = StringDecoder.Lookup(-1692046727);
     }
 
     private int saveItemExtra(IDbCommand dbcmd, int itemId, string extraName, string extraValue)
     {
         int result = 0;
-        dbcmd.CommandText = StringDecoder.Lookup(-1691890507) + itemId + StringDecoder.Lookup(-1691890316) + AppHelpers.ebm(extraName) + StringDecoder.Lookup(-1692021648);
+        dbcmd.CommandText = StringDecoder.Lookup(-1691890507) + itemId + StringDecoder.Lookup(-1691890316) + AppHelpers.EscapeSql(extraName) + StringDecoder.Lookup(-1692021648);
         if (dbcmd.ExecuteScalar() != null)
         {
-            dbcmd.CommandText = StringDecoder.Lookup(-1691890407) + AppHelpers.ebm(extraValue) + StringDecoder.Lookup(-1691890227) + itemId + StringDecoder.Lookup(-1691890316) + AppHelpers.ebm(extraName) + StringDecoder.Lookup(-1692021648);
+            dbcmd.CommandText = StringDecoder.Lookup(-1691890407) + AppHelpers.EscapeSql(extraValue) + StringDecoder.Lookup(-1691890227) + itemId + StringDecoder.Lookup(-1691890316) + AppHelpers.EscapeSql(extraName) + StringDecoder.Lookup(-1692021648);
         }
         else
         {
-            dbcmd.CommandText = StringDecoder.Lookup(-1692087530) + itemId + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(extraName) + StringDecoder.Lookup(-1692024228) + AppHelpers.ebm(extraValue) + StringDecoder.Lookup(-1692024234);
+            dbcmd.CommandText = StringDecoder.Lookup(-1692087530) + itemId + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(extraName) + StringDecoder.Lookup(-1692024228) + AppHelpers.EscapeSql(extraValue) + StringDecoder.Lookup(-1692024234);
         }
         dbcmd.ExecuteNonQuery();
         return result;
@@ -2469,7 +2469,7 @@ public sealed class CsvImportView : UserControl
         int isDefault;
         if (partnerId < 0)
         {
-            dbcmd.CommandText = StringDecoder.Lookup(-1691890224) + AppHelpers.ebm(partnerName) + StringDecoder.Lookup(-1692024228) + AppHelpers.ebm(partnerCode) + StringDecoder.Lookup(-1692024234);
+            dbcmd.CommandText = StringDecoder.Lookup(-1691890224) + AppHelpers.EscapeSql(partnerName) + StringDecoder.Lookup(-1692024228) + AppHelpers.EscapeSql(partnerCode) + StringDecoder.Lookup(-1692024234);
             dbcmd.ExecuteNonQuery();
             partnerId = DatabaseHelper.GetServerVersion(dbcmd);
             if (partnerId < 0)
@@ -2484,7 +2484,7 @@ public sealed class CsvImportView : UserControl
         hasExisting = false;
         oldPrice = 0d;
         dbcmd.CommandText = StringDecoder.Lookup(-1691890284) + itemId + StringDecoder.Lookup(-1692097192);
-        linkId = AppHelpers.eax(dbcmd.ExecuteScalar());
+        linkId = AppHelpers.ToInt(dbcmd.ExecuteScalar());
         dReader = dbcmd.ExecuteReader();
         if (dReader.Read())
         {
@@ -2497,7 +2497,7 @@ public sealed class CsvImportView : UserControl
             hasExisting = true;
         }
         dbcmd.CommandText = StringDecoder.Lookup(-1692097378) + itemId + StringDecoder.Lookup(-1692018625) + partnerId + StringDecoder.Lookup(-1691893141);
-        linkId = AppHelpers.eax(dbcmd.ExecuteScalar());
+        linkId = AppHelpers.ToInt(dbcmd.ExecuteScalar());
         if (hasExisting && !isCustomer)
         {
             dbcmd.CommandText = StringDecoder.Lookup(-1691893227) + itemId;
@@ -2509,7 +2509,7 @@ public sealed class CsvImportView : UserControl
             updateSql = string.Empty;
             if (cboSupplierItemCode.SelectedIndex > 0)
             {
-                updateSql = updateSql + StringDecoder.Lookup(-1691893013) + AppHelpers.ebm(partnerItemCode) + StringDecoder.Lookup(-1692021648);
+                updateSql = updateSql + StringDecoder.Lookup(-1691893013) + AppHelpers.EscapeSql(partnerItemCode) + StringDecoder.Lookup(-1692021648);
             }
             if (cboSupplierPrice.SelectedIndex > 0)
             {
@@ -2517,7 +2517,7 @@ public sealed class CsvImportView : UserControl
                 {
                     updateSql += StringDecoder.Lookup(-1692037669);
                 }
-                updateSql = updateSql + StringDecoder.Lookup(-1691893007) + AppHelpers.cyj(partnerPrice);
+                updateSql = updateSql + StringDecoder.Lookup(-1691893007) + AppHelpers.ToSqlNumber(partnerPrice);
                 if (oldPrice != partnerPrice)
                 {
                     rowImported.Add(itemId);
@@ -2529,7 +2529,7 @@ public sealed class CsvImportView : UserControl
                 {
                     updateSql += StringDecoder.Lookup(-1692037669);
                 }
-                updateSql = updateSql + StringDecoder.Lookup(-1691893091) + AppHelpers.cyj(minQty);
+                updateSql = updateSql + StringDecoder.Lookup(-1691893091) + AppHelpers.ToSqlNumber(minQty);
             }
             if (cboSupplierNote.SelectedIndex > 0)
             {
@@ -2537,7 +2537,7 @@ public sealed class CsvImportView : UserControl
                 {
                     updateSql += StringDecoder.Lookup(-1692037669);
                 }
-                updateSql = updateSql + StringDecoder.Lookup(-1691893074) + AppHelpers.ebm(note) + StringDecoder.Lookup(-1692021648);
+                updateSql = updateSql + StringDecoder.Lookup(-1691893074) + AppHelpers.EscapeSql(note) + StringDecoder.Lookup(-1692021648);
             }
             if (cboSupplierPackQty.SelectedIndex > 0)
             {
@@ -2545,7 +2545,7 @@ public sealed class CsvImportView : UserControl
                 {
                     updateSql += StringDecoder.Lookup(-1692037669);
                 }
-                updateSql = updateSql + StringDecoder.Lookup(-1691893064) + AppHelpers.cyj(packQty);
+                updateSql = updateSql + StringDecoder.Lookup(-1691893064) + AppHelpers.ToSqlNumber(packQty);
             }
             if (!hasExisting)
             {
@@ -2570,12 +2570,12 @@ public sealed class CsvImportView : UserControl
             }
             dbcmd.CommandText = StringDecoder.Lookup(-1691892981) + itemId
                 + StringDecoder.Lookup(-1692019370) + partnerId
-                + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(partnerItemCode)
-                + StringDecoder.Lookup(-1692021324) + AppHelpers.cyj(minQty)
-                + StringDecoder.Lookup(-1692019370) + AppHelpers.cyj(partnerPrice)
+                + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(partnerItemCode)
+                + StringDecoder.Lookup(-1692021324) + AppHelpers.ToSqlNumber(minQty)
+                + StringDecoder.Lookup(-1692019370) + AppHelpers.ToSqlNumber(partnerPrice)
                 + StringDecoder.Lookup(-1692019370) + isDefault
-                + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(note)
-                + StringDecoder.Lookup(-1692021324) + AppHelpers.cyj(packQty)
+                + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(note)
+                + StringDecoder.Lookup(-1692021324) + AppHelpers.ToSqlNumber(packQty)
                 + StringDecoder.Lookup(-1692023870);
             dbcmd.ExecuteNonQuery();
         }

@@ -57,7 +57,7 @@ public sealed class DetailEditor : UserControl
 	public DetailEditor()
 	{
 		this.InitializeComponent();
-		this.refreshButton = AppHelpers.cxj;
+		this.refreshButton = AppHelpers.MainButton;
 	}
 
 	public DetailEditor(int memberId, int administrationId)
@@ -65,7 +65,7 @@ public sealed class DetailEditor : UserControl
 		this.InitializeComponent();
 		this.memberId = memberId;
 		this.administrationId = administrationId;
-		this.refreshButton = AppHelpers.cxj;
+		this.refreshButton = AppHelpers.MainButton;
 	}
 
 	protected override void Dispose(bool disposing)
@@ -276,8 +276,8 @@ public sealed class DetailEditor : UserControl
 			MessageBox.Show(StringDecoder.LookupString(-1692050636));
 			return;
 		}
-		AppHelpers.cym(true);
-		AppHelpers.cyj(true);
+		AppHelpers.LockTabs(true);
+		AppHelpers.SetWaitCursor(true);
 		this.itemIds.Clear();
 		this.itemBalances.Clear();
 		double stitchesNeeded = 0.0;
@@ -368,13 +368,13 @@ public sealed class DetailEditor : UserControl
 		this.grid.Columns[20].ReadOnly = true;
 		this.grid.Columns[20].Visible = (this.memberId < 1 || this.dateTextBox.Text != string.Empty);
 		this.grid.Columns[21].Visible = false;
-		AppHelpers.cyj(this.grid, false);
+		AppHelpers.ApplyGridStyle(this.grid, false);
 		IDbConnection dbConnection = DatabaseHelper.Connect();
 		IDbCommand dbCommand = DatabaseHelper.CreateCommand(dbConnection);
 		string dateFilter = string.Empty;
 		if (this.dateTextBox.Text != string.Empty)
 		{
-			dateFilter = " AND DATE(OrderRegels.LevertijdID) <= DATE('" + AppHelpers.cyj(DateTime.Today.AddYears(25)) + "')  AND DATE(OrderRegels.LevertijdID) <= '" + AppHelpers.cyj(this.datePicker.Value) + "' ";
+			dateFilter = " AND DATE(OrderRegels.LevertijdID) <= DATE('" + AppHelpers.ToSqlDate(DateTime.Today.AddYears(25)) + "')  AND DATE(OrderRegels.LevertijdID) <= '" + AppHelpers.ToSqlDate(this.datePicker.Value) + "' ";
 		}
 		else
 		{
@@ -467,10 +467,10 @@ public sealed class DetailEditor : UserControl
 					this.itemIds.Add(itemId);
 					this.itemBalances.Add(AppHelpers.ParseNumber(Convert.ToString(dataReader[StringDecoder.LookupString(-1692017234)])));
 				}
-				this.grid[11, row].Value = AppHelpers.eaw(Convert.ToString(stockQuantity), StringDecoder.LookupString(-1692020206));
+				this.grid[11, row].Value = AppHelpers.FormatNumber(Convert.ToString(stockQuantity), StringDecoder.LookupString(-1692020206));
 				claimedQuantity = AppHelpers.ParseNumber(Convert.ToString(dataReader["AantalGeclaimdKlantEenheid"]));
 				claimedQuantity += AppHelpers.ParseNumber(Convert.ToString(dataReader["AantalGeleverdKlantEenheid"]));
-				this.grid[14, row].Value = AppHelpers.eaw(claimedQuantity, StringDecoder.LookupString(-1692020206));
+				this.grid[14, row].Value = AppHelpers.FormatNumber(claimedQuantity, StringDecoder.LookupString(-1692020206));
 				this.grid[15, row].Value = stitchesMade;
 				if ((int)AppHelpers.ParseNumber(Convert.ToString(dataReader["Factuuradrestype"])) > 0)
 				{
@@ -511,7 +511,7 @@ public sealed class DetailEditor : UserControl
 		dataReader.Close();
 		if (this.memberId <= 0)
 		{
-			dateFilter = StringDecoder.LookupString(-1692049527) + AppHelpers.cyj(DateTime.Today.AddYears(25)) + StringDecoder.LookupString(-1692049519) + AppHelpers.cyj(this.datePicker.Value) + "' ";
+			dateFilter = StringDecoder.LookupString(-1692049527) + AppHelpers.ToSqlDate(DateTime.Today.AddYears(25)) + StringDecoder.LookupString(-1692049519) + AppHelpers.ToSqlDate(this.datePicker.Value) + "' ";
 			dbCommand.CommandText = string.Concat(new object[]
 			{
 				StringDecoder.LookupString(-1692049473),
@@ -589,7 +589,7 @@ public sealed class DetailEditor : UserControl
 		{
 			if (this.dateTextBox.Text != string.Empty)
 			{
-				dateFilter = " AND DATE(Werken.LevertijdID) <= '" + AppHelpers.cyj(DateTime.Today.AddYears(25)) + "' AND DATE(Werken.LevertijdID) <= '" + AppHelpers.cyj(this.datePicker.Value) + "' ";
+				dateFilter = " AND DATE(Werken.LevertijdID) <= '" + AppHelpers.ToSqlDate(DateTime.Today.AddYears(25)) + "' AND DATE(Werken.LevertijdID) <= '" + AppHelpers.ToSqlDate(this.datePicker.Value) + "' ";
 			}
 			else
 			{
@@ -677,7 +677,7 @@ public sealed class DetailEditor : UserControl
 			int extraDays = 0;
 			if (this.dateTextBox.Text != string.Empty)
 			{
-				dateFilter = StringDecoder.LookupString(-1692053385) + AppHelpers.cyj(this.datePicker.Value) + StringDecoder.LookupString(-1692053473) + AppHelpers.cyj(DateTime.Today.AddYears(50));
+				dateFilter = StringDecoder.LookupString(-1692053385) + AppHelpers.ToSqlDate(this.datePicker.Value) + StringDecoder.LookupString(-1692053473) + AppHelpers.ToSqlDate(DateTime.Today.AddYears(50));
 			}
 			else
 			{
@@ -833,9 +833,9 @@ public sealed class DetailEditor : UserControl
 			this.grid.Columns[14].Visible = false;
 		}
 		this.ComputeBalances();
-		AppHelpers.cyj(this, this.grid);
-		AppHelpers.cyj(false);
-		AppHelpers.cym(false);
+		AppHelpers.LoadColumnWidths(this, this.grid);
+		AppHelpers.SetWaitCursor(false);
+		AppHelpers.LockTabs(false);
 		this.grid.Columns[3].Visible = hasCustomerPo;
 		this.grid.Columns[5].Visible = hasArticleNumber;
 		// The summary message appears only once per control, even when the list is rebuilt.
@@ -882,9 +882,9 @@ public sealed class DetailEditor : UserControl
 			balance -= AppHelpers.ParseNumber(Convert.ToString(this.grid[11, row].Value));
 			// The balance is rounded after each subtraction and addition so accumulated floating
 			// error cannot turn a zero balance slightly negative and flag a false shortage.
-			balance = AppHelpers.ParseNumber(AppHelpers.eaw(Convert.ToString(balance), AppHelpers.cxo));
+			balance = AppHelpers.ParseNumber(AppHelpers.FormatNumber(Convert.ToString(balance), AppHelpers.NumberFormat));
 			balance += AppHelpers.ParseNumber(Convert.ToString(this.grid[12, row].Value));
-			balance = AppHelpers.ParseNumber(AppHelpers.eaw(Convert.ToString(balance), AppHelpers.cxo));
+			balance = AppHelpers.ParseNumber(AppHelpers.FormatNumber(Convert.ToString(balance), AppHelpers.NumberFormat));
 			this.grid[13, row].Value = balance;
 			redDays = (int)AppHelpers.ParseNumber(Convert.ToString(this.grid[19, row].Value));
 			this.grid[19, row].Value = string.Empty;
@@ -1055,7 +1055,7 @@ public sealed class DetailEditor : UserControl
 					")"
 				});
 			}
-			this.lookupPanel = new LookupPanel(itemId, this.administrationId, label, default(PanelMode));
+			this.lookupPanel = new LookupPanel(itemId, this.administrationId, label, PanelMode.OrderLines);
 			this.lookupPanel.Visible = false;
 			this.Controls.Add(this.lookupPanel);
 			this.lookupPanel.Location = this.PointToClient(Control.MousePosition);
@@ -1154,7 +1154,7 @@ public sealed class DetailEditor : UserControl
 				return;
 			}
 		}
-		AppHelpers.cyj((object)this, this.layoutKey);
+		AppHelpers.SetCaption(this, this.layoutKey);
 		if (base.Parent is CustomerHost)
 		{
 			((CustomerHost)base.Parent).dzd();
@@ -1174,17 +1174,17 @@ public sealed class DetailEditor : UserControl
 			this.datePanel.Visible = false;
 			this.nextButton.Visible = false;
 		}
-		this.layoutKey = AppHelpers.cyj((object)this);
+		this.layoutKey = AppHelpers.GetCaption(this);
 		DataGridViewExtensions.SetBufferedDrawing(this.grid, true);
 		this.startupTimer.Enabled = true;
-		this.grid.ColumnHeadersDefaultCellStyle = AppHelpers.eah().Style;
+		this.grid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
 		this.grid.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
-		AppHelpers.cyj((ContainerControl)this);
+		AppHelpers.ApplyTheme(this);
 	}
 
 	private void SaveButton_Click(object sender, EventArgs e)
 	{
-		AppHelpers.cyj(this.saveButton, 1);
+		AppHelpers.ShowBusyIndicator(this.saveButton.Parent, 1, this.saveButton.Location);
 		IDbConnection dbConnection = DatabaseHelper.Connect();
 		IDbCommand dbCommand = DatabaseHelper.CreateCommand(dbConnection);
 		int orderId = 0;
@@ -1315,7 +1315,7 @@ public sealed class DetailEditor : UserControl
 			this.datePicker.Value = DateTime.Today.AddMonths(1);
 		}
 		this.NextButton_Click(null, null);
-		AppHelpers.cyk(this.Name, this.grid);
+		AppHelpers.LoadColumnOrder(this.Name, this.grid);
 	}
 
 	private void PrintButton_Click(object sender, EventArgs e)
@@ -1325,12 +1325,12 @@ public sealed class DetailEditor : UserControl
 			MessageBox.Show("Geen regels om uit te printen");
 			return;
 		}
-		AppHelpers.cyk(this.buttonPanel, 1, this.printButton.Location);
+		AppHelpers.ShowBusyIndicator(this.buttonPanel, 1, this.printButton.Location);
 		bool visible = this.grid.Columns[18].Visible;
 		this.grid.Columns[18].Visible = false;
-		AppHelpers.cyj(this.grid, string.Empty, string.Empty);
+		AppHelpers.PrintGrid(this.grid, string.Empty, string.Empty);
 		this.grid.Columns[18].Visible = visible;
-		AppHelpers.cyk(this.buttonPanel, 1, this.printButton.Location);
+		AppHelpers.ShowBusyIndicator(this.buttonPanel, 1, this.printButton.Location);
 	}
 
 	private void ClearDateButton_Click(object sender, EventArgs e)
@@ -1350,14 +1350,14 @@ public sealed class DetailEditor : UserControl
 	private void SaveLayoutTimer_Tick(object sender, EventArgs e)
 	{
 		this.saveLayoutTimer.Enabled = false;
-		AppHelpers.cyj(this.Name, this.grid);
+		AppHelpers.SaveColumnOrder(this.Name, this.grid);
 	}
 
 	private void Grid_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
 	{
-		if (!AppHelpers.cys())
+		if (!AppHelpers.IsLayoutLoading())
 		{
-			AppHelpers.cyj(this, this.grid, e.Column.HeaderText, e.Column.Width);
+			AppHelpers.SaveColumnWidth(this, this.grid, e.Column.HeaderText, e.Column.Width);
 		}
 	}
 

@@ -343,11 +343,11 @@ public sealed partial class DisplayPanel : UserControl
 			itemsGrid[9,itemCount].Value = AppHelpers.FormatNumber(Convert.ToString(reader[StringDecoder.LookupString(-1692017234)]), StringDecoder.LookupString(-1692020206));
 			if (nameBox.Text != String.Empty)
 			{
-				itemsGrid[10,itemCount].Value = AppHelpers.FormatNumber(Convert.ToString(reader[StringDecoder.LookupString(-1692034542)]), AppHelpers.CurrencyFormat);
+				itemsGrid[10,itemCount].Value = AppHelpers.FormatNumber(Convert.ToString(reader[StringDecoder.LookupString(-1692034542)]), AppHelpers.NumberFormat);
 			}
 			else
 			{
-				itemsGrid[10,itemCount].Value = AppHelpers.FormatNumber(Convert.ToString(reader[StringDecoder.LookupString(-1692034498)]), AppHelpers.CurrencyFormat);
+				itemsGrid[10,itemCount].Value = AppHelpers.FormatNumber(Convert.ToString(reader[StringDecoder.LookupString(-1692034498)]), AppHelpers.NumberFormat);
 			}
 			
 			itemCost = AppHelpers.ParseNumber(Convert.ToString(reader[StringDecoder.LookupString(-1692034359)]));
@@ -450,7 +450,7 @@ public sealed partial class DisplayPanel : UserControl
 		dateStartPicker.Enabled = false;
 		dueDatePicker2.Enabled = false;
 
-		AppHelpers.ApplyLabels(this, itemsGrid);
+		AppHelpers.LoadColumnWidths(this, itemsGrid);
 		itemsGrid.Sort(itemsGrid.Columns[1],ListSortDirection.Ascending);
 
 		for (int i = 0; i < itemsGrid.RowCount; i++)
@@ -637,7 +637,7 @@ public sealed partial class DisplayPanel : UserControl
 					}
 					itemsGrid[7,itemCount].Value = Convert.ToString(reader[StringDecoder.LookupString(-1692017265)]);
 				}
-				itemsGrid[10,itemCount].Value = AppHelpers.FormatNumber(Convert.ToString(reader[StringDecoder.LookupString(-1692034498)]), AppHelpers.CurrencyFormat);
+				itemsGrid[10,itemCount].Value = AppHelpers.FormatNumber(Convert.ToString(reader[StringDecoder.LookupString(-1692034498)]), AppHelpers.NumberFormat);
 				
 				itemCost = AppHelpers.ParseNumber(Convert.ToString(reader[StringDecoder.LookupString(-1692034359)]));
 				itemQty = AppHelpers.ParseNumber(Convert.ToString(reader[StringDecoder.LookupString(-1692034344)]));
@@ -683,7 +683,7 @@ public sealed partial class DisplayPanel : UserControl
 				summaryPanel.Visible = true;
 			}
 			
-			AppHelpers.ApplyLabels(this, itemsGrid);
+			AppHelpers.LoadColumnWidths(this, itemsGrid);
 			
 			if (ownerId > 1)
 			{
@@ -749,7 +749,7 @@ public sealed partial class DisplayPanel : UserControl
 	{
 		string result = string.Empty;
 		
-		if (!AppHelpers.IsNumber(strEstNo))
+		if (!AppHelpers.IsInteger(strEstNo))
 		{
 			return StringDecoder.LookupString(-1692033219);
 		}
@@ -774,7 +774,7 @@ public sealed partial class DisplayPanel : UserControl
 	{
 		string result = string.Empty;
 		
-		if (!AppHelpers.IsNumber(mrpNum))
+		if (!AppHelpers.IsInteger(mrpNum))
 		{
 			return StringDecoder.LookupString(-1692033849);
 		}

@@ -173,17 +173,17 @@ public sealed partial class DisplayPanel : UserControl
             {
                 command.CommandText = StringDecoder.LookupString(-1692036606) + number +
                                       StringDecoder.LookupString(-1692019370) + clientId +
-                                      StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeText(customerNameBox.Text) +
-                                      StringDecoder.LookupString(-1692023863) + AppHelpers.ToSqlValue(dateStartPicker) +
-                                      StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlValue(amount) +
-                                      StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlValue(balance) +
-                                      StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlValue(requiredDate) +
-                                      StringDecoder.LookupString(-1692019370) + AppHelpers.NormalizeNumber(amountBox2.Text) +
-                                      StringDecoder.LookupString(-1692019370) + AppHelpers.NormalizeNumber(descriptionBox.Text) +
+                                      StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeSql(customerNameBox.Text) +
+                                      StringDecoder.LookupString(-1692023863) + AppHelpers.ToSqlDate(dateStartPicker) +
+                                      StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlNumber(amount) +
+                                      StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlNumber(balance) +
+                                      StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlDate(requiredDate) +
+                                      StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlNumber(amountBox2.Text) +
+                                      StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlNumber(descriptionBox.Text) +
                                       StringDecoder.LookupString(-1692019370) + flag +
                                       StringDecoder.LookupString(-1692019370) + userId +
-                                      StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeText(categoryNoteBox.Text) +
-                                      StringDecoder.LookupString(-1692024228) + AppHelpers.EscapeText(remarksBox.Text) +
+                                      StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeSql(categoryNoteBox.Text) +
+                                      StringDecoder.LookupString(-1692024228) + AppHelpers.EscapeSql(remarksBox.Text) +
                                       StringDecoder.LookupString(-1692021324) + recordFlag +
                                       StringDecoder.LookupString(-1692023870);
                 command.ExecuteNonQuery();
@@ -200,18 +200,18 @@ public sealed partial class DisplayPanel : UserControl
             else
             {
                 // An update also stores allRowsDone. A new insert does not.
-                command.CommandText = StringDecoder.LookupString(-1692036148) + AppHelpers.EscapeText(customerNameBox.Text) +
-                                      StringDecoder.LookupString(-1692036126) + AppHelpers.ToSqlValue(dateStartPicker) +
+                command.CommandText = StringDecoder.LookupString(-1692036148) + AppHelpers.EscapeSql(customerNameBox.Text) +
+                                      StringDecoder.LookupString(-1692036126) + AppHelpers.ToSqlDate(dateStartPicker) +
                                       StringDecoder.LookupString(-1692036213) + allRowsDone +
-                                      StringDecoder.LookupString(-1692036207) + AppHelpers.ToSqlValue(amount) +
-                                      StringDecoder.LookupString(-1692036165) + AppHelpers.ToSqlValue(balance) +
-                                      StringDecoder.LookupString(-1692037025) + AppHelpers.ToSqlValue(requiredDate) +
-                                      StringDecoder.LookupString(-1692037013) + AppHelpers.NormalizeNumber(amountBox2.Text) +
-                                      StringDecoder.LookupString(-1692037002) + AppHelpers.NormalizeNumber(descriptionBox.Text) +
+                                      StringDecoder.LookupString(-1692036207) + AppHelpers.ToSqlNumber(amount) +
+                                      StringDecoder.LookupString(-1692036165) + AppHelpers.ToSqlNumber(balance) +
+                                      StringDecoder.LookupString(-1692037025) + AppHelpers.ToSqlDate(requiredDate) +
+                                      StringDecoder.LookupString(-1692037013) + AppHelpers.ToSqlNumber(amountBox2.Text) +
+                                      StringDecoder.LookupString(-1692037002) + AppHelpers.ToSqlNumber(descriptionBox.Text) +
                                       StringDecoder.LookupString(-1692037091) + flag +
                                       StringDecoder.LookupString(-1692037079) + userId +
-                                      StringDecoder.LookupString(-1692037062) + AppHelpers.EscapeText(categoryNoteBox.Text) +
-                                      StringDecoder.LookupString(-1692036925) + AppHelpers.EscapeText(remarksBox.Text) +
+                                      StringDecoder.LookupString(-1692037062) + AppHelpers.EscapeSql(categoryNoteBox.Text) +
+                                      StringDecoder.LookupString(-1692036925) + AppHelpers.EscapeSql(remarksBox.Text) +
                                       StringDecoder.LookupString(-1692036888) + number;
                 command.ExecuteNonQuery();
 
@@ -254,12 +254,12 @@ public sealed partial class DisplayPanel : UserControl
                         command.CommandText =
                             StringDecoder.LookupString(-1692036929) + number +
                             StringDecoder.LookupString(-1692019370) + itemNumber +
-                            StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlValue(quantityNeed) +
-                            StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlValue(quantityOpen) +
-                            StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlValue(quantityOpen) +
+                            StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlNumber(quantityNeed) +
+                            StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlNumber(quantityOpen) +
+                            StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlNumber(quantityOpen) +
                             StringDecoder.LookupString(-1692036814) + position +
-                            StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlValue(rowRequiredDate) +
-                            StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeText(itemCode) +
+                            StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlDate(rowRequiredDate) +
+                            StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeSql(itemCode) +
                             StringDecoder.LookupString(-1692024234);
                         command.ExecuteNonQuery();
 
@@ -275,13 +275,13 @@ public sealed partial class DisplayPanel : UserControl
                 else if (rowVisible)
                 {
                     command.CommandText =
-                        StringDecoder.LookupString(-1692036688) + AppHelpers.ToSqlValue(quantityNeed) +
-                        StringDecoder.LookupString(-1692035459) + AppHelpers.ToSqlValue(quantityOpen) +
-                        StringDecoder.LookupString(-1692035573) + AppHelpers.ToSqlValue(quantityOpen) +
-                        StringDecoder.LookupString(-1692035567) + AppHelpers.ToSqlValue(quantityDone) +
+                        StringDecoder.LookupString(-1692036688) + AppHelpers.ToSqlNumber(quantityNeed) +
+                        StringDecoder.LookupString(-1692035459) + AppHelpers.ToSqlNumber(quantityOpen) +
+                        StringDecoder.LookupString(-1692035573) + AppHelpers.ToSqlNumber(quantityOpen) +
+                        StringDecoder.LookupString(-1692035567) + AppHelpers.ToSqlNumber(quantityDone) +
                         StringDecoder.LookupString(-1692035521) + position +
-                        StringDecoder.LookupString(-1692035384) + AppHelpers.ToSqlValue(rowRequiredDate) +
-                        StringDecoder.LookupString(-1692035372) + AppHelpers.EscapeText(itemCode) +
+                        StringDecoder.LookupString(-1692035384) + AppHelpers.ToSqlDate(rowRequiredDate) +
+                        StringDecoder.LookupString(-1692035372) + AppHelpers.EscapeSql(itemCode) +
                         StringDecoder.LookupString(-1692035357) + detailNumber;
                     command.ExecuteNonQuery();
                 }
@@ -300,7 +300,7 @@ public sealed partial class DisplayPanel : UserControl
                 {
                     command.CommandText =
                         StringDecoder.LookupString(-1692035401) + itemNumber +
-                        StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlValue(quantityNeed - quantityDone) +
+                        StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlNumber(quantityNeed - quantityDone) +
                         StringDecoder.LookupString(-1692019370) + number +
                         StringDecoder.LookupString(-1692019370) + detailNumber +
                         StringDecoder.LookupString(-1692023870);
@@ -372,7 +372,7 @@ public sealed partial class DisplayPanel : UserControl
 
         for (row = 0; row < itemsGrid.RowCount; row++)
         {
-            AppHelpers.ReserveItem(command, (int) AppHelpers.ParseNumber($"{itemsGrid[2, row].Value}"));
+            AppHelpers.RecalculateItem(command, (int) AppHelpers.ParseNumber($"{itemsGrid[2, row].Value}"));
         }
 
         DatabaseHelper.CloseConnection(connection);
@@ -406,7 +406,7 @@ public sealed partial class DisplayPanel : UserControl
 
         if (actionState == 5 || actionState == 4)
         {
-            if (AppHelpers.Rights.ApproveLevel < 2)
+            if (AppHelpers.UserPermissions.ApproveLevel < 2)
             {
                 AppHelpers.ShowAccessDenied(actionButton.Parent, 2, actionButton.Location);
                 return;
@@ -436,7 +436,7 @@ public sealed partial class DisplayPanel : UserControl
         }
         else
         {
-            if (AppHelpers.Rights.EditLevel < 2)
+            if (AppHelpers.UserPermissions.EditLevel < 2)
             {
                 AppHelpers.ShowAccessDenied(actionButton.Parent, 2, actionButton.Location);
                 return;
@@ -519,7 +519,7 @@ public sealed partial class DisplayPanel : UserControl
             total += AppHelpers.ParseNumber($"{itemsGrid[15, row].Value}");
         }
 
-        app.Text = string.Format(StringDecoder.LookupString(-1692035100), total);
+        subtotalBox.Text = string.Format(StringDecoder.LookupString(-1692035100), total);
 
         if (amountBox3.Text != string.Empty)
         {
@@ -723,20 +723,20 @@ public sealed partial class DisplayPanel : UserControl
                 if (quantity != 0)
                 {
                     command.CommandText =
-                        StringDecoder.LookupString(-1692038635) + AppHelpers.ToSqlValue(quantity) +
+                        StringDecoder.LookupString(-1692038635) + AppHelpers.ToSqlNumber(quantity) +
                         StringDecoder.LookupString(-1692038438) + detailNumber;
                     command.ExecuteNonQuery();
 
                     command.CommandText =
-                        StringDecoder.LookupString(-1692038432) + AppHelpers.ToSqlValue(quantity) +
-                        StringDecoder.LookupString(-1692038487) + AppHelpers.ToSqlValue(AppHelpers.GetServerTime()) +
+                        StringDecoder.LookupString(-1692038432) + AppHelpers.ToSqlNumber(quantity) +
+                        StringDecoder.LookupString(-1692038487) + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) +
                         StringDecoder.LookupString(-1692038473) + detailNumber;
                     // If the update touched no row, a new row is inserted instead.
                     if (command.ExecuteNonQuery() < 1)
                     {
                         command.CommandText =
                             StringDecoder.LookupString(-1692038294) + itemNumber +
-                            StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlValue(quantity) +
+                            StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlNumber(quantity) +
                             StringDecoder.LookupString(-1692019370) + newPartNumber +
                             StringDecoder.LookupString(-1692019370) + detailNumber +
                             StringDecoder.LookupString(-1692023870);
@@ -760,13 +760,13 @@ public sealed partial class DisplayPanel : UserControl
                             reader.Close();
 
                             command.CommandText =
-                                StringDecoder.LookupString(-1692039152) + AppHelpers.ToSqlValue(quantity) +
+                                StringDecoder.LookupString(-1692039152) + AppHelpers.ToSqlNumber(quantity) +
                                 StringDecoder.LookupString(-1692038960) + itemNumber +
                                 StringDecoder.LookupString(-1692017681) + userId;
                             command.ExecuteNonQuery();
 
                             command.CommandText =
-                                StringDecoder.LookupString(-1692038923) + AppHelpers.ToSqlValue(quantity) +
+                                StringDecoder.LookupString(-1692038923) + AppHelpers.ToSqlNumber(quantity) +
                                 StringDecoder.LookupString(-1692039005) + itemNumber;
 
                             command.ExecuteNonQuery();
@@ -783,21 +783,21 @@ public sealed partial class DisplayPanel : UserControl
                         }
 
                         command.CommandText =
-                            StringDecoder.LookupString(-1692038840) + AppHelpers.EscapeText(allocation) +
+                            StringDecoder.LookupString(-1692038840) + AppHelpers.EscapeSql(allocation) +
                             StringDecoder.LookupString(-1692038788) + itemNumber +
-                            StringDecoder.LookupString(-1692038882) + AppHelpers.EscapeText(allocation) +
-                            StringDecoder.LookupString(-1692038862) + AppHelpers.ToSqlValue(quantity);
+                            StringDecoder.LookupString(-1692038882) + AppHelpers.EscapeSql(allocation) +
+                            StringDecoder.LookupString(-1692038862) + AppHelpers.ToSqlNumber(quantity);
 
                         command.ExecuteNonQuery();
 
                         command.CommandText =
                             StringDecoder.LookupString(-1692038693) + itemNumber +
-                            StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlValue(DateTime.Now) +
-                            StringDecoder.LookupString(-1692037541) + AppHelpers.EscapeText(allocation) +
-                            StringDecoder.LookupString(-1692021324) + AppHelpers.ToSqlValue(quantity) +
-                            StringDecoder.LookupString(-1692037530) + AppHelpers.ToSqlValue(previousQuantity) +
+                            StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlDate(DateTime.Now) +
+                            StringDecoder.LookupString(-1692037541) + AppHelpers.EscapeSql(allocation) +
+                            StringDecoder.LookupString(-1692021324) + AppHelpers.ToSqlNumber(quantity) +
+                            StringDecoder.LookupString(-1692037530) + AppHelpers.ToSqlNumber(previousQuantity) +
                             StringDecoder.LookupString(-1692019370) + userId +
-                            StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeText(Environment.UserName) +
+                            StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeSql(Environment.UserName) +
                             StringDecoder.LookupString(-1692024234);
                         command.ExecuteNonQuery();
                     }

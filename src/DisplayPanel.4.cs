@@ -22,9 +22,9 @@ public sealed partial class DisplayPanel : UserControl
 		}
 		for (int row = 0; row < this.itemsGrid.RowCount; row++)
 		{
-			ordered = AppHelpers.ParseNumber(AppHelpers.eaw(string.Concat(this.itemsGrid[11, row].Value), "0.0"));
-			received = AppHelpers.ParseNumber(AppHelpers.eaw(string.Concat(this.itemsGrid[12, row].Value), "0.0"));
-			delivered = AppHelpers.ParseNumber(AppHelpers.eaw(string.Concat(this.itemsGrid[13, row].Value), "0.0"));
+			ordered = AppHelpers.ParseNumber(AppHelpers.FormatNumber(string.Concat(this.itemsGrid[11, row].Value), "0.0"));
+			received = AppHelpers.ParseNumber(AppHelpers.FormatNumber(string.Concat(this.itemsGrid[12, row].Value), "0.0"));
+			delivered = AppHelpers.ParseNumber(AppHelpers.FormatNumber(string.Concat(this.itemsGrid[13, row].Value), "0.0"));
 			pending = System.Math.Round(ordered - (received + delivered), 5);
 			if (pending < 0.0)
 			{
@@ -98,24 +98,24 @@ public sealed partial class DisplayPanel : UserControl
 				command.CommandText = string.Concat(new object[]
 				{
 					"\r\n  INSERT INTO _hr (hr_fecha,  hr_depositoO, hr_ocodigo, hr_cosECOD, hr_prov1Codigo, hr_prov1Nombre, hr_prov2Codigo, hr_prov2Nombre, hr_usdv, hr_orden, hr_aforo, hr_repCod, hr_repDes) \r\n  VALUES (\r\n   '",
-					AppHelpers.cyj(this.entryDatePicker),
+					AppHelpers.ToSqlDate(this.entryDatePicker),
 					"', ",
 					this.currentId,
 					", '",
-					AppHelpers.ece("0.0"),
+					AppHelpers.ToSqlNumber("0.0"),
 					"', '",
-					AppHelpers.ebw(this.firstRowBox.Text),
+					AppHelpers.ToSqlNumber(this.firstRowBox.Text),
 					"', '",
-					AppHelpers.ebw(this.amountBox2.Text),
+					AppHelpers.ToSqlNumber(this.amountBox2.Text),
 					"', @usdv, '",
 					receiptNumber,
 					"', ",
 					this.userId,
 					", '",
-					AppHelpers.ebm(this.remarksBox.Text),
+					AppHelpers.EscapeSql(this.remarksBox.Text),
 					"', '"+ "" + "')"
 				});
-				AddParameter(command, "usdv", AppHelpers.ebw(this.descriptionBox.Text));
+				AddParameter(command, "usdv", AppHelpers.ToSqlNumber(this.descriptionBox.Text));
 				command.ExecuteNonQuery();
 				command.Parameters.Clear();
 				headerId = DatabaseHelper.GetServerVersion(command);
@@ -123,7 +123,7 @@ public sealed partial class DisplayPanel : UserControl
 				{
 					throw new InvalidOperationException("Error en generación de encabezado - (" + headerId + ")." + "" + "");
 				}
-				AppHelpers.cws.cno(headerId);
+				AppHelpers.MainForm.OrderCreated(headerId);
 			}
 			else
 			{
@@ -136,13 +136,13 @@ public sealed partial class DisplayPanel : UserControl
 				command.CommandText = string.Concat(new object[]
 				{
 					"\r\n  UPDATE _hr SET \r\n    hr_fecha = '",
-					AppHelpers.cyj(this.entryDatePicker),
+					AppHelpers.ToSqlDate(this.entryDatePicker),
 					"', \r\n    hr_fecha_factura = '",
-					AppHelpers.cyj(this.dueDatePicker),
+					AppHelpers.ToSqlDate(this.dueDatePicker),
 					"', \r\n    hr_prov1Codigo = '",
-					AppHelpers.ebw(this.firstRowBox.Text),
+					AppHelpers.ToSqlNumber(this.firstRowBox.Text),
 					"', \r\n    hr_prov1Nombre = '",
-					AppHelpers.ebw(this.amountBox2.Text),
+					AppHelpers.ToSqlNumber(this.amountBox2.Text),
 					"', \r\n    hr_facturable = ",
 					billable,
 					" \r\n    ",
@@ -152,20 +152,20 @@ public sealed partial class DisplayPanel : UserControl
 					",\r\n    hr_depositoO = ",
 					this.userId,
 					",\r\n    hr_repCod = '",
-					AppHelpers.ebw(this.amountBox3.Text),
+					AppHelpers.ToSqlNumber(this.amountBox3.Text),
 					"', \r\n    hr_repDes = '",
-					AppHelpers.ebw(this.balanceBox.Text),
+					AppHelpers.ToSqlNumber(this.balanceBox.Text),
 					"'  \r\n  ,hr_cosECOD = '",
-					AppHelpers.ebm(this.any),
+					AppHelpers.EscapeSql(this.any),
 					"', hr_cosDCOD = '",
-					AppHelpers.ebm(this.customerCode),
+					AppHelpers.EscapeSql(this.customerCode),
 					"' \r\n\r\n  WHERE hr_id = ",
 					headerId
 				});
-				AddParameter(command, "usdv", AppHelpers.ebw(this.descriptionBox.Text));
+				AddParameter(command, "usdv", AppHelpers.ToSqlNumber(this.descriptionBox.Text));
 				command.ExecuteNonQuery();
 				command.Parameters.Clear();
-				AppHelpers.cws.cnp(headerId);
+				AppHelpers.MainForm.OrderUpdated(headerId);
 				if (wasEditing)
 				{
 					command.CommandText = "DELETE FROM _dr WHERE d_unidad = " + "" + headerId;
@@ -204,17 +204,17 @@ public sealed partial class DisplayPanel : UserControl
 					"\r\n  INSERT INTO _dr (d_unidad, d_cantidad, d_insumo, d_ordencompra, d_pendiente, d_monto, d_usdv, d_reubicacion) \r\n  VALUES (\r\n  ",
 					headerId,
 					", ",
-					AppHelpers.cyj(delivered),
+					AppHelpers.ToSqlNumber(delivered),
 					", ",
 					itemId,
 					", ",
 					orderId,
 					", ",
-					AppHelpers.cyj(amount),
+					AppHelpers.ToSqlNumber(amount),
 					", ",
-					AppHelpers.cyj(amount),
+					AppHelpers.ToSqlNumber(amount),
 					", '",
-					AppHelpers.ebm(relocation),
+					AppHelpers.EscapeSql(relocation),
 					"')"
 				});
 				command.ExecuteNonQuery();
@@ -229,9 +229,9 @@ public sealed partial class DisplayPanel : UserControl
 							command.CommandText = string.Concat(new object[]
 							{
 								"UPDATE _sd SET sd_cantidad = '",
-								AppHelpers.cyj(stock - delivered),
+								AppHelpers.ToSqlNumber(stock - delivered),
 								"', sd_ultMod = '",
-								AppHelpers.cyj(AppHelpers.eaj()),
+								AppHelpers.ToSqlDate(AppHelpers.GetServerTime()),
 								"' WHERE sd_deposito = ",
 								this.userId,
 								" AND sd_insumo = ",
@@ -246,17 +246,17 @@ public sealed partial class DisplayPanel : UserControl
 									", ",
 									this.userId,
 									", ",
-									AppHelpers.cyj(0.0 - delivered),
+									AppHelpers.ToSqlNumber(0.0 - delivered),
 									")"
 								});
 								command.ExecuteNonQuery();
 							}
 						}
-						AppHelpers.cws.cni(itemId);
+						AppHelpers.MainForm.ItemChanged(itemId);
 						command.CommandText = string.Concat(new object[]
 						{
 							"UPDATE _oc SET oc_EntPendiente = oc_EntPendiente - ",
-							AppHelpers.cyj(delivered),
+							AppHelpers.ToSqlNumber(delivered),
 							" WHERE oc_id = ",
 							orderId
 						});
@@ -266,19 +266,19 @@ public sealed partial class DisplayPanel : UserControl
 							"\r\n          INSERT INTO _hst (h_insumo, h_fecha, h_movAcCod, h_movId, h_cantidad, h_obs, h_stock, h_depositoD, h_usuario) \r\n          VALUES (\r\n          ",
 							itemId,
 							", '",
-							AppHelpers.cyj(this.entryDatePicker),
+							AppHelpers.ToSqlDate(this.entryDatePicker),
 							"', 'ET', '",
-							AppHelpers.ebm(this.amountBox.Text),
+							AppHelpers.EscapeSql(this.amountBox.Text),
 							"', ",
-							AppHelpers.cyj(delivered),
+							AppHelpers.ToSqlNumber(delivered),
 							", '",
-							AppHelpers.ebm(this.customerNameBox.Text),
+							AppHelpers.EscapeSql(this.customerNameBox.Text),
 							"', ",
-							AppHelpers.cyj(stock),
+							AppHelpers.ToSqlNumber(stock),
 							", ",
 							this.userId,
 							", '",
-							AppHelpers.ebm(Environment.UserName),
+							AppHelpers.EscapeSql(Environment.UserName),
 							"' \r\n          )\r\n          "
 						});
 						command.ExecuteNonQuery();
@@ -292,7 +292,7 @@ public sealed partial class DisplayPanel : UserControl
 						command.CommandText = string.Concat(new object[]
 						{
 							"UPDATE _oc SET oc_cantidadPendiente = ",
-							AppHelpers.cyj(pending),
+							AppHelpers.ToSqlNumber(pending),
 							" WHERE oc_id = ",
 							orderId
 						});
@@ -324,7 +324,7 @@ public sealed partial class DisplayPanel : UserControl
 					command.CommandText = string.Concat(new object[]
 					{
 						"UPDATE _oca SET oca_fechaVencimiento = '",
-						AppHelpers.cyj(dueDate),
+						AppHelpers.ToSqlDate(dueDate),
 						"' WHERE oca_id = ",
 						this.currentId
 					});
@@ -333,7 +333,7 @@ public sealed partial class DisplayPanel : UserControl
 			}
 			else if (this.categoryNoteBox.Text != this.categoryNote)
 			{
-				command.CommandText = "UPDATE _hr SET hr_orden = '" + "" + AppHelpers.ebm(this.categoryNoteBox.Text) + "' WHERE hr_id = " + "" + this.currentId;
+				command.CommandText = "UPDATE _hr SET hr_orden = '" + "" + AppHelpers.EscapeSql(this.categoryNoteBox.Text) + "' WHERE hr_id = " + "" + this.currentId;
 				command.ExecuteNonQuery();
 			}
 			command.Transaction.Commit();

@@ -20,26 +20,26 @@ public sealed partial class DisplayPanel : UserControl
         
         Tagged footer = default(Tagged);
         // The footer's Value is printed in the customer view and its Note in the editing view.
-        AppHelpers.cyj(out footer);
+        AppHelpers.GetFooter(out footer);
         string footerText = footer.Value;
         if ((editMode)) {
           footerText = footer.Note;
         }
         
         
-        Font titleFont = new Font(AppHelpers.cvu, 14);
-        Font headerFont = new Font(AppHelpers.cvu, 12);
-        Font bodyFont = new Font(AppHelpers.cvu, 10);
-        Font smallFont = new Font(AppHelpers.cvu, 8);
+        Font titleFont = new Font(AppHelpers.PrintFontName, 14);
+        Font headerFont = new Font(AppHelpers.PrintFontName, 12);
+        Font bodyFont = new Font(AppHelpers.PrintFontName, 10);
+        Font smallFont = new Font(AppHelpers.PrintFontName, 8);
         Profile profile = default(Profile);
         // The editing view always prints the profile with id 1. Every other mode, including 5,
         // prints the current user's profile.
         if ((editMode)) {
-          profile = AppHelpers.ear(1);
+          profile = AppHelpers.GetProfile(1);
         } else if ((GetMode() == 5)) {
-          profile = AppHelpers.ear(userId);
+          profile = AppHelpers.GetProfile(userId);
         } else {
-          profile = AppHelpers.ear(userId);
+          profile = AppHelpers.GetProfile(userId);
         }
         
         
@@ -281,7 +281,7 @@ public sealed partial class DisplayPanel : UserControl
           y = (box3Value.Y + 50);
         } else {
           // eak supplies the logo path and whether the image must be forced to 96 DPI.
-          var logoInfo = AppHelpers.eak();
+          var logoInfo = AppHelpers.GetLogo();
           string logoPath = logoInfo.Item1;
           bool fixResolution = logoInfo.Item2;
           // Any failure loading or drawing the logo is swallowed, so a missing or bad file leaves
@@ -616,7 +616,7 @@ public sealed partial class DisplayPanel : UserControl
             e.Graphics.DrawString("ÂÑÅÃÎ*", headerFont, Brushes.Black, totalLabelRect, format);
             format.Alignment = StringAlignment.Far;
             sumRect.Inflate(-5, 0);
-            e.Graphics.DrawString(app.Text, headerFont, Brushes.Black, sumRect, format);
+            e.Graphics.DrawString(subtotalBox.Text, headerFont, Brushes.Black, sumRect, format);
             if ((AppHelpers.ParseNumber(balanceBox.Text) > 0)) {
                 extraValueRect.Inflate(-5, 0);
                 e.Graphics.DrawString(balanceBox.Text, headerFont, Brushes.Black, extraValueRect, format);
@@ -713,7 +713,7 @@ public sealed partial class DisplayPanel : UserControl
       }
       
       detailPanel.Visible = true;
-      app.Visible = true;
+      subtotalBox.Visible = true;
       this.RecalculateTotals();
       // An empty name is replaced by the placeholder and locked. The remarks then keep their text,
       // because customerCode is copied only for a real name.
@@ -757,7 +757,7 @@ public sealed partial class DisplayPanel : UserControl
       }
       
       detailPanel.Visible = false;
-      app.Visible = false;
+      subtotalBox.Visible = false;
       this.SetEditing(false);
       // Restores the remarks that were shown before editing.
       remarksBox.Text = any;
@@ -791,8 +791,8 @@ public sealed partial class DisplayPanel : UserControl
     private void OnColumnResized(object sender, DataGridViewColumnEventArgs e) {
         // Column widths are saved under the column's header text, so columns that share a header
         // share a saved width. Nothing is saved while cys returns true.
-        if ((AppHelpers.cys() == false)) {
-            AppHelpers.cyj(this, ((DataGridView)(sender)), e.Column.HeaderText, e.Column.Width);
+        if ((AppHelpers.IsLayoutLoading() == false)) {
+            AppHelpers.SaveColumnWidth(this, ((DataGridView)(sender)), e.Column.HeaderText, e.Column.Width);
         }
     }
     

@@ -20,7 +20,7 @@ public sealed partial class DisplayPanel : UserControl
 		{
 			return;
 		}
-		AppHelpers.cyj(this, this.recordCode);
+		AppHelpers.SetCaption(this, this.recordCode);
 		// Each known parent type is notified before this control is removed and disposed. For any
 		// other parent, the control is not removed here and cws.cni handles the parent instead.
 		if (this.Parent is ContainerView)
@@ -44,7 +44,7 @@ public sealed partial class DisplayPanel : UserControl
 			base.Dispose();
 			return;
 		}
-		AppHelpers.cws.cni(this.Parent);
+		AppHelpers.MainForm.CloseChild(this.Parent);
 	}
 
 	private void OnCellValidating(object a, DataGridViewCellCancelEventArgs e)
@@ -71,7 +71,7 @@ public sealed partial class DisplayPanel : UserControl
 
 	private void FormatQuantity(object a, EventArgs e)
 	{
-		this.amountBox2.Text = AppHelpers.eaw(this.amountBox2.Text, AppHelpers.cxo);
+		this.amountBox2.Text = AppHelpers.FormatNumber(this.amountBox2.Text, AppHelpers.NumberFormat);
 	}
 
 	private void ResetDateFields(object a, EventArgs e)
@@ -94,13 +94,13 @@ public sealed partial class DisplayPanel : UserControl
 
 	private void FilterNumericKeyPress(object a, KeyPressEventArgs e)
 	{
-		// Columns 10, 11 and 13 take only digits, the separator character held in AppHelpers.cxp,
+		// Columns 10, 11 and 13 take only digits, the separator character held in AppHelpers.DecimalSeparator,
 		// and backspace; any other key is replaced with the null character so the editing control
 		// drops it. Other columns are not filtered.
 		int columnIndex = ((DataGridViewTextBoxEditingControl)a).EditingControlDataGridView.CurrentCell.ColumnIndex;
 		if (columnIndex == 10 || columnIndex == 11 || columnIndex == 13)
 		{
-			if (!char.IsNumber(e.KeyChar) && e.KeyChar != AppHelpers.cxp && e.KeyChar != '\b')
+			if (!char.IsNumber(e.KeyChar) && e.KeyChar != AppHelpers.DecimalSeparator && e.KeyChar != '\b')
 			{
 				e.KeyChar = '\0';
 			}
@@ -112,13 +112,13 @@ public sealed partial class DisplayPanel : UserControl
 		this.gridMenu.Show(MousePosition.X + 15, MousePosition.Y + 15);
 		// The permission levels are checked after the menu is shown: a level below 2 in dli
 		// disables three items, and a level below 2 in dlm disables removal only.
-		if (AppHelpers.cwm.dli < 2)
+		if (AppHelpers.UserPermissions.dli < 2)
 		{
 			this.removeMenuItem.Enabled = false;
 			this.extraDateMenu.Enabled = false;
 			this.editMenuItem2.Enabled = false;
 		}
-		if (AppHelpers.cwm.dlm < 2)
+		if (AppHelpers.UserPermissions.dlm < 2)
 		{
 			this.removeMenuItem.Enabled = false;
 		}
@@ -250,7 +250,7 @@ public sealed partial class DisplayPanel : UserControl
 	{
 		// Column 5 is hidden while the grid is rebound and shown again afterwards.
 		this.itemsGrid.Columns[5].Visible = false;
-		AppHelpers.cyj(this.itemsGrid, string.Empty, string.Empty);
+		AppHelpers.PrintGrid(this.itemsGrid, string.Empty, string.Empty);
 		this.itemsGrid.Columns[5].Visible = true;
 	}
 
@@ -450,7 +450,7 @@ public sealed partial class DisplayPanel : UserControl
 	private void UpdateDiscountText(object a, EventArgs e)
 	{
 		// The discount is total × percent / 100; for example, 250 at 8 percent gives 20.
-		double num = AppHelpers.ParseNumber(this.totalBox.Text) * (AppHelpers.ParseNumber(this.amountBox3.Text) / 100.0);
+		double num = AppHelpers.ParseNumber(this.subtotalBox.Text) * (AppHelpers.ParseNumber(this.amountBox3.Text) / 100.0);
 		this.balanceBox.Text = StringDecoder.LookupString(-1692015395) + string.Format(StringDecoder.LookupString(-1692035100), num);
 	}
 
@@ -566,7 +566,7 @@ public sealed partial class DisplayPanel : UserControl
 		// fraction.
 		int num = (int)AppHelpers.ParseNumber(Convert.ToString(this.itemsGrid[2, rowIndex].Value));
 		string text = StringDecoder.LookupString(-1692027736) + this.itemsGrid[6, rowIndex].Value;
-		AppHelpers.cws.cni(num, text, this.userId, a);
+		AppHelpers.MainForm.OpenItem(num, text, this.userId, a);
 	}
 
 	private void OnCellRightClick(object a, DataGridViewCellMouseEventArgs e)
@@ -636,7 +636,7 @@ public sealed partial class DisplayPanel : UserControl
 			dbCommand.Transaction.Commit();
 			// The old id is handed to cnn before currentId is replaced, because afterwards the old
 			// value is no longer available.
-			AppHelpers.cws.cnn(this.currentId);
+			AppHelpers.MainForm.cnn(this.currentId);
 			this.currentId = num;
 			this.SetMode(2);
 			this.modeStatusBox.Text = StringDecoder.LookupString(-1692013093);

@@ -81,7 +81,7 @@ public sealed partial class DisplayPanel : UserControl
 
 	private Button deleteButton;
 
-	private Button extraButton;
+	private Button headerInfoButton;
 
 	private TextBox amountBox;
 
@@ -95,7 +95,7 @@ public sealed partial class DisplayPanel : UserControl
 
 	private TextBox descriptionBox;
 
-	private TextBox detailNoteBox;
+	private TextBox subtotalBox;
 
 	private TextBox footerNoteBox;
 
@@ -181,7 +181,7 @@ public sealed partial class DisplayPanel : UserControl
 
 	private TextBox currencyBox;
 
-	private Label currencyLabel;
+	private Label quantityLabel2;
 
 	private ComboBox categoryCombo;
 
@@ -203,7 +203,7 @@ public sealed partial class DisplayPanel : UserControl
 
 	private TextBox qtyBox;
 
-	private TextBox unitBox;
+	private TextBox thirdRowLabelBox;
 
 	private TextBox discountBox;
 
@@ -261,7 +261,7 @@ public sealed partial class DisplayPanel : UserControl
 
 	private string recordCode;
 
-	private string pendingText;
+	private string any;
 
 	private string customerCode;
 
@@ -280,7 +280,7 @@ public sealed partial class DisplayPanel : UserControl
 		this.userId = 1;
 		this.lastCode = string.Empty;
 		this.recordCode = string.Empty;
-		this.pendingText = string.Empty;
+		this.any = string.Empty;
 		this.customerCode = string.Empty;
 		this.selectedIds = new List<int>();
 		this.currentTitle = string.Empty;
@@ -288,7 +288,7 @@ public sealed partial class DisplayPanel : UserControl
 		this.currentNote = string.Empty;
 		this.InitializeComponent();
 		// primaryButton is taken from shared state, and BringToFrontAndClick later clicks it.
-		this.primaryButton = AppHelpers.cxj;
+		this.primaryButton = AppHelpers.MainButton;
 		this.actionState = mode;
 	}
 
@@ -331,7 +331,7 @@ public sealed partial class DisplayPanel : UserControl
 
 	private bool LoadFirstRecordState()
 	{
-		Profile profile = AppHelpers.ear(0);
+		Profile profile = AppHelpers.GetProfile(0);
 		StateHolder.IsEnabled = (profile.Depth > 0);
 		StateHolder.Level = profile.Depth;
 		return StateHolder.IsEnabled;
@@ -472,7 +472,7 @@ public sealed partial class DisplayPanel : UserControl
 			this.formPanel.BringToFront();
 			this.modeStatusBox.Text = AppHelpers.cwj;
 			this.detailPanel.Visible = false;
-			this.detailNoteBox.Visible = false;
+			this.subtotalBox.Visible = false;
 			this.entryDatePicker.Value = DateTime.Today;
 			this.dueDatePicker.Value = DateTime.Today;
 			this.printButton.Visible = false;
@@ -497,10 +497,10 @@ public sealed partial class DisplayPanel : UserControl
 			this.formPanel.BringToFront();
 			this.modeStatusBox.Text = AppHelpers.cwj;
 			this.detailPanel.Visible = false;
-			this.detailNoteBox.Visible = false;
+			this.subtotalBox.Visible = false;
 			this.printButton.Visible = false;
 			this.footerLabel.Visible = false;
-			this.extraButton.Visible = false;
+			this.headerInfoButton.Visible = false;
 			this.codeBox.Visible = false;
 		}
 	}
@@ -519,7 +519,7 @@ public sealed partial class DisplayPanel : UserControl
 			{
 				// Values are read as text and parsed. A read or parse failure resets both values
 				// to their defaults instead of propagating the error.
-				num = AppHelpers.eab(dataReader[StringDecoder.LookupString(-1692013404)] + string.Empty);
+				num = AppHelpers.ParseNumber(dataReader[StringDecoder.LookupString(-1692013404)] + string.Empty);
 				text = dataReader[StringDecoder.LookupString(-1692013377)] + string.Empty;
 			}
 			catch
@@ -529,7 +529,7 @@ public sealed partial class DisplayPanel : UserControl
 			}
 		}
 		dataReader.Close();
-		this.descriptionBox.Text = AppHelpers.eaw(num, StringDecoder.LookupString(-1692013242));
+		this.descriptionBox.Text = AppHelpers.FormatNumber(num, StringDecoder.LookupString(-1692013242));
 		this.firstRowLabelBox.Text = text;
 		text = StringDecoder.LookupString(-1692013221);
 		num = 0.0;
@@ -543,7 +543,7 @@ public sealed partial class DisplayPanel : UserControl
 			try
 			{
 				text = (dataReader[StringDecoder.LookupString(-1692013404)] + string.Empty);
-				num = AppHelpers.eab(dataReader[StringDecoder.LookupString(-1692013252)] + string.Empty);
+				num = AppHelpers.ParseNumber(dataReader[StringDecoder.LookupString(-1692013252)] + string.Empty);
 				if (dataReader[StringDecoder.LookupString(-1692013257)] + string.Empty == StringDecoder.LookupString(-1692013106))
 				{
 					flag = false;
@@ -561,7 +561,7 @@ public sealed partial class DisplayPanel : UserControl
 		// reuses the same command.
 		DatabaseHelper.CloseConnection(dbConnection);
 		this.descriptionBox2.Text = text;
-		this.amountBox2.Text = AppHelpers.eaw(num, StringDecoder.LookupString(-1692013114));
+		this.amountBox2.Text = AppHelpers.FormatNumber(num, StringDecoder.LookupString(-1692013114));
 		this.flagCheckBox.Checked = flag;
 		this.AlignRows();
 	}
@@ -585,14 +585,14 @@ public sealed partial class DisplayPanel : UserControl
 		this.lookupPanel.Width = base.Width;
 		this.lookupPanel.Height = base.Height;
 		this.lookupPanel.Visible = true;
-		this.recordCode = AppHelpers.cyj((object)this);
+		this.recordCode = AppHelpers.GetCaption(this);
 		this.dueDatePicker2.Value = DateTime.Today;
 		this.dateBox.Visible = true;
-		this.BackColor = AppHelpers.cxy;
-		this.itemsGrid.ColumnHeadersDefaultCellStyle = AppHelpers.eah().Style;
+		this.BackColor = AppHelpers.PanelBackColor;
+		this.itemsGrid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
 		DataGridViewExtensions.SetBufferedDrawing(this.itemsGrid, true);
 		this.refreshTimer.Enabled = true;
-		AppHelpers.cyj(this);
+		AppHelpers.ApplyTheme(this);
 	}
 
 	private void OnBackspaceKeyPress(object sender, KeyPressEventArgs keyPressEventArgs)
@@ -610,9 +610,9 @@ public sealed partial class DisplayPanel : UserControl
 	private void OnEditButtonClick(object sender, EventArgs e)
 	{
 		// An access level below 2 shows a notice at the button instead of opening the editor.
-		if (AppHelpers.cwm.dli < 2)
+		if (AppHelpers.UserPermissions.dli < 2)
 		{
-			AppHelpers.cyj(((Button)sender).Parent, 2, ((Button)sender).Location);
+			AppHelpers.ShowAccessDenied(((Button)sender).Parent, 2, ((Button)sender).Location);
 			return;
 		}
 		this.lookupIcon.Visible = false;
@@ -623,7 +623,7 @@ public sealed partial class DisplayPanel : UserControl
 			this.editorPanel.Dispose();
 		}
 		Range range = default(Range);
-		range.Source = EditorKind.Search;
+		range.Source = EditorKind.Production;
 		range.Start = 0;
 		range.End = this.userId;
 		this.editorPanel = new SearchPanel(range);
@@ -639,13 +639,13 @@ public sealed partial class DisplayPanel : UserControl
 		this.ResizeButtonLayout();
 		if (this.GetMode() == 1)
 		{
-			Profile profile = AppHelpers.ear(0);
+			Profile profile = AppHelpers.GetProfile(0);
 			this.minRecordNumber = profile.Weight;
 			this.codeBox.ReadOnly = false;
 		}
 		else if (this.GetMode() == 8)
 		{
-			Profile profile2 = AppHelpers.ear(0);
+			Profile profile2 = AppHelpers.GetProfile(0);
 			this.minRecordNumber = profile2.Weight;
 			this.codeBox.ReadOnly = AppHelpers.cxi;
 		}
@@ -655,12 +655,12 @@ public sealed partial class DisplayPanel : UserControl
 			this.codeBox.ReadOnly = true;
 		}
 		this.ApplyColumnLayout();
-		AppHelpers.cym(true);
+		AppHelpers.LockTabs(true);
 		this.ConfigureGridColumns();
 		this.LoadAmountsAndFlags();
 		if (AppHelpers.cwa)
 		{
-			bool visible = AppHelpers.cyj(this.categoryCombo);
+			bool visible = AppHelpers.FillReferenceCombo(this.categoryCombo);
 			this.categoryCombo.Visible = visible;
 			this.categoryNoteBox.Visible = visible;
 		}
@@ -740,7 +740,7 @@ public sealed partial class DisplayPanel : UserControl
 					}
 					if (base.Parent.Name == StringDecoder.LookupString(-1692015935))
 					{
-						AppHelpers.cyj(this, this.recordCode);
+						AppHelpers.SetCaption(this, this.recordCode);
 						((ContainerView)base.Parent).dxq();
 						base.Parent.Controls.Remove(this);
 					}
@@ -795,7 +795,7 @@ public sealed partial class DisplayPanel : UserControl
 		// Totals are computed after loading, and read-only rules are applied last so they override
 		// any enabling done above.
 		this.RecalculateTotals();
-		AppHelpers.cym(false);
+		AppHelpers.LockTabs(false);
 		this.ApplyReadOnlyRules();
 		this.categoryNote = this.categoryNoteBox.Text;
 		this.editingActive = false;
@@ -829,7 +829,7 @@ public sealed partial class DisplayPanel : UserControl
 	{
 		// Below edit level 2, header fields and detail text boxes are locked. The grid is locked
 		// only in mode 2.
-		if (AppHelpers.cwm.dli < 2)
+		if (AppHelpers.UserPermissions.dli < 2)
 		{
 			this.customerNameBox.ReadOnly = true;
 			this.dateStartPicker.Enabled = false;
@@ -853,7 +853,7 @@ public sealed partial class DisplayPanel : UserControl
 		// Mode 5 uses a separate right (dlj) to lock its dates and grid.
 		if (this.GetMode() == 5)
 		{
-			int dlj = AppHelpers.cwm.dlj;
+			int dlj = AppHelpers.UserPermissions.dlj;
 			if (dlj < 2)
 			{
 				this.entryDatePicker.Enabled = false;
@@ -882,7 +882,7 @@ public sealed partial class DisplayPanel : UserControl
 			this.categoryBox.Items.Add((dataReader[StringDecoder.LookupString(-1692012311)] + string.Empty).Trim());
 			// The id is parsed through a double and truncated to int, so a value such as 12.0
 			// becomes 12.
-			this.selectedIds.Add((int)AppHelpers.eab(dataReader[StringDecoder.LookupString(-1692014045)] + string.Empty));
+			this.selectedIds.Add((int)AppHelpers.ParseNumber(dataReader[StringDecoder.LookupString(-1692014045)] + string.Empty));
 		}
 		DatabaseHelper.CloseConnection(dbConnection);
 	}
@@ -941,11 +941,11 @@ public sealed partial class DisplayPanel : UserControl
 		// the same values.
 		if (columnIndex == 11 || columnIndex == 10 || columnIndex == 13)
 		{
-			double num = AppHelpers.eab(this.itemsGrid[11, rowIndex].Value + string.Empty);
-			double num2 = AppHelpers.eab(this.itemsGrid[10, rowIndex].Value + string.Empty);
-			double num3 = AppHelpers.eab(this.itemsGrid[13, rowIndex].Value + string.Empty);
+			double num = AppHelpers.ParseNumber(this.itemsGrid[11, rowIndex].Value + string.Empty);
+			double num2 = AppHelpers.ParseNumber(this.itemsGrid[10, rowIndex].Value + string.Empty);
+			double num3 = AppHelpers.ParseNumber(this.itemsGrid[13, rowIndex].Value + string.Empty);
 			double num4 = 0.0;
-			this.itemsGrid[10, rowIndex].Value = AppHelpers.eaw(num2, AppHelpers.cxo);
+			this.itemsGrid[10, rowIndex].Value = AppHelpers.FormatNumber(num2, AppHelpers.NumberFormat);
 			// Modes 1, 2, 8 and 9 multiply column 11 by the price, and every other mode multiplies
 			// column 13 by the price. For example, 3 × 2.50 gives 7.50 before formatting.
 			if (this.actionState == 1 || this.actionState == 2 || this.actionState == 8 || this.actionState == 9)
@@ -956,7 +956,7 @@ public sealed partial class DisplayPanel : UserControl
 			{
 				num4 = num3 * num2;
 			}
-			this.itemsGrid[15, rowIndex].Value = AppHelpers.eaw(num4, AppHelpers.cxo);
+			this.itemsGrid[15, rowIndex].Value = AppHelpers.FormatNumber(num4, AppHelpers.NumberFormat);
 			this.RecalculateTotals();
 			return;
 		}
@@ -995,13 +995,13 @@ public sealed partial class DisplayPanel : UserControl
 			this.rowContextMenu.Show(Control.MousePosition.X + 15, Control.MousePosition.Y + 15);
 			this.lastMenuPoint = base.PointToClient(Control.MousePosition);
 			this.lastMenuPoint.Y += 15;
-			if (AppHelpers.cwm.dli < 2)
+			if (AppHelpers.UserPermissions.dli < 2)
 			{
 				this.editMenuItem.Enabled = false;
 			}
 			// Delete is disabled below level 1, which is a separate right from the edit level of 2
 			// checked just above.
-			if (AppHelpers.cwm.dlh < 1)
+			if (AppHelpers.UserPermissions.dlh < 1)
 			{
 				this.deleteMenuItem.Enabled = false;
 				return;
@@ -1011,7 +1011,7 @@ public sealed partial class DisplayPanel : UserControl
 		{
 			if (columnIndex == 11 || columnIndex == 10)
 			{
-				if (AppHelpers.cwm.dli > 1)
+				if (AppHelpers.UserPermissions.dli > 1)
 				{
 					this.itemsGrid.SelectionMode = DataGridViewSelectionMode.CellSelect;
 					this.itemsGrid.BeginEdit(true);
@@ -1022,7 +1022,7 @@ public sealed partial class DisplayPanel : UserControl
 			{
 				if (columnIndex == 14)
 				{
-					if (AppHelpers.cwm.dli > 1)
+					if (AppHelpers.UserPermissions.dli > 1)
 					{
 						this.cellDatePicker.Location = base.PointToClient(Control.MousePosition);
 						this.cellDatePicker.BringToFront();
@@ -1075,7 +1075,7 @@ public sealed partial class DisplayPanel : UserControl
 		dbCommand.CommandText = StringDecoder.LookupString(-1692015817);
 		try
 		{
-			num = AppHelpers.eax(dbCommand.ExecuteScalar());
+			num = AppHelpers.ToInt(dbCommand.ExecuteScalar());
 		}
 		catch
 		{
@@ -1113,7 +1113,7 @@ public sealed partial class DisplayPanel : UserControl
 		IDataReader dataReader = dbCommand.ExecuteReader();
 		if (dataReader.Read())
 		{
-			num = (int)AppHelpers.eab(dataReader[StringDecoder.LookupString(-1692015706)] + string.Empty);
+			num = (int)AppHelpers.ParseNumber(dataReader[StringDecoder.LookupString(-1692015706)] + string.Empty);
 			flag = true;
 		}
 		dataReader.Close();
@@ -1137,7 +1137,7 @@ public sealed partial class DisplayPanel : UserControl
 		dbCommand.CommandText = StringDecoder.LookupString(-1692016631);
 		try
 		{
-			num = AppHelpers.eax(dbCommand.ExecuteScalar());
+			num = AppHelpers.ToInt(dbCommand.ExecuteScalar());
 		}
 		catch
 		{
@@ -1164,7 +1164,7 @@ public sealed partial class DisplayPanel : UserControl
 		command.CommandText = StringDecoder.LookupString(-1692016580) + value;
 		try
 		{
-			num = AppHelpers.eax(command.ExecuteScalar());
+			num = AppHelpers.ToInt(command.ExecuteScalar());
 		}
 		catch
 		{

@@ -630,6 +630,6 @@ public sealed class LookupPanel : UserControl {
 		}
 	}
 	private void LookupPanel_Load(object sender, EventArgs e) {
-		this.grid.ColumnHeadersDefaultCellStyle = AppHelpers.GetGridHeaderCell().Style;
+		this.grid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
 	}
 }

@@ -23,7 +23,7 @@ public sealed class MessageDialog : System.Windows.Forms.Form
         // Both constructors build their controls here, so layout and captions are set before the
         // form is shown.
         this.InitializeComponent();
-        this.Font = AppHelpers.cvt;
+        this.Font = AppHelpers.AppFont;
         this.dialogIcon = icon;
         int top = this.firstButton.Top;
         this.Text = caption;

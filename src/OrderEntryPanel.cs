@@ -34,14 +34,14 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
     public OrderEntryPanel()
     {
         InitializeComponent();
-        defaultButton = AppHelpers.cxj;
+        defaultButton = AppHelpers.MainButton;
     }
 
     public OrderEntryPanel(int locationId)
     {
         this.locationId = locationId;
         InitializeComponent();
-        defaultButton = AppHelpers.cxj;
+        defaultButton = AppHelpers.MainButton;
     }
 
     public int GetActiveOrderId()
@@ -90,7 +90,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
     /// </summary>
     private void LoadTree(bool allLevels)
     {
-        AppHelpers.cym(true);
+        AppHelpers.LockTabs(true);
         string sizeText = string.Empty;
         bool hasWidth = false;
         bool hasHeight = false;
@@ -220,12 +220,12 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         dataGridView1.Columns[31].Visible = false;
         dataGridView1.Columns[32].HeaderText = StringDecoder.Lookup(-1692017809);
         dataGridView1.Columns[32].Width = 50;
-        dataGridView1.Columns[32].DefaultCellStyle.Format = AppHelpers.cxo;
+        dataGridView1.Columns[32].DefaultCellStyle.Format = AppHelpers.NumberFormat;
         dataGridView1.Columns[32].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
         dataGridView1.Columns[32].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         dataGridView1.Columns[33].HeaderText = StringDecoder.Lookup(-1692067832);
         dataGridView1.Columns[33].Width = 60;
-        dataGridView1.Columns[33].DefaultCellStyle.Format = AppHelpers.cxo;
+        dataGridView1.Columns[33].DefaultCellStyle.Format = AppHelpers.NumberFormat;
         dataGridView1.Columns[33].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
         dataGridView1.Columns[33].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         // Saved column choices are applied after the headers are set, so the visibility set above
@@ -488,7 +488,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                     // gives 9 per parent unit before the parent multiplier.
                     if (sizeText.Trim() != string.Empty)
                     {
-                        Tuple<double, double, double> sizeParts = AppHelpers.eac(sizeText);
+                        Tuple<double, double, double> sizeParts = AppHelpers.SplitCostVolWei(sizeText);
                         if (sizeParts.Item1 > 0d)
                         {
                             unitQty = sizeParts.Item1;
@@ -511,7 +511,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                     // The per-unit and total quantities pass through the same format and parse, so
                     // they round the same way and the equality check below compares like with
                     // like.
-                    table.Rows[row][21] = AppHelpers.ParseNumber(AppHelpers.eaw((object)unitQty.ToString(), StringDecoder.Lookup(-1692020206)));
+                    table.Rows[row][21] = AppHelpers.ParseNumber(AppHelpers.FormatNumber((object)unitQty.ToString(), StringDecoder.Lookup(-1692020206)));
                     // Loss is added only when the loss option is on. The loss is the rounded
                     // percentage of the total, never less than 1. For example, a total of 250 at 3
                     // % gives 7.5, which Math.Round (banker's rounding) makes 8, for 258 in total.
@@ -537,7 +537,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                             table.Rows[row][25] = StringDecoder.Lookup(-1692017347);
                         }
                     }
-                    table.Rows[row][26] = AppHelpers.ParseNumber(AppHelpers.eaw((object)totalQty.ToString(), StringDecoder.Lookup(-1692020206)));
+                    table.Rows[row][26] = AppHelpers.ParseNumber(AppHelpers.FormatNumber((object)totalQty.ToString(), StringDecoder.Lookup(-1692020206)));
                     // Any row whose total differs from its per-unit quantity makes column 26
                     // visible. That is the only way the total column shows outside summary mode.
                     if (!object.Equals(table.Rows[row][21], table.Rows[row][26]))
@@ -576,9 +576,9 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                                 packSize = 1d;
                             }
                             unitPrice = AppHelpers.ParseNumber(string.Concat(reader[StringDecoder.Lookup(-1692020104)])) / packSize;
-                            if (AppHelpers.cyf.ContainsKey(currencyId))
+                            if (AppHelpers.myConvFactors.ContainsKey(currencyId))
                             {
-                                rate = AppHelpers.cyf[currencyId];
+                                rate = AppHelpers.myConvFactors[currencyId];
                                 if (rate > 0d && rate != 1d)
                                 {
                                     unitPrice /= rate;
@@ -606,7 +606,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                     table.Rows[row][19] = string.Concat(reader[StringDecoder.Lookup(-1692068890)]);
                     table.Rows[row][20] = string.Concat(reader[StringDecoder.Lookup(-1692068870)]);
                     table.Rows[row][34] = string.Concat(reader[StringDecoder.Lookup(-1692068978)]);
-                    table.Rows[row][31] = AppHelpers.eaw((object)(AppHelpers.ParseNumber(string.Concat(reader[StringDecoder.Lookup(-1692020145)])) + AppHelpers.ParseNumber(string.Concat(reader[StringDecoder.Lookup(-1692049608)]))), StringDecoder.Lookup(-1692020206));
+                    table.Rows[row][31] = AppHelpers.FormatNumber((object)(AppHelpers.ParseNumber(string.Concat(reader[StringDecoder.Lookup(-1692020145)])) + AppHelpers.ParseNumber(string.Concat(reader[StringDecoder.Lookup(-1692049608)]))), StringDecoder.Lookup(-1692020206));
                 }
                 reader.Close();
             }
@@ -634,7 +634,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         {
             lblTitle.Text = StringDecoder.Lookup(-1692068936) + T1.Text;
         }
-        AppHelpers.cym(false);
+        AppHelpers.LockTabs(false);
         // Reaching level 20 is treated as a possible loop in the structure. Stock actions are
         // hidden and a message is shown.
         if (level >= 20)
@@ -678,8 +678,8 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         // differs from its per-unit quantity.
         dataGridView1.Columns[26].Visible = hasDifference;
         UpdateTitle();
-        AppHelpers.cyj((UserControl)this, dataGridView1);
-        AppHelpers.cyj(dataGridView1, false);
+        AppHelpers.LoadColumnWidths((UserControl)this, dataGridView1);
+        AppHelpers.ApplyGridStyle(dataGridView1, false);
         sortEnabled = !isTree;
         canExpandPurchased = sessionId < 1 && hasPurchasedItem;
         mnuExpandPurchased.Visible = canExpandPurchased;
@@ -701,23 +701,23 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         double unitCost = totalCost / AppHelpers.ParseNumber(T3.Text);
         if (totalCost < 1000d)
         {
-            txtQty.Text = AppHelpers.eaw((object)totalCost, AppHelpers.cxo);
-            dataGridView1[33, 0].Value = AppHelpers.eaw((object)totalCost, AppHelpers.cxo);
+            txtQty.Text = AppHelpers.FormatNumber((object)totalCost, AppHelpers.NumberFormat);
+            dataGridView1[33, 0].Value = AppHelpers.FormatNumber((object)totalCost, AppHelpers.NumberFormat);
         }
         else
         {
-            txtQty.Text = AppHelpers.eaw((object)totalCost, StringDecoder.Lookup(-1692013114));
-            dataGridView1[33, 0].Value = AppHelpers.eaw((object)totalCost, StringDecoder.Lookup(-1692013114));
+            txtQty.Text = AppHelpers.FormatNumber((object)totalCost, StringDecoder.Lookup(-1692013114));
+            dataGridView1[33, 0].Value = AppHelpers.FormatNumber((object)totalCost, StringDecoder.Lookup(-1692013114));
         }
         if (AppHelpers.ParseNumber(T3.Text) > 1d)
         {
             if (unitCost < 1000d)
             {
-                dataGridView1[32, 0].Value = AppHelpers.eaw((object)unitCost, AppHelpers.cxo);
+                dataGridView1[32, 0].Value = AppHelpers.FormatNumber((object)unitCost, AppHelpers.NumberFormat);
             }
             else
             {
-                dataGridView1[32, 0].Value = AppHelpers.eaw((object)unitCost, StringDecoder.Lookup(-1692013114));
+                dataGridView1[32, 0].Value = AppHelpers.FormatNumber((object)unitCost, StringDecoder.Lookup(-1692013114));
             }
         }
         mnuSummary.Enabled = allLevels;
@@ -865,13 +865,13 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         {
             LoadSession();
             T3.Enabled = false;
-            if (AppHelpers.cwm.dlh > 1)
+            if (AppHelpers.UserPermissions.dlh > 1)
             {
                 ShowSelectPanel();
             }
             if (AppHelpers.cxk)
             {
-                AppHelpers.cyj(btnLocation, locationId);
+                AppHelpers.ShowCompany(btnLocation, locationId);
                 btnLocation.Visible = true;
             }
             else
@@ -895,11 +895,11 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         // read T3.
         T3.Text = quantity.ToString();
         txtOrderQty.Text = T3.Text;
-        AppHelpers.cyk((Control)this, (byte)10, btnAllocate.Location);
-        AppHelpers.cyj(true);
+        AppHelpers.ShowBusyIndicator((Control)this, (byte)10, btnAllocate.Location);
+        AppHelpers.SetWaitCursor(true);
         AppHelpers.cvv = StringDecoder.Lookup(-1692069499);
         LoadTree(allLevels);
-        AppHelpers.cyj(false);
+        AppHelpers.SetWaitCursor(false);
         // A structure with no sub-assemblies has nothing to switch between, so the level and
         // summary menu items are removed.
         if (!hasAssemblies)
@@ -922,7 +922,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         }
         string setting = SettingsStore.GetValue(StringDecoder.Lookup(-1692069458));
         mnuPrintSetting.Checked = setting == StringDecoder.Lookup(-1692015809);
-        AppHelpers.cyk((Control)this, (byte)0);
+        AppHelpers.HideBusy((Control)this, (byte)0);
     }
 
     /// <summary>
@@ -992,7 +992,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
             {
                 orderNumber = string.Concat(reader[StringDecoder.Lookup(-1692049659)]);
             }
-            AppHelpers.cyj((object)this, StringDecoder.Lookup(-1692067937) + orderNumber);
+            AppHelpers.SetCaption(this, StringDecoder.Lookup(-1692067937) + orderNumber);
             allocationState = (int)AppHelpers.ParseNumber(string.Concat(reader[StringDecoder.Lookup(-1692067928)]));
             if (allocationState > 0)
             {
@@ -1076,13 +1076,13 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
     /// </summary>
     private void OrderEntryPanel_Load(object sender, EventArgs e)
     {
-        savedCaption = AppHelpers.cyj((object)this);
+        savedCaption = AppHelpers.GetCaption(this);
         selectPanelSize = SelectOrder.Size;
-        this.BackColor = AppHelpers.cxy;
-        dataGridView1.ColumnHeadersDefaultCellStyle = AppHelpers.eah().Style;
+        this.BackColor = AppHelpers.PanelBackColor;
+        dataGridView1.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
         Timer1.Enabled = true;
         DataGridViewExtensions.SetBufferedDrawing(dataGridView1, true);
-        AppHelpers.cyj((ContainerControl)this);
+        AppHelpers.ApplyTheme((ContainerControl)this);
     }
 
     /// <summary>
@@ -1120,14 +1120,14 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         }
         else if (this.Parent.Name == StringDecoder.Lookup(-1692068828))
         {
-            ((CustomerHost)this.Parent).brm(true);
+            ((CustomerHost)this.Parent).ShowMenu(true);
         }
         else
         {
-            AppHelpers.cws.cni((Control)this);
+            AppHelpers.MainForm.CloseChild((Control)this);
             return;
         }
-        AppHelpers.cyj((object)this, savedCaption);
+        AppHelpers.SetCaption(this, savedCaption);
         this.Parent.Controls.Remove(this);
         base.Dispose();
     }
@@ -1154,9 +1154,9 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
 
     private void btnExport_Click(object sender, EventArgs e)
     {
-        AppHelpers.cyk((Control)this, (byte)1, btnExport.Location);
-        AppHelpers.cyj(dataGridView1, string.Empty, string.Empty);
-        AppHelpers.cyk((Control)this, (byte)1, btnExport.Location);
+        AppHelpers.ShowBusyIndicator((Control)this, (byte)1, btnExport.Location);
+        AppHelpers.PrintGrid(dataGridView1, string.Empty, string.Empty);
+        AppHelpers.ShowBusyIndicator((Control)this, (byte)1, btnExport.Location);
     }
 
     /// <summary>
@@ -1255,7 +1255,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                 SelectOrder.Height -= 40;
                 SelectOrder.Top += 5;
             }
-            AppHelpers.cyn(1);
+            AppHelpers.Wait(1);
         }
         SelectOrder.Width = btnAllocate.Width;
         SelectOrder.Height = btnAllocate.Height;
@@ -1263,7 +1263,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         while (SelectOrder.Left < btnAllocate.Left)
         {
             SelectOrder.Left += 10;
-            AppHelpers.cyn(1);
+            AppHelpers.Wait(1);
         }
         btnAllocate.Visible = true;
         SelectOrder.Visible = false;
@@ -1273,9 +1273,9 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
     {
         // Below the required user level the action panel is not offered; the cyj call is made
         // instead.
-        if (AppHelpers.cwm.dlh < 2)
+        if (AppHelpers.UserPermissions.dlh < 2)
         {
-            AppHelpers.cyj(btnAllocate.Parent, (byte)2, btnAllocate.Location);
+            AppHelpers.ShowAccessDenied(btnAllocate.Parent, (byte)2, btnAllocate.Location);
             return;
         }
         // Summary mode is left first. The stock routines walk the grid row by row and need the
@@ -1349,16 +1349,16 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         Point location = pnlButtons.Location;
         location.X += btnAllocate.Left;
         location.Y += btnAllocate.Top;
-        AppHelpers.cyk((Control)this, (byte)5, location);
+        AppHelpers.ShowBusyIndicator((Control)this, (byte)5, location);
         if (optReserve.Checked)
         {
-            AppHelpers.cyj(true);
+            AppHelpers.SetWaitCursor(true);
             if (ReserveParts())
             {
                 allocationState = 1;
                 txtReservedQty.Text = GetQuantity().ToString();
             }
-            AppHelpers.cyj(false);
+            AppHelpers.SetWaitCursor(false);
         }
         else if (optIssue.Checked)
         {
@@ -1375,9 +1375,9 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                 string previousQuantity = T3.Text;
                 T3.Text = txtInputQty.Text;
                 btnRecalc_Click(null, null);
-                AppHelpers.cyj(true);
+                AppHelpers.SetWaitCursor(true);
                 issued = IssueParts();
-                AppHelpers.cyj(false);
+                AppHelpers.SetWaitCursor(false);
                 if (issued)
                 {
                     allocationState = 2;
@@ -1396,9 +1396,9 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
             }
             else
             {
-                AppHelpers.cyj(true);
+                AppHelpers.SetWaitCursor(true);
                 issued = IssueParts();
-                AppHelpers.cyj(false);
+                AppHelpers.SetWaitCursor(false);
                 if (issued)
                 {
                     allocationState = 2;
@@ -1447,9 +1447,9 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                 MessageBox.Show(StringDecoder.Lookup(-1692071581));
                 return;
             }
-            AppHelpers.cyj(true);
+            AppHelpers.SetWaitCursor(true);
             int newState = CompleteProduction();
-            AppHelpers.cyj(false);
+            AppHelpers.SetWaitCursor(false);
             // Only a result of 2 or 3 counts as success. Then the done counts are increased by the
             // inputs and the remaining count is recomputed, or hidden at state 3.
             if (newState > 1)
@@ -1477,15 +1477,15 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         {
             btnAllocate.Visible = false;
         }
-        AppHelpers.cws.cnq(sessionId);
-        AppHelpers.cyj(true);
+        AppHelpers.MainForm.cnq(sessionId);
+        AppHelpers.SetWaitCursor(true);
         if (optComplete.Checked)
         {
-            AppHelpers.cyo(activeOrderId);
-            AppHelpers.cws.cni(activeOrderId);
+            AppHelpers.UpdateItemStock(activeOrderId);
+            AppHelpers.MainForm.ItemChanged(activeOrderId);
         }
-        AppHelpers.cyj(false);
-        AppHelpers.cyk((Control)this, (byte)1);
+        AppHelpers.SetWaitCursor(false);
+        AppHelpers.HideBusy((Control)this, (byte)1);
     }
 
     /// <summary>
@@ -1513,15 +1513,15 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                     int itemId = (int)AppHelpers.ParseNumber(string.Concat(dataGridView1[0, row].Value));
                     partQty = AppHelpers.ParseNumber(string.Concat(dataGridView1[26, row].Value));
                     lossQty = AppHelpers.ParseNumber(string.Concat(dataGridView1[25, row].Value));
-                    cmd.CommandText = StringDecoder.Lookup(-1692071631) + sessionId + StringDecoder.Lookup(-1692019370) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.cyj(partQty) + StringDecoder.Lookup(-1692019370) + AppHelpers.cyj(lossQty) + StringDecoder.Lookup(-1692023870);
+                    cmd.CommandText = StringDecoder.Lookup(-1692071631) + sessionId + StringDecoder.Lookup(-1692019370) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.ToSqlNumber(partQty) + StringDecoder.Lookup(-1692019370) + AppHelpers.ToSqlNumber(lossQty) + StringDecoder.Lookup(-1692023870);
                     cmd.ExecuteNonQuery();
-                    cmd.CommandText = StringDecoder.Lookup(-1692071524) + AppHelpers.cyj(partQty) + StringDecoder.Lookup(-1692038487) + AppHelpers.cyj(AppHelpers.eaj()) + StringDecoder.Lookup(-1692038960) + itemId + StringDecoder.Lookup(-1692017681) + locationId;
+                    cmd.CommandText = StringDecoder.Lookup(-1692071524) + AppHelpers.ToSqlNumber(partQty) + StringDecoder.Lookup(-1692038487) + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) + StringDecoder.Lookup(-1692038960) + itemId + StringDecoder.Lookup(-1692017681) + locationId;
                     if (cmd.ExecuteNonQuery() < 1)
                     {
-                        cmd.CommandText = StringDecoder.Lookup(-1692041151) + itemId + StringDecoder.Lookup(-1692019370) + locationId + StringDecoder.Lookup(-1692070307) + AppHelpers.cyj(partQty) + StringDecoder.Lookup(-1692070320);
+                        cmd.CommandText = StringDecoder.Lookup(-1692041151) + itemId + StringDecoder.Lookup(-1692019370) + locationId + StringDecoder.Lookup(-1692070307) + AppHelpers.ToSqlNumber(partQty) + StringDecoder.Lookup(-1692070320);
                         cmd.ExecuteNonQuery();
                     }
-                    cmd.CommandText = StringDecoder.Lookup(-1692070294) + AppHelpers.cyj(partQty) + StringDecoder.Lookup(-1692039005) + itemId;
+                    cmd.CommandText = StringDecoder.Lookup(-1692070294) + AppHelpers.ToSqlNumber(partQty) + StringDecoder.Lookup(-1692039005) + itemId;
                     cmd.ExecuteNonQuery();
                 }
             }
@@ -1605,9 +1605,9 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                 {
                     partQty = entry.Item1;
                     itemId = entry.Item2;
-                    cmd.CommandText = StringDecoder.Lookup(-1692069992) + AppHelpers.cyj(partQty) + StringDecoder.Lookup(-1692038960) + itemId + StringDecoder.Lookup(-1692017681) + locationId;
+                    cmd.CommandText = StringDecoder.Lookup(-1692069992) + AppHelpers.ToSqlNumber(partQty) + StringDecoder.Lookup(-1692038960) + itemId + StringDecoder.Lookup(-1692017681) + locationId;
                     cmd.ExecuteNonQuery();
-                    cmd.CommandText = StringDecoder.Lookup(-1692070818) + AppHelpers.cyj(partQty) + StringDecoder.Lookup(-1692039005) + itemId;
+                    cmd.CommandText = StringDecoder.Lookup(-1692070818) + AppHelpers.ToSqlNumber(partQty) + StringDecoder.Lookup(-1692039005) + itemId;
                     cmd.ExecuteNonQuery();
                 }
                 cmd.CommandText = StringDecoder.Lookup(-1692070882) + sessionId;
@@ -1630,17 +1630,17 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                 // Rows of this kind get a log line but no stock change.
                 if (string.Concat(dataGridView1[11, row].Value) != StringDecoder.Lookup(-1692039137))
                 {
-                    cmd.CommandText = StringDecoder.Lookup(-1692070773) + AppHelpers.cyj(partQty) + StringDecoder.Lookup(-1692038487) + AppHelpers.cyj(AppHelpers.eaj()) + StringDecoder.Lookup(-1692038960) + itemId + StringDecoder.Lookup(-1692017681) + locationId;
+                    cmd.CommandText = StringDecoder.Lookup(-1692070773) + AppHelpers.ToSqlNumber(partQty) + StringDecoder.Lookup(-1692038487) + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) + StringDecoder.Lookup(-1692038960) + itemId + StringDecoder.Lookup(-1692017681) + locationId;
                     if (cmd.ExecuteNonQuery() < 1)
                     {
-                        cmd.CommandText = StringDecoder.Lookup(-1692041151) + itemId + StringDecoder.Lookup(-1692019370) + locationId + StringDecoder.Lookup(-1692041015) + AppHelpers.cyj(0d - partQty) + StringDecoder.Lookup(-1692056135);
+                        cmd.CommandText = StringDecoder.Lookup(-1692041151) + itemId + StringDecoder.Lookup(-1692019370) + locationId + StringDecoder.Lookup(-1692041015) + AppHelpers.ToSqlNumber(0d - partQty) + StringDecoder.Lookup(-1692056135);
                         cmd.ExecuteNonQuery();
                     }
-                    cmd.CommandText = StringDecoder.Lookup(-1692070582) + AppHelpers.cyj(partQty) + StringDecoder.Lookup(-1692039005) + itemId;
+                    cmd.CommandText = StringDecoder.Lookup(-1692070582) + AppHelpers.ToSqlNumber(partQty) + StringDecoder.Lookup(-1692039005) + itemId;
                     cmd.ExecuteNonQuery();
-                    AppHelpers.cws.cni(itemId);
+                    AppHelpers.MainForm.ItemChanged(itemId);
                 }
-                cmd.CommandText = StringDecoder.Lookup(-1692070541) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.cyj(DateTime.Today) + StringDecoder.Lookup(-1692070521) + AppHelpers.ebm(orderNumber) + StringDecoder.Lookup(-1692021324) + AppHelpers.cyj(partQty) + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(note) + StringDecoder.Lookup(-1692021324) + sessionId + StringDecoder.Lookup(-1692019370) + AppHelpers.cyj(stock) + StringDecoder.Lookup(-1692019370) + locationId + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(Environment.UserName) + StringDecoder.Lookup(-1692024234);
+                cmd.CommandText = StringDecoder.Lookup(-1692070541) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.ToSqlDate(DateTime.Today) + StringDecoder.Lookup(-1692070521) + AppHelpers.EscapeSql(orderNumber) + StringDecoder.Lookup(-1692021324) + AppHelpers.ToSqlNumber(partQty) + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(note) + StringDecoder.Lookup(-1692021324) + sessionId + StringDecoder.Lookup(-1692019370) + AppHelpers.ToSqlNumber(stock) + StringDecoder.Lookup(-1692019370) + locationId + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(Environment.UserName) + StringDecoder.Lookup(-1692024234);
                 cmd.ExecuteNonQuery();
             }
             storedQuantity = (int)AppHelpers.ParseNumber(T3.Text);
@@ -1717,9 +1717,9 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                 {
                     partQty = entry.Item1;
                     itemId = entry.Item2;
-                    cmd.CommandText = StringDecoder.Lookup(-1692070818) + AppHelpers.cyj(partQty) + StringDecoder.Lookup(-1692039005) + itemId;
+                    cmd.CommandText = StringDecoder.Lookup(-1692070818) + AppHelpers.ToSqlNumber(partQty) + StringDecoder.Lookup(-1692039005) + itemId;
                     cmd.ExecuteNonQuery();
-                    cmd.CommandText = StringDecoder.Lookup(-1692069992) + AppHelpers.cyj(partQty) + StringDecoder.Lookup(-1692040285) + locationId + StringDecoder.Lookup(-1692073257) + itemId;
+                    cmd.CommandText = StringDecoder.Lookup(-1692069992) + AppHelpers.ToSqlNumber(partQty) + StringDecoder.Lookup(-1692040285) + locationId + StringDecoder.Lookup(-1692073257) + itemId;
                     cmd.ExecuteNonQuery();
                 }
                 cmd.CommandText = StringDecoder.Lookup(-1692070882) + sessionId;
@@ -1739,29 +1739,29 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                     stock = AppHelpers.ParseNumber(string.Concat(cmd.ExecuteScalar()));
                     // Here the new stock is written as an absolute value (the stock read minus the
                     // part quantity), whereas IssueParts applies the quantity as a change.
-                    cmd.CommandText = StringDecoder.Lookup(-1692073218) + AppHelpers.cyj(stock - partQty) + StringDecoder.Lookup(-1692038487) + AppHelpers.cyj(AppHelpers.eaj()) + StringDecoder.Lookup(-1692040285) + locationId + StringDecoder.Lookup(-1692040210) + itemId;
+                    cmd.CommandText = StringDecoder.Lookup(-1692073218) + AppHelpers.ToSqlNumber(stock - partQty) + StringDecoder.Lookup(-1692038487) + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) + StringDecoder.Lookup(-1692040285) + locationId + StringDecoder.Lookup(-1692040210) + itemId;
                     if (cmd.ExecuteNonQuery() < 1)
                     {
-                        cmd.CommandText = StringDecoder.Lookup(-1692041151) + itemId + StringDecoder.Lookup(-1692019370) + locationId + StringDecoder.Lookup(-1692041015) + AppHelpers.cyj(0d - partQty) + StringDecoder.Lookup(-1692056135);
+                        cmd.CommandText = StringDecoder.Lookup(-1692041151) + itemId + StringDecoder.Lookup(-1692019370) + locationId + StringDecoder.Lookup(-1692041015) + AppHelpers.ToSqlNumber(0d - partQty) + StringDecoder.Lookup(-1692056135);
                         cmd.ExecuteNonQuery();
                     }
-                    cmd.CommandText = StringDecoder.Lookup(-1692070582) + AppHelpers.cyj(partQty) + StringDecoder.Lookup(-1692039005) + itemId;
+                    cmd.CommandText = StringDecoder.Lookup(-1692070582) + AppHelpers.ToSqlNumber(partQty) + StringDecoder.Lookup(-1692039005) + itemId;
                     cmd.ExecuteNonQuery();
-                    cmd.CommandText = StringDecoder.Lookup(-1692073304) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.cyj(DateTime.Today) + StringDecoder.Lookup(-1692070521) + AppHelpers.ebm(orderNumber) + StringDecoder.Lookup(-1692021324) + AppHelpers.cyj(partQty) + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(note) + StringDecoder.Lookup(-1692021324) + sessionId + StringDecoder.Lookup(-1692019370) + AppHelpers.cyj(stock) + StringDecoder.Lookup(-1692019370) + locationId + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(Environment.UserName) + StringDecoder.Lookup(-1692024234);
+                    cmd.CommandText = StringDecoder.Lookup(-1692073304) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.ToSqlDate(DateTime.Today) + StringDecoder.Lookup(-1692070521) + AppHelpers.EscapeSql(orderNumber) + StringDecoder.Lookup(-1692021324) + AppHelpers.ToSqlNumber(partQty) + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(note) + StringDecoder.Lookup(-1692021324) + sessionId + StringDecoder.Lookup(-1692019370) + AppHelpers.ToSqlNumber(stock) + StringDecoder.Lookup(-1692019370) + locationId + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(Environment.UserName) + StringDecoder.Lookup(-1692024234);
                     cmd.ExecuteNonQuery();
-                    AppHelpers.cws.cni(itemId);
+                    AppHelpers.MainForm.ItemChanged(itemId);
                 }
             }
             // Only the first input quantity is added to the product's stock and logged. The second
             // input counts only toward the done totals and the state.
             cmd.CommandText = StringDecoder.Lookup(-1692070706) + activeOrderId + StringDecoder.Lookup(-1692017681) + locationId;
             stock = AppHelpers.ParseNumber(string.Concat(cmd.ExecuteScalar()));
-            cmd.CommandText = StringDecoder.Lookup(-1692073155) + AppHelpers.cyj((double)inputQty) + StringDecoder.Lookup(-1692039005) + activeOrderId;
+            cmd.CommandText = StringDecoder.Lookup(-1692073155) + AppHelpers.ToSqlNumber((double)inputQty) + StringDecoder.Lookup(-1692039005) + activeOrderId;
             cmd.ExecuteNonQuery();
-            cmd.CommandText = StringDecoder.Lookup(-1692073218) + AppHelpers.cyj(stock + inputQty) + StringDecoder.Lookup(-1692038487) + AppHelpers.cyj(AppHelpers.eaj()) + StringDecoder.Lookup(-1692038960) + activeOrderId + StringDecoder.Lookup(-1692017681) + locationId;
+            cmd.CommandText = StringDecoder.Lookup(-1692073218) + AppHelpers.ToSqlNumber(stock + inputQty) + StringDecoder.Lookup(-1692038487) + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) + StringDecoder.Lookup(-1692038960) + activeOrderId + StringDecoder.Lookup(-1692017681) + locationId;
             if (cmd.ExecuteNonQuery() < 1)
             {
-                cmd.CommandText = StringDecoder.Lookup(-1692041151) + activeOrderId + StringDecoder.Lookup(-1692019370) + locationId + StringDecoder.Lookup(-1692041015) + AppHelpers.cyj((double)inputQty) + StringDecoder.Lookup(-1692056135);
+                cmd.CommandText = StringDecoder.Lookup(-1692041151) + activeOrderId + StringDecoder.Lookup(-1692019370) + locationId + StringDecoder.Lookup(-1692041015) + AppHelpers.ToSqlNumber((double)inputQty) + StringDecoder.Lookup(-1692056135);
                 cmd.ExecuteNonQuery();
             }
             if (newState == 2)
@@ -1779,10 +1779,10 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
             {
                 note = note.Substring(0, 50);
             }
-            cmd.CommandText = StringDecoder.Lookup(-1692073304) + activeOrderId + StringDecoder.Lookup(-1692019370) + AppHelpers.cyj(DateTime.Today) + StringDecoder.Lookup(-1692073039) + AppHelpers.ebm(orderNumber) + StringDecoder.Lookup(-1692021324) + AppHelpers.cyj((double)inputQty) + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(note) + StringDecoder.Lookup(-1692021324) + sessionId + StringDecoder.Lookup(-1692019370) + AppHelpers.cyj(stock) + StringDecoder.Lookup(-1692019370) + locationId + StringDecoder.Lookup(-1692024010) + AppHelpers.ebm(Environment.UserName) + StringDecoder.Lookup(-1692024234);
+            cmd.CommandText = StringDecoder.Lookup(-1692073304) + activeOrderId + StringDecoder.Lookup(-1692019370) + AppHelpers.ToSqlDate(DateTime.Today) + StringDecoder.Lookup(-1692073039) + AppHelpers.EscapeSql(orderNumber) + StringDecoder.Lookup(-1692021324) + AppHelpers.ToSqlNumber((double)inputQty) + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(note) + StringDecoder.Lookup(-1692021324) + sessionId + StringDecoder.Lookup(-1692019370) + AppHelpers.ToSqlNumber(stock) + StringDecoder.Lookup(-1692019370) + locationId + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(Environment.UserName) + StringDecoder.Lookup(-1692024234);
             cmd.ExecuteNonQuery();
             cmd.Transaction.Commit();
-            AppHelpers.cws.cni(itemId);
+            AppHelpers.MainForm.ItemChanged(itemId);
             result = newState;
         }
         catch (Exception ex)
@@ -1805,9 +1805,9 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
     /// </summary>
     private void dataGridView1_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
     {
-        if (!AppHelpers.cys())
+        if (!AppHelpers.IsLayoutLoading())
         {
-            AppHelpers.cyj((UserControl)this, dataGridView1, e.Column.HeaderText, e.Column.Width);
+            AppHelpers.SaveColumnWidth((UserControl)this, dataGridView1, e.Column.HeaderText, e.Column.Width);
         }
     }
 
@@ -1989,16 +1989,16 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
             }
             else
             {
-                dataGridView1[27, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.eaw((object)sumQty, StringDecoder.Lookup(-1692013242)));
-                dataGridView1[33, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.eaw((object)sumCost, AppHelpers.cxo));
+                dataGridView1[27, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.FormatNumber((object)sumQty, StringDecoder.Lookup(-1692013242)));
+                dataGridView1[33, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.FormatNumber((object)sumCost, AppHelpers.NumberFormat));
                 partQty = AppHelpers.ParseNumber(string.Concat(dataGridView1[26, row].Value));
                 sumCost = AppHelpers.ParseNumber(string.Concat(dataGridView1[32, row].Value)) * partQty;
                 sumQty = partQty;
             }
             previousId = itemId;
         }
-        dataGridView1[27, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.eaw((object)sumQty, StringDecoder.Lookup(-1692013242)));
-        dataGridView1[33, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.eaw((object)sumCost, AppHelpers.cxo));
+        dataGridView1[27, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.FormatNumber((object)sumQty, StringDecoder.Lookup(-1692013242)));
+        dataGridView1[33, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.FormatNumber((object)sumCost, AppHelpers.NumberFormat));
         for (row = 0; row < dataGridView1.RowCount; row++)
         {
             if (dataGridView1[27, row].Value == null)
@@ -2193,7 +2193,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
     {
         ColumnTimer.Enabled = false;
         dataGridView1.Columns[1].DisplayIndex = 0;
-        AppHelpers.cyj(this.Name, dataGridView1);
+        AppHelpers.SaveColumnOrder(this.Name, dataGridView1);
     }
 
     private void dataGridView1_ColumnDisplayIndexChanged(object sender, DataGridViewColumnEventArgs e)
@@ -2230,7 +2230,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         int rowIndex = dataGridView1.CurrentRow.Index;
         int itemId = (int)AppHelpers.ParseNumber(string.Concat(dataGridView1[0, rowIndex].Value));
         string label = StringDecoder.Lookup(-1692027736) + dataGridView1[6, rowIndex].Value;
-        AppHelpers.cws.cni(itemId, label, locationId, edit);
+        AppHelpers.MainForm.OpenItem(itemId, label, locationId, edit);
     }
 
     private void mnuItemInfo_Click(object sender, EventArgs e)
@@ -2267,9 +2267,9 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
 
     private void SortGrid(int columnIndex, SortOrder order)
     {
-        AppHelpers.cyj(true);
+        AppHelpers.SetWaitCursor(true);
         dataGridView1.Sort(new SortComparer(order, columnIndex));
-        AppHelpers.cyj(false);
+        AppHelpers.SetWaitCursor(false);
     }
 
     /// <summary>

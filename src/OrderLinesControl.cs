@@ -498,7 +498,7 @@ public sealed class OrderLinesControl : UserControl
 	{
 		entryPanel.Visible = false;
 		startupTimer.Enabled = true;
-		grid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderCellTemplate().Style;
+		grid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
 		AppHelpers.ApplyTheme(this);
 	}
 
@@ -578,7 +578,7 @@ public sealed class OrderLinesControl : UserControl
 		// The grid is reloaded and the main view told only after a confirmed action, since every
 		// "No" returns early.
 		LoadLines();
-		AppHelpers.MainView.LineRemoved(lineNo);
+		AppHelpers.MainForm.LineRemoved(lineNo);
 	}
 
 	private void SaveButton_Click(object sender, EventArgs e)
@@ -667,7 +667,7 @@ public sealed class OrderLinesControl : UserControl
 			{
 				AppHelpers.UpdateItemStock(itemId);
 				LoadLines();
-				AppHelpers.MainView.ItemChanged(itemId);
+				AppHelpers.MainForm.ItemChanged(itemId);
 				entryPanel.Visible = false;
 				addButton.Visible = true;
 			}
@@ -1308,7 +1308,7 @@ public sealed class OrderLinesControl : UserControl
 						quantityEdited = false;
 						AppHelpers.RecalculateItem(command, itemId);
 					}
-					AppHelpers.MainView.ItemChanged(itemId);
+					AppHelpers.MainForm.ItemChanged(itemId);
 				}
 				row++;
 			}

@@ -35,7 +35,7 @@ internal static partial class Program
 		// An empty launch argument means no connection string, so a local database file is used.
 		if (DatabaseHelper.ConnectionString == string.Empty)
 		{
-			DatabaseHelper.Provider = DatabaseKind.LocalFile;
+			DatabaseHelper.Provider = DatabaseKind.Access;
 			if (AppSettings.FallbackPath != string.Empty)
 			{
 				DatabaseHelper.DataFilePath = AppSettings.FallbackPath;
@@ -43,11 +43,11 @@ internal static partial class Program
 		}
 		else if (DatabaseHelper.ConnectionString.ToUpper().IndexOf("DEVART") > 0)
 		{
-			DatabaseHelper.Provider = DatabaseKind.Devart;
+			DatabaseHelper.Provider = DatabaseKind.MySql;
 		}
 		else
 		{
-			DatabaseHelper.Provider = DatabaseKind.Server;
+			DatabaseHelper.Provider = DatabaseKind.SqlServer;
 		}
 		string text = string.Empty;
 		string text2;
@@ -64,7 +64,7 @@ internal static partial class Program
 			}
 			else if (AppHelpers.ParseNumber(text2) < 30.0)
 			{
-				if (DatabaseHelper.Provider == DatabaseKind.LocalFile && AppHelpers.DatabaseError)
+				if (DatabaseHelper.Provider == DatabaseKind.Access && AppHelpers.DatabaseError)
 				{
 					if (File.Exists(DatabaseHelper.DataFilePath))
 					{
@@ -116,7 +116,7 @@ internal static partial class Program
 			else if (AppHelpers.ParseNumber(text2) < AppHelpers.ParseNumber("000"))
 			{
 				text = "Database file " + text2 + " detected.\n";
-				if (DatabaseHelper.Provider == DatabaseKind.LocalFile)
+				if (DatabaseHelper.Provider == DatabaseKind.Access)
 				{
 					text += "Backup and Upgrade Database ?";
 					if (MessageBox.Show(text, string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
@@ -172,5 +172,13 @@ internal static partial class Program
 
 	internal sealed partial class UnhandledExceptionHandler
 	{
+		/// <summary>
+		/// An exception on the window thread: the error is shown and the program goes on.
+		/// </summary>
+		public void HandleThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+		{
+			AppHelpers.SetWaitCursor(false);
+			AppHelpers.ShowMessageBox(null, e.Exception.Message + "\n\n" + e.Exception.GetType().FullName + "\n" + e.Exception.StackTrace, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+		}
 	}
 }

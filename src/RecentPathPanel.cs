@@ -270,7 +270,7 @@ public sealed class RecentPathPanel : UserControl {
 	}
 
 	private void LoadRows() {
-		AppHelpers.SetBusy(true);
+		AppHelpers.SetWaitCursor(true);
 		int row = 0;
 		linksGrid.Rows.Clear();
 		linksGrid.ColumnCount = 3;
@@ -282,7 +282,7 @@ public sealed class RecentPathPanel : UserControl {
 		linksGrid.Columns[2].Width = 120;
 		linksGrid.Columns[1].HeaderText = "Link";
 		linksGrid.Columns[1].Width = 250;
-		linksGrid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderCell().Style;
+		linksGrid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
 		linksGrid.ColumnHeadersDefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
 		System.Data.IDbConnection connection = DatabaseHelper.Connect();
 		System.Data.IDbCommand command = DatabaseHelper.CreateCommand( connection);
@@ -304,8 +304,8 @@ public sealed class RecentPathPanel : UserControl {
 		} else {
 			Visible = true;
 		}
-		AppHelpers.SetBusy(false);
-		AppHelpers.ApplyLayout( this, linksGrid);
+		AppHelpers.SetWaitCursor(false);
+		AppHelpers.LoadColumnWidths( this, linksGrid);
 	}
 
 	private void CloseButton_Click( object sender, System.EventArgs e) {
@@ -316,7 +316,7 @@ public sealed class RecentPathPanel : UserControl {
 	private void RecentPathPanel_Load( object sender, System.EventArgs e) {
 		Visible = false;
 		LoadRows();
-		AppHelpers.ApplyLayout( this);
+		AppHelpers.ApplyTheme( this);
 	}
 
 	private void LinksGrid_CellClick( object sender, System.Windows.Forms.DataGridViewCellEventArgs e) {
@@ -478,8 +478,8 @@ public sealed class RecentPathPanel : UserControl {
 	}
 
 	private void LinksGrid_ColumnWidthChanged( object sender, System.Windows.Forms.DataGridViewColumnEventArgs e) {
-		if (!AppHelpers.IsApplyingLayout()) {
-			AppHelpers.ApplyLayout( this, linksGrid, e.Column.HeaderText, e.Column.Width);
+		if (!AppHelpers.IsLayoutLoading()) {
+			AppHelpers.SaveColumnWidth( this, linksGrid, e.Column.HeaderText, e.Column.Width);
 		}
 	}
 

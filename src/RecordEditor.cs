@@ -361,7 +361,7 @@ public sealed class RecordEditor : UserControl
         }
         // The reference combo shows only when the helper reports entries. The company button and
         // the notes position depend on the multi-company setting.
-        if (AppHelpers.UseReferences)
+        if (AppHelpers.cwa)
         {
             this.cboReference.Visible = AppHelpers.FillReferenceCombo(this.cboReference);
             this.txtReference.Visible = this.cboReference.Visible;
@@ -437,7 +437,7 @@ public sealed class RecordEditor : UserControl
         this.grid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
         DataGridViewExtensions.SetBufferedDrawing(this.grid, true);
         this.originalCaption = AppHelpers.GetCaption(this);
-        AppHelpers.ApplyFonts(this);
+        AppHelpers.ApplyTheme(this);
     }
 
     /// <summary>
@@ -505,9 +505,9 @@ public sealed class RecordEditor : UserControl
             company = (int)AppHelpers.ParseNumber(string.Concat(reader[StringDecoder.LookupString(-1692053532)]));
             this.txtNotes.Text = string.Concat(reader[StringDecoder.LookupString(-1692012252)]);
             this.txtCharge1Label.Text = string.Concat(reader[StringDecoder.LookupString(-1692092535)]);
-            this.txtCharge1.Text = AppHelpers.FormatNumber(string.Concat(reader[StringDecoder.LookupString(-1692092513)]), AppHelpers.CurrencyFormat);
+            this.txtCharge1.Text = AppHelpers.FormatNumber(string.Concat(reader[StringDecoder.LookupString(-1692092513)]), AppHelpers.NumberFormat);
             this.txtCharge2Label.Text = string.Concat(reader[StringDecoder.LookupString(-1692092499)]);
-            this.txtCharge2.Text = AppHelpers.FormatNumber(string.Concat(reader[StringDecoder.LookupString(-1692092509)]), AppHelpers.CurrencyFormat);
+            this.txtCharge2.Text = AppHelpers.FormatNumber(string.Concat(reader[StringDecoder.LookupString(-1692092509)]), AppHelpers.NumberFormat);
             reference = string.Concat(reader[StringDecoder.LookupString(-1692060123)]).Trim();
             this.txtPrefix.Text = string.Concat(reader[StringDecoder.LookupString(-1692033532)]);
         }
@@ -628,7 +628,7 @@ public sealed class RecordEditor : UserControl
                 hasReceived = true;
             }
             this.grid[12, rowIndex].Value = AppHelpers.FormatNumber(received.ToString(), StringDecoder.LookupString(-1692013242));
-            this.grid[14, rowIndex].Value = AppHelpers.FormatNumber(string.Concat(reader[StringDecoder.LookupString(-1692054511)]), AppHelpers.CurrencyFormat);
+            this.grid[14, rowIndex].Value = AppHelpers.FormatNumber(string.Concat(reader[StringDecoder.LookupString(-1692054511)]), AppHelpers.NumberFormat);
             // Line dates outside 2001 to 2048 are left empty. This matches the "no date" value
             // SaveOrder writes.
             if (DateTime.TryParse(string.Concat(reader[StringDecoder.LookupString(-1692053403)]), out date) && date.Year > 2000 && date.Year < 2049)
@@ -708,7 +708,7 @@ public sealed class RecordEditor : UserControl
     /// </summary>
     private void SetupColumns()
     {
-        AppHelpers.SetLayoutLoading(true);
+        AppHelpers.LockTabs(true);
         this.grid.ColumnCount = 18;
         this.grid.Columns[0].HeaderText = StringDecoder.LookupString(-1692015172);
         this.grid.Columns[0].Width = 50;
@@ -791,9 +791,9 @@ public sealed class RecordEditor : UserControl
         {
             this.grid.Name = StringDecoder.LookupString(-1692095882);
         }
-        AppHelpers.LoadGridLayout(this, this.grid);
+        AppHelpers.LoadColumnWidths(this, this.grid);
         this.grid.Name = StringDecoder.LookupString(-1692095882);
-        AppHelpers.SetLayoutLoading(false);
+        AppHelpers.LockTabs(false);
     }
 
     /// <summary>
@@ -1046,7 +1046,7 @@ public sealed class RecordEditor : UserControl
             {
                 this.grid[10, rowIndex].Value = unit;
             }
-            this.grid[14, rowIndex].Value = AppHelpers.FormatNumber(string.Concat(reader[StringDecoder.LookupString(-1692020104)]), AppHelpers.CurrencyFormat);
+            this.grid[14, rowIndex].Value = AppHelpers.FormatNumber(string.Concat(reader[StringDecoder.LookupString(-1692020104)]), AppHelpers.NumberFormat);
             rowIndex++;
         }
         // The reader must be closed before the same command runs the per-item statements below.
@@ -1116,7 +1116,7 @@ public sealed class RecordEditor : UserControl
     {
         if (AppHelpers.CurrentUser.AccessLevel < 2)
         {
-            AppHelpers.ShowAccessNotice(this.btnSearch.Parent, 2, this.btnSearch.Location);
+            AppHelpers.ShowAccessDenied(this.btnSearch.Parent, 2, this.btnSearch.Location);
             return;
         }
         this.picHint.Visible = false;
@@ -1125,7 +1125,7 @@ public sealed class RecordEditor : UserControl
             this.searchPanel.Dispose();
         }
         Range range = default(Range);
-        range.Source = EditorKind.Item;
+        range.Source = EditorKind.Sales;
         range.Start = this.supplierId;
         range.End = this.companyId;
         this.searchPanel = new SearchPanel(range);
@@ -1301,7 +1301,7 @@ public sealed class RecordEditor : UserControl
         {
             double quantity = AppHelpers.ParseNumber(string.Concat(this.grid[11, row].Value));
             double price = AppHelpers.ParseNumber(string.Concat(this.grid[14, row].Value));
-            this.grid[15, row].Value = AppHelpers.FormatNumber(quantity * price, AppHelpers.CurrencyFormat);
+            this.grid[15, row].Value = AppHelpers.FormatNumber(quantity * price, AppHelpers.NumberFormat);
             this.UpdateTotals();
         }
     }
@@ -1612,7 +1612,7 @@ public sealed class RecordEditor : UserControl
     {
         if (AppHelpers.CurrentUser.AccessLevel < 2)
         {
-            AppHelpers.ShowAccessNotice(this.btnSave.Parent, 2, this.btnSave.Location);
+            AppHelpers.ShowAccessDenied(this.btnSave.Parent, 2, this.btnSave.Location);
             return false;
         }
         // A document must have a number before saving. Auto-numbered new orders get a placeholder
@@ -1687,7 +1687,7 @@ public sealed class RecordEditor : UserControl
         Point busyLocation = this.pnlButtons.Location;
         busyLocation.X += this.btnSave.Left;
         busyLocation.Y += this.btnSave.Top;
-        AppHelpers.ShowBusy(this, 1, busyLocation);
+        AppHelpers.ShowBusyIndicator(this, 1, busyLocation);
         // The auto number is taken only now, just before the insert, so a new order does not hold
         // a number while it is still being edited.
         if (this.mode == 1)
@@ -1734,12 +1734,12 @@ public sealed class RecordEditor : UserControl
             this.RefreshItems();
             if (this.mode == 1)
             {
-                AppHelpers.Events.OrderCreated(this.orderId);
+                AppHelpers.MainForm.OrderCreated(this.orderId);
                 this.mode = 3;
             }
             else
             {
-                AppHelpers.Events.OrderUpdated(this.orderId);
+                AppHelpers.MainForm.OrderUpdated(this.orderId);
             }
         }
         else
@@ -1913,8 +1913,8 @@ public sealed class RecordEditor : UserControl
         for (int row = 0; row < this.grid.RowCount; row++)
         {
             int itemId = (int)AppHelpers.ParseNumber(string.Concat(this.grid[4, row].Value));
-            AppHelpers.RecalculateStock(itemId);
-            AppHelpers.Events.ShowItem(itemId);
+            AppHelpers.UpdateItemStock(itemId);
+            AppHelpers.MainForm.ItemChanged(itemId);
         }
         DatabaseHelper.CloseConnection(connection);
     }
@@ -2554,7 +2554,7 @@ public sealed class RecordEditor : UserControl
         // A received amount opens the list of receipts for that stored line.
         if (column == 12 && AppHelpers.ParseNumber(string.Concat(this.grid[12, row].Value)) != 0d)
         {
-            this.lookupPanel = new LookupPanel((int)AppHelpers.ParseNumber(string.Concat(this.grid[0, row].Value)), 0, string.Empty, PanelMode.Receipts);
+            this.lookupPanel = new LookupPanel((int)AppHelpers.ParseNumber(string.Concat(this.grid[0, row].Value)), 0, string.Empty, PanelMode.OrderLines);
             this.Controls.Add(this.lookupPanel);
             this.lookupPanel.Visible = false;
             this.lookupPanel.Location = this.PointToClient(Control.MousePosition);
@@ -2568,7 +2568,7 @@ public sealed class RecordEditor : UserControl
     private void OnLookupSelected(int lineId, int itemId, int extra)
     {
         int order = this.orderId;
-        AppHelpers.Events.ShowItem(itemId, order, this.txtNumber.Text, this.txtSupplierName.Text, true);
+        AppHelpers.MainForm.ShowItem(itemId, order, this.txtNumber.Text, this.txtSupplierName.Text, true);
     }
 
     private void btnEditSupplier_Click(object sender, EventArgs e)
@@ -2720,7 +2720,7 @@ public sealed class RecordEditor : UserControl
         }
         else if (e.ColumnIndex == 14)
         {
-            this.grid[14, e.RowIndex].Value = AppHelpers.FormatNumber(this.grid[14, e.RowIndex].Value, AppHelpers.CurrencyFormat);
+            this.grid[14, e.RowIndex].Value = AppHelpers.FormatNumber(this.grid[14, e.RowIndex].Value, AppHelpers.NumberFormat);
         }
     }
 
@@ -3363,7 +3363,7 @@ public sealed class RecordEditor : UserControl
         if (itemId > 0)
         {
             string caption = string.Concat(StringDecoder.LookupString(-1692027736), this.grid[5, row].Value);
-            AppHelpers.Events.ShowItem(itemId, caption, this.companyId, all);
+            AppHelpers.MainForm.OpenItem(itemId, caption, this.companyId, all);
         }
     }
 

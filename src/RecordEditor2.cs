@@ -83,7 +83,7 @@ public  sealed class RecordEditor2 : UserControl
     {
         InitializeComponent();
         this.gridPanel = gridPanel;
-        defaultButton = AppHelpers.cxj;
+        defaultButton = AppHelpers.MainButton;
         // Without a grid panel, the page shrinks to the left-hand column and cuts off the detailed
         // description panel.
         if (gridPanel==null)
@@ -747,7 +747,7 @@ public  sealed class RecordEditor2 : UserControl
     {
         // A permission level below 2 means the user cannot edit, so save stays disabled however
         // the fields change.
-        if (AppHelpers.cwm.dlm < 2) {
+        if (AppHelpers.UserPermissions.dlm < 2) {
             saveButton.Enabled = false;
             return; }
         saveButton.Enabled = true;
@@ -767,7 +767,7 @@ public  sealed class RecordEditor2 : UserControl
     {
         // This repeats the permission check, because SaveIfEnabled and the menu item can reach
         // this handler without the button itself being clicked.
-        if (AppHelpers.cwm.dlm < 2) { AppHelpers.cyj(saveButton.Parent, 2, saveButton.Location);
+        if (AppHelpers.UserPermissions.dlm < 2) { AppHelpers.ShowAccessDenied(saveButton.Parent, 2, saveButton.Location);
             return; }
         // Both the stock description and the stock code are required. Whitespace-only text passes
         // this check.
@@ -813,7 +813,7 @@ public  sealed class RecordEditor2 : UserControl
             AddParameter(command, "@code", codeTextBox.Text);
             AddParameter(command, "@ykn", yknTextBox.Text);
             AddParameter(command, "@stockCode", stockCodeTextBox.Text);
-            AddParameter(command, "@margin", AppHelpers.cyj(margin));
+            AddParameter(command, "@margin", AppHelpers.ToSqlNumber(margin));
             AddParameter(command, "@dhl", dhlTextBox.Text);
             AddParameter(command, "@manufacturerCode", manufacturerCodeComboBox.Text);
             AddParameter(command, "@detailedDescription", detailedDescriptionTextBox.Text);
@@ -842,7 +842,7 @@ public  sealed class RecordEditor2 : UserControl
                     // for the cari_list statements.
                     command.Parameters.Clear();
                     AddParameter(command, "@manufacturerCode", manufacturerCodeComboBox.Text);
-                    command.CommandText = "UPDATE  cari_list SET tarih = " + AppHelpers.cyj(AppHelpers.eaj()) + ",uretici_kodu = @manufacturerCode WHERE aktif = 1";
+                    command.CommandText = "UPDATE  cari_list SET tarih = " + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) + ",uretici_kodu = @manufacturerCode WHERE aktif = 1";
                     if (command.ExecuteNonQuery() < 1)
                     {
                         command.CommandText = "INSERT INTO cari_list (aktif,tarih,uretici_kodu) VALUES (1,current_date(),@manufacturerCode)";
@@ -903,12 +903,12 @@ public  sealed class RecordEditor2 : UserControl
     private void RecordEditor2_Load(object sender, EventArgs e)
     {
         // The current state is captured at load time, and the plain close path restores it.
-        this.savedState = AppHelpers.cyj((object)this);
-        this.BackColor = AppHelpers.cxy;
+        this.savedState = AppHelpers.GetCaption(this);
+        this.BackColor = AppHelpers.PanelBackColor;
         // Loading is deferred to a timer tick, so editMode and recordId set by the caller after
         // construction are in place before the record is read.
         loadTimer.Enabled = true;
-        AppHelpers.cyj(this);
+        AppHelpers.ApplyTheme(this);
     }
 
     // procedure which will check a record whether selected or not
@@ -940,7 +940,7 @@ public  sealed class RecordEditor2 : UserControl
 
     private void ApplyPermissions()
     {
-        if (AppHelpers.cwm.dlm < 2)
+        if (AppHelpers.UserPermissions.dlm < 2)
         {
             foreach (Object i in mainGroupBox.Controls) { if (i is TextBox) { ((TextBox)i).ReadOnly = true; } }
             foreach (object j in countryPackageGroupBox.Controls)
@@ -988,7 +988,7 @@ public  sealed class RecordEditor2 : UserControl
             yknTextBox.Text = "" + reader["para_birimi"];
             dhlTextBox.Text = "" + reader["dhl_kod"];
             stockCodeTextBox.Text = "" + reader["giden_mesafe"];
-            marginTextBox.Text = AppHelpers.eaw("" + reader["marj_yuzdesi"], "#.##");
+            marginTextBox.Text = AppHelpers.FormatNumber("" + reader["marj_yuzdesi"], "#.##");
             manufacturerCodeComboBox.Text = "" + reader["kategori"];
             detailedDescriptionTextBox.Text = "" + reader["aciklama"];
             // This remembers the loaded code so the save can tell whether cari_list needs
@@ -1030,11 +1030,11 @@ public  sealed class RecordEditor2 : UserControl
         // pages restore their saved state, then remove and dispose themselves.
         if (this.Parent.Name == "ahk" || this.Parent.Name == "ahl")
         {
-            AppHelpers.cws.cni(this);
+            AppHelpers.MainForm.CloseChild(this);
         }
         else
         {
-            AppHelpers.cyj(this, this.savedState);
+            AppHelpers.SetCaption(this, this.savedState);
             this.Parent.Controls.Remove(this);
             this.Dispose();
         }
@@ -1043,13 +1043,13 @@ public  sealed class RecordEditor2 : UserControl
     // event handler which will open a web page for YKN code
     private void CargoTrackButton_Click(object sender, EventArgs e)
     {
-        AppHelpers.ean("http://webtrfservices.yurticikargo.com/KOP_FrameWork/commonUI/VoyagerTakip.aspx?kno=" + yknTextBox.Text);
+        AppHelpers.OpenWebPage("http://webtrfservices.yurticikargo.com/KOP_FrameWork/commonUI/VoyagerTakip.aspx?kno=" + yknTextBox.Text);
     }
 
     // event handler which will open a web page for dhl code
     private void DhlTrackButton_Click(object sender, EventArgs e)
     {
-        AppHelpers.ean(dhlTextBox.Text);
+        AppHelpers.OpenWebPage(dhlTextBox.Text);
     }
 
     // event handler which will add or edit a record
@@ -1146,9 +1146,9 @@ public  sealed class RecordEditor2 : UserControl
     // event handler which will restrict user's keyboard inputs on the margin box
     private void MarginTextBox_KeyPress(object sender, KeyPressEventArgs e)
     {
-        // Only digits, the separator character from AppHelpers.cxp and backspace are accepted.
+        // Only digits, the separator character from AppHelpers.DecimalSeparator and backspace are accepted.
         // Pasted text bypasses this filter.
-        if (!char.IsNumber(e.KeyChar) && e.KeyChar != AppHelpers.cxp && e.KeyChar != 8) { e.KeyChar = '\0'; }
+        if (!char.IsNumber(e.KeyChar) && e.KeyChar != AppHelpers.DecimalSeparator && e.KeyChar != 8) { e.KeyChar = '\0'; }
     }
 
     // event handler which will restrict to enter value bigger than one hundred on the margin box

@@ -27,7 +27,7 @@ public sealed class RecordGridPanel : UserControl {
     public RecordGridPanel(int kind) {
         InitializeComponent();
         listKind = kind;
-        defaultButton = AppHelpers.cxj;
+        defaultButton = AppHelpers.MainButton;
     }
 
     public void ActivateDefault() {
@@ -53,7 +53,7 @@ public sealed class RecordGridPanel : UserControl {
     /// any header is set, so the indexes 0..17 below always exist.
     /// </summary>
     public void LoadRecords() {
-        AppHelpers.cym(true);
+        AppHelpers.LockTabs(true);
         
         grid.Rows.Clear();
         // Column 0 holds the record id and is hidden; EditMenuItem_Click, DeleteMenuItem_Click and
@@ -177,24 +177,24 @@ public sealed class RecordGridPanel : UserControl {
         DatabaseHelper.CloseConnection(connection); //セッションを閉じる
         
         grid.Visible = true;
-        AppHelpers.cym(false);
+        AppHelpers.LockTabs(false);
 
         // Called only after the rows are filled, with the grid visible.
-        AppHelpers.cyj(this, grid);
+        AppHelpers.LoadColumnWidths(this, grid);
     }
 
     private void RecordGridPanel_Load(object sender, EventArgs e) {
-        BackColor = AppHelpers.cxy;
-        grid.ColumnHeadersDefaultCellStyle = AppHelpers.eah().Style;
+        BackColor = AppHelpers.PanelBackColor;
+        grid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
         DataGridViewExtensions.SetBufferedDrawing(grid, true);
-        // When AppHelpers.cwm.dlm is below 2, the edit item is relabelled and delete is switched
+        // When AppHelpers.UserPermissions.dlm is below 2, the edit item is relabelled and delete is switched
         // off, so such users cannot remove records from this menu.
-        if (AppHelpers.cwm.dlm < 2) {
+        if (AppHelpers.UserPermissions.dlm < 2) {
             editMenuItem.Text = StringDecoder.LookupString(-1692013794);
             deleteMenuItem.Enabled = false;
         }
         LoadRecords();
-        AppHelpers.cyj(this);
+        AppHelpers.ApplyTheme(this);
     }
 
     /// <summary>
@@ -220,17 +220,17 @@ public sealed class RecordGridPanel : UserControl {
         string title = StringDecoder.LookupString(-1692013805) + grid[17, grid.CurrentRow.Index].Value;
         //すでに同じ計算が存在するかチェック
         int index = 0;
-        // If an open entry in AppHelpers.cws.clt already carries this title, a message is shown
+        // If an open entry in AppHelpers.MainForm.CaptionBars already carries this title, a message is shown
         // and no second editor is opened for the same record.
-        for (index = 0; index < AppHelpers.cws.clt.Count; ++index) {
-            if (AppHelpers.cws.clt[index].Text == title) {
+        for (index = 0; index < AppHelpers.MainForm.CaptionBars.Count; ++index) {
+            if (AppHelpers.MainForm.CaptionBars[index].Text == title) {
                 MessageBox.Show(StringDecoder.LookupString(-1692013786) + title + StringDecoder.LookupString(-1692013627));
                 return;
             }
         }
         
         OpenEditor(recordId);
-        AppHelpers.cyj(this, title);
+        AppHelpers.SetCaption(this, title);
     }
 
     /// <summary>
@@ -250,9 +250,9 @@ public sealed class RecordGridPanel : UserControl {
     }
 
     private void Grid_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e) {
-        // Width changes are passed on only when AppHelpers.cys() returns false.
-        if (!AppHelpers.cys()) {
-            AppHelpers.cyj(this, grid, e.Column.HeaderText, e.Column.Width);
+        // Width changes are passed on only when AppHelpers.IsLayoutLoading() returns false.
+        if (!AppHelpers.IsLayoutLoading()) {
+            AppHelpers.SaveColumnWidth(this, grid, e.Column.HeaderText, e.Column.Width);
         }
     }
 
@@ -307,7 +307,7 @@ public sealed class RecordGridPanel : UserControl {
             connection = DatabaseHelper.Connect();
             command = DatabaseHelper.CreateCommand(connection);
             
-            AppHelpers.cyj(true);
+            AppHelpers.SetWaitCursor(true);
             // The main row is deleted here, before the transaction starts, so a rollback below
             // does not restore it.
             command.CommandText = StringDecoder.LookupString(-1692014431) + tableName + StringDecoder.LookupString(-1692012344) + recordId;
@@ -360,7 +360,7 @@ public sealed class RecordGridPanel : UserControl {
             // The grid row is removed without a reload, so CurrentRow has to still point at the
             // deleted record at this point.
             grid.Rows.Remove(grid.CurrentRow);
-            AppHelpers.cyj(false);
+            AppHelpers.SetWaitCursor(false);
         } else {
             MessageBox.Show(StringDecoder.LookupString(-1692014159));
         }
@@ -426,9 +426,9 @@ public sealed class RecordGridPanel : UserControl {
             return;
         }
         // cyk is called both before and after the print call with the same arguments.
-        AppHelpers.cyk(this, 1, printButton.Location);
-        AppHelpers.cyj(grid, string.Empty, string.Empty);
-        AppHelpers.cyk(this, 1, printButton.Location);
+        AppHelpers.ShowBusyIndicator(this, 1, printButton.Location);
+        AppHelpers.PrintGrid(grid, string.Empty, string.Empty);
+        AppHelpers.ShowBusyIndicator(this, 1, printButton.Location);
     }
 
     private void ReloadButton_Click(object sender, EventArgs e) {

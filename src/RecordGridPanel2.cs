@@ -91,7 +91,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		this.userLevel = userLevel;
 		InitializeComponent();
 		myId = itemId;
-		closeButton = AppHelpers.CloseButtonAction;
+		closeButton = AppHelpers.MainButton;
 		this.Disposed += new EventHandler(UserControlOnClose);
 	}
 
@@ -144,11 +144,11 @@ public sealed class RecordGridPanel2 : UserControl {
 		DataGridViewExtensions.SetBufferedDrawing(dgvList, true);
 		DataGridViewExtensions.SetBufferedDrawing(dgvDetail, true);
 		timerControl.Enabled = true;
-		myOldTag = AppHelpers.TagForControl(this);
-		this.BackColor = AppHelpers.generalBgColor;
-		dgvDetail.ColumnHeadersDefaultCellStyle = AppHelpers.GridHeaderStyle().Style;
-		dgvList.ColumnHeadersDefaultCellStyle = AppHelpers.GridHeaderStyle().Style;
-		AppHelpers.TranslateAll(this);
+		myOldTag = AppHelpers.GetCaption(this);
+		this.BackColor = AppHelpers.PanelBackColor;
+		dgvDetail.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
+		dgvList.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
+		AppHelpers.ApplyTheme(this);
 	}
 
 	private void timerControl_Tick(object sender, EventArgs e) {
@@ -202,7 +202,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		dgvList.Columns[8].Visible = false;
 		dgvList.Columns[9].HeaderText = StringDecoder.LookupString(-1692104390);
 		dgvList.Columns[9].Width = 50;
-		dgvList.Columns[9].DefaultCellStyle.Format = AppHelpers.formattCostDisplay;
+		dgvList.Columns[9].DefaultCellStyle.Format = AppHelpers.NumberFormat;
 		dgvList.Columns[9].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 		dgvList.Columns[9].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
@@ -275,7 +275,7 @@ public sealed class RecordGridPanel2 : UserControl {
 					reader.Close();
 					if (tooMany) {
 						dbcon.Close();
-						AppHelpers.ShowMessage(this, StringDecoder.LookupString(-1692102715) + AppHelpers.exclNumber + StringDecoder.LookupString(-1692102668) + AppHelpers.exclNumber + StringDecoder.LookupString(-1692103444), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						AppHelpers.ShowMessageBox(this, StringDecoder.LookupString(-1692102715) + AppHelpers.exclNumber + StringDecoder.LookupString(-1692102668) + AppHelpers.exclNumber + StringDecoder.LookupString(-1692103444), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						break;
 					}
 				}
@@ -287,7 +287,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		if (hasTraceable) {
 			dgvList.Columns[6].Visible = true;
 		}
-		AppHelpers.SetGridRedraw(dgvList, false);
+		AppHelpers.ApplyGridStyle(dgvList, false);
 	}
 
 	private void jobList_CellClick(object sender, DataGridViewCellEventArgs e) {
@@ -361,7 +361,7 @@ public sealed class RecordGridPanel2 : UserControl {
 
 		dgvDetail.Rows.Clear();
 		dgvDetail.ColumnCount = 18;
-		AppHelpers.SetGridRedraw(dgvDetail, false);
+		AppHelpers.ApplyGridStyle(dgvDetail, false);
 		dgvDetail.Columns[0].HeaderText = StringDecoder.LookupString(-1692020175);
 		if (!dgvDetailAlreadySet)
 			dgvDetail.Columns[0].Width = 50;
@@ -421,7 +421,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		dgvDetail.Columns[16].Visible = false;
 		dgvDetail.Columns[17].HeaderText = StringDecoder.LookupString(-1692017809);
 		dgvDetail.Columns[17].Width = 50;
-		dgvDetail.Columns[17].DefaultCellStyle.Format = AppHelpers.formattCostDisplay;
+		dgvDetail.Columns[17].DefaultCellStyle.Format = AppHelpers.NumberFormat;
 		dgvDetail.Columns[17].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 		dgvDetail.Columns[17].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
@@ -497,7 +497,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		DatabaseHelper.CloseConnection(dbcon);
 		a_Numbering();
 		if (!dgvDetailAlreadySet) {
-			AppHelpers.setUserDefaultsOnDataGrid(this, dgvDetail);
+			AppHelpers.LoadColumnWidths(this, dgvDetail);
 			dgvDetailAlreadySet = true;
 		}
 		ApplyLockState();
@@ -631,7 +631,7 @@ public sealed class RecordGridPanel2 : UserControl {
 
 		IDbConnection dbcon = DatabaseHelper.Connect();
 		IDbCommand dbcmd = DatabaseHelper.CreateCommand(dbcon);
-		AppHelpers.ShowWorking(this, 2, buttonSaveChanges.Location);
+		AppHelpers.ShowBusyIndicator(this, 2, buttonSaveChanges.Location);
 		dbcmd.Transaction = dbcon.BeginTransaction();
 		double newCost;
 		try {
@@ -662,9 +662,9 @@ public sealed class RecordGridPanel2 : UserControl {
 				if (lineId > 0) {
 					if (isVisible) {
 						dbcmd.CommandText = StringDecoder.LookupString(-1692106315) + (int)AppHelpers.ParseNumber(dgvDetail[1, i].Value + string.Empty) +
-							StringDecoder.LookupString(-1692105107) + AppHelpers.FormatSqlNumber(quantity) +
-							StringDecoder.LookupString(-1692105089) + AppHelpers.SqlText(dgvDetail[15, i].Value + string.Empty) +
-							StringDecoder.LookupString(-1692105205) + AppHelpers.SqlText(dgvDetail[16, i].Value + string.Empty) +
+							StringDecoder.LookupString(-1692105107) + AppHelpers.ToSqlNumber(quantity) +
+							StringDecoder.LookupString(-1692105089) + AppHelpers.EscapeSql(dgvDetail[15, i].Value + string.Empty) +
+							StringDecoder.LookupString(-1692105205) + AppHelpers.EscapeSql(dgvDetail[16, i].Value + string.Empty) +
 							StringDecoder.LookupString(-1692105199) + (int)AppHelpers.ParseNumber(dgvDetail[2, i].Value + string.Empty) +
 							StringDecoder.LookupString(-1692105154) + formula +
 							StringDecoder.LookupString(-1692105014) + lineId;
@@ -675,9 +675,9 @@ public sealed class RecordGridPanel2 : UserControl {
 				} else if (isVisible) {
 					dbcmd.CommandText = StringDecoder.LookupString(-1692105087) + myJobId +
 						StringDecoder.LookupString(-1692019370) + (int)AppHelpers.ParseNumber(dgvDetail[1, i].Value + string.Empty) +
-						StringDecoder.LookupString(-1692019370) + AppHelpers.FormatSqlNumber(quantity) +
-						StringDecoder.LookupString(-1692024010) + AppHelpers.SqlText(dgvDetail[15, i].Value + string.Empty) +
-						StringDecoder.LookupString(-1692024228) + AppHelpers.SqlText(dgvDetail[16, i].Value + string.Empty) +
+						StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlNumber(quantity) +
+						StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeSql(dgvDetail[15, i].Value + string.Empty) +
+						StringDecoder.LookupString(-1692024228) + AppHelpers.EscapeSql(dgvDetail[16, i].Value + string.Empty) +
 						StringDecoder.LookupString(-1692021324) + (int)AppHelpers.ParseNumber(dgvDetail[2, i].Value + string.Empty) +
 						StringDecoder.LookupString(-1692024010) + formula +
 						StringDecoder.LookupString(-1692024234);
@@ -694,7 +694,7 @@ public sealed class RecordGridPanel2 : UserControl {
 			saved = true;
 			dbcmd.CommandText = StringDecoder.LookupString(-1692104898) + myJobId +
 				StringDecoder.LookupString(-1692019370) + AppHelpers.SqlNow() +
-				StringDecoder.LookupString(-1692104803) + AppHelpers.SqlText(Environment.MachineName + StringDecoder.LookupString(-1692104795) + Environment.UserName) +
+				StringDecoder.LookupString(-1692104803) + AppHelpers.EscapeSql(Environment.MachineName + StringDecoder.LookupString(-1692104795) + Environment.UserName) +
 				StringDecoder.LookupString(-1692024234);
 			dbcmd.ExecuteNonQuery();
 			DatabaseHelper.CloseConnection(dbcon);
@@ -713,7 +713,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		if (saved) {
 			newCost = 0;
 			try {
-				newCost = AppHelpers.RecalculateCost(myJobId);
+				newCost = AppHelpers.RecalculateUnitPrice(myJobId);
 			} catch {
 				MessageBox.Show(StringDecoder.LookupString(-1692024617));
 			}
@@ -725,13 +725,13 @@ public sealed class RecordGridPanel2 : UserControl {
 			}
 			if (newCost > 0) {
 				try {
-					AppHelpers.PropagateCost(myJobId);
+					AppHelpers.UpdateParentPurchase(myJobId);
 				} catch {
 					MessageBox.Show(StringDecoder.LookupString(-1692024503));
 				}
 			}
 			timerControl_Tick(null, null);
-			AppHelpers.Shell.RefreshItem(myJobId);
+			AppHelpers.MainForm.ItemChanged(myJobId);
 		}
 	}
 
@@ -789,7 +789,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		if (AppHelpers.CurrentUser.AccessLevel < 2) {
 			Button button = sender as Button;
 			if (button != null)
-				AppHelpers.ShowHint(button.Parent, 2, button.Location);
+				AppHelpers.ShowAccessDenied(button.Parent, 2, button.Location);
 			return;
 		}
 		int jobId = myJobId;
@@ -816,7 +816,7 @@ public sealed class RecordGridPanel2 : UserControl {
 
 	private bool TryLock(int jobId) {
 		string lockedBy = string.Empty;
-		string myLock = AppHelpers.SqlText(Environment.UserName + StringDecoder.LookupString(-1692104795) + Environment.MachineName);
+		string myLock = AppHelpers.EscapeSql(Environment.UserName + StringDecoder.LookupString(-1692104795) + Environment.MachineName);
 		IDbConnection dbcon = DatabaseHelper.Connect();
 		IDbCommand dbcmd = DatabaseHelper.CreateCommand(dbcon);
 		dbcmd.CommandText = StringDecoder.LookupString(-1692105670) + jobId;
@@ -838,10 +838,10 @@ public sealed class RecordGridPanel2 : UserControl {
 	}
 
 	private void ReleaseLock(int jobId) {
-		string myLock = AppHelpers.SqlText(Environment.UserName + StringDecoder.LookupString(-1692104795) + Environment.MachineName);
+		string myLock = AppHelpers.EscapeSql(Environment.UserName + StringDecoder.LookupString(-1692104795) + Environment.MachineName);
 		IDbConnection dbcon = DatabaseHelper.Connect();
 		IDbCommand dbcmd = DatabaseHelper.CreateCommand(dbcon);
-		dbcmd.CommandText = StringDecoder.LookupString(-1692105349) + jobId + StringDecoder.LookupString(-1692105411) + AppHelpers.SqlText(myLock) + StringDecoder.LookupString(-1692021648);
+		dbcmd.CommandText = StringDecoder.LookupString(-1692105349) + jobId + StringDecoder.LookupString(-1692105411) + AppHelpers.EscapeSql(myLock) + StringDecoder.LookupString(-1692021648);
 		dbcmd.ExecuteNonQuery();
 		DatabaseHelper.CloseConnection(dbcon);
 	}
@@ -872,7 +872,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		orderPanel.Size = this.Size;
 		orderPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 		orderPanel.BringToFront();
-		AppHelpers.SetControlTag(this, StringDecoder.LookupString(-1692027736) + txtJobCode.Text);
+		AppHelpers.SetCaption(this, StringDecoder.LookupString(-1692027736) + txtJobCode.Text);
 	}
 
 	private void buttonAddItem_Click(object sender, EventArgs e) {
@@ -885,7 +885,7 @@ public sealed class RecordGridPanel2 : UserControl {
 			searchPanel.Dispose();
 		}
 		Range range = default(Range);
-		range.Source = default(EditorKind);
+		range.Source = EditorKind.Warehouse;
 		range.Start = 0;
 		range.End = userLevel;
 		searchPanel = new SearchPanel(range);
@@ -893,7 +893,7 @@ public sealed class RecordGridPanel2 : UserControl {
 	}
 
 	private void buttonSaveAsOk_Click(object sender, EventArgs e) {
-		AppHelpers.ShowWorking(this, 2, buttonSaveChanges.Location);
+		AppHelpers.ShowBusyIndicator(this, 2, buttonSaveChanges.Location);
 		double quantity = 0;
 		double volume = 0;
 		double weight = 0;
@@ -907,7 +907,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		}
 		IDbConnection dbcon = DatabaseHelper.Connect();
 		IDbCommand dbcmd = DatabaseHelper.CreateCommand(dbcon);
-		dbcmd.CommandText = StringDecoder.LookupString(-1692091688) + AppHelpers.SqlText(txtNewCode.Text) + StringDecoder.LookupString(-1692021660) + AppHelpers.SqlText(txtNewQuantity.Text) + StringDecoder.LookupString(-1692021648);
+		dbcmd.CommandText = StringDecoder.LookupString(-1692091688) + AppHelpers.EscapeSql(txtNewCode.Text) + StringDecoder.LookupString(-1692021660) + AppHelpers.EscapeSql(txtNewQuantity.Text) + StringDecoder.LookupString(-1692021648);
 		try {
 			if ((int)dbcmd.ExecuteScalar() > 0) {
 				DatabaseHelper.CloseConnection(dbcon);
@@ -918,12 +918,12 @@ public sealed class RecordGridPanel2 : UserControl {
 		}
 		dbcmd.Transaction = dbcon.BeginTransaction();
 		try {
-			dbcmd.CommandText = StringDecoder.LookupString(-1692091622) + AppHelpers.SqlText(txtNewCode.Text) +
-				StringDecoder.LookupString(-1692024228) + AppHelpers.SqlText(txtNewQuantity.Text) +
-				StringDecoder.LookupString(-1692024228) + AppHelpers.SqlText(txtNewDescription.Text) +
-				StringDecoder.LookupString(-1692024228) + AppHelpers.SqlText(myItemType) +
-				StringDecoder.LookupString(-1692091407) + AppHelpers.SqlText(myItemUm) +
-				StringDecoder.LookupString(-1692024228) + AppHelpers.SqlText(myTraceable) +
+			dbcmd.CommandText = StringDecoder.LookupString(-1692091622) + AppHelpers.EscapeSql(txtNewCode.Text) +
+				StringDecoder.LookupString(-1692024228) + AppHelpers.EscapeSql(txtNewQuantity.Text) +
+				StringDecoder.LookupString(-1692024228) + AppHelpers.EscapeSql(txtNewDescription.Text) +
+				StringDecoder.LookupString(-1692024228) + AppHelpers.EscapeSql(myItemType) +
+				StringDecoder.LookupString(-1692091407) + AppHelpers.EscapeSql(myItemUm) +
+				StringDecoder.LookupString(-1692024228) + AppHelpers.EscapeSql(myTraceable) +
 				StringDecoder.LookupString(-1692024234);
 			dbcmd.ExecuteNonQuery();
 			newItemId = DatabaseHelper.GetServerVersion(dbcmd);
@@ -934,7 +934,7 @@ public sealed class RecordGridPanel2 : UserControl {
 			dbcmd.ExecuteNonQuery();
 			dbcmd.CommandText = StringDecoder.LookupString(-1692091469) + newItemId +
 				StringDecoder.LookupString(-1692019370) + userLevel +
-				StringDecoder.LookupString(-1692024010) + AppHelpers.SqlText(txtNewReference.Text) +
+				StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeSql(txtNewReference.Text) +
 				StringDecoder.LookupString(-1692092213);
 			dbcmd.ExecuteNonQuery();
 			for (i = 0; i < dgvDetail.RowCount; i++) {
@@ -962,9 +962,9 @@ public sealed class RecordGridPanel2 : UserControl {
 					}
 					dbcmd.CommandText = StringDecoder.LookupString(-1692105087) + newItemId +
 						StringDecoder.LookupString(-1692019370) + (int)AppHelpers.ParseNumber(dgvDetail[1, i].Value + string.Empty) +
-						StringDecoder.LookupString(-1692019370) + AppHelpers.FormatSqlNumber(quantity) +
-						StringDecoder.LookupString(-1692024010) + AppHelpers.SqlText(dgvDetail[15, i].Value + string.Empty) +
-						StringDecoder.LookupString(-1692024228) + AppHelpers.SqlText(dgvDetail[16, i].Value + string.Empty) +
+						StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlNumber(quantity) +
+						StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeSql(dgvDetail[15, i].Value + string.Empty) +
+						StringDecoder.LookupString(-1692024228) + AppHelpers.EscapeSql(dgvDetail[16, i].Value + string.Empty) +
 						StringDecoder.LookupString(-1692021324) + (int)AppHelpers.ParseNumber(dgvDetail[2, i].Value + string.Empty) +
 						StringDecoder.LookupString(-1692024010) + formula +
 						StringDecoder.LookupString(-1692024234);
@@ -973,23 +973,23 @@ public sealed class RecordGridPanel2 : UserControl {
 			}
 			dbcmd.Transaction.Commit();
 			dbcmd.CommandText = StringDecoder.LookupString(-1692104898) + newItemId +
-				StringDecoder.LookupString(-1692019370) + AppHelpers.SqlDate(DateTime.Today) +
-				StringDecoder.LookupString(-1692092198) + AppHelpers.SqlText(Environment.MachineName + StringDecoder.LookupString(-1692104795) + Environment.UserName) +
+				StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlDate(DateTime.Today) +
+				StringDecoder.LookupString(-1692092198) + AppHelpers.EscapeSql(Environment.MachineName + StringDecoder.LookupString(-1692104795) + Environment.UserName) +
 				StringDecoder.LookupString(-1692024234);
 			dbcmd.ExecuteNonQuery();
 			DatabaseHelper.CloseConnection(dbcon);
 			myId = newItemId;
 			timerControl_Tick(null, null);
 			panelSaveAs.Visible = false;
-			AppHelpers.SetControlTag(this, StringDecoder.LookupString(-1692013805) + txtNewCode.Text);
+			AppHelpers.SetCaption(this, StringDecoder.LookupString(-1692013805) + txtNewCode.Text);
 		} catch (Exception ex) {
 			dbcmd.Transaction.Rollback();
 			DatabaseHelper.CloseConnection(dbcon);
 			MessageBox.Show(StringDecoder.LookupString(-1692092166) + "\r\n\r\n" + ex.Message);
 		}
 		if (!panelSaveAs.Visible) {
-			AppHelpers.Shell.ItemCreated(newItemId);
-			AppHelpers.RecalculateCost(myId);
+			AppHelpers.MainForm.ItemCreated(newItemId);
+			AppHelpers.RecalculateUnitPrice(myId);
 		}
 	}
 
@@ -1012,20 +1012,20 @@ public sealed class RecordGridPanel2 : UserControl {
 			((newMRP.Items)this.Parent).ComeTofront();
 		} else {
 			if (this.Parent.Name == StringDecoder.LookupString(-1692022790) || this.Parent.Name == StringDecoder.LookupString(-1692022898)) {
-				AppHelpers.Shell.CloseTab(this);
+				AppHelpers.MainForm.CloseChild(this);
 				return;
 			}
 			if (this.Parent.Name == StringDecoder.LookupString(-1692010374)) {
 				if (this.Parent.Parent.Name == StringDecoder.LookupString(-1692022883) || this.Parent.Parent.Name == StringDecoder.LookupString(-1692024643)) {
-					AppHelpers.SetControlTag(this, myOldTag);
+					AppHelpers.SetCaption(this, myOldTag);
 					this.Parent.Parent.Controls.Remove(this.Parent);
 					return;
 				}
-				AppHelpers.Shell.CloseTab(this.Parent);
+				AppHelpers.MainForm.CloseChild(this.Parent);
 				return;
 			}
 		}
-		AppHelpers.SetControlTag(this, myOldTag);
+		AppHelpers.SetCaption(this, myOldTag);
 		this.Parent.Controls.Remove(this);
 		Dispose();
 	}
@@ -1109,7 +1109,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		int i = dgvDetail.CurrentRow.Index;
 		int itemId = (int)AppHelpers.ParseNumber(dgvDetail[1, i].Value + string.Empty);
 		string caption = StringDecoder.LookupString(-1692027736) + dgvDetail[5, i].Value;
-		AppHelpers.Shell.OpenItem(itemId, caption, userLevel, newWindow);
+		AppHelpers.MainForm.OpenItem(itemId, caption, userLevel, newWindow);
 	}
 
 	private void openDetailItemMenuItem_Click(object sender, EventArgs e) {
@@ -1142,7 +1142,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		}
 		int itemId = (int)AppHelpers.ParseNumber(dgvList[1, i].Value + string.Empty);
 		string caption = StringDecoder.LookupString(-1692027736) + dgvList[2, i].Value;
-		AppHelpers.Shell.OpenItem(itemId, caption, userLevel, newWindow);
+		AppHelpers.MainForm.OpenItem(itemId, caption, userLevel, newWindow);
 	}
 
 	private void dgvList_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e) {

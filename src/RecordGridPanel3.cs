@@ -178,7 +178,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 					ido = (int)AppHelpers.ParseNumber(Convert.ToString(grid[0, i].Value));
 					
 					ss = Convert.ToString(grid[4, i].Value);
-					if (AppHelpers.cyo(ss)) {
+					if (AppHelpers.IsNumeric(ss)) {
 						vid = (int)AppHelpers.ParseNumber(ss);
 					} else {
 						vid = 0;
@@ -222,15 +222,15 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 					
 					bv_note = Convert.ToString(grid[7, i].Value);
 					
-					cmd.CommandText = StringDecoder.LookupString(-1692098821) + vid + StringDecoder.LookupString(-1692098927) + AppHelpers.ebm(ss) + StringDecoder.LookupString(-1692098909) + AppHelpers.cyj(dtS) + StringDecoder.LookupString(-1692098728) + dayNum + StringDecoder.LookupString(-1691878772) + AppHelpers.ebm(bv_note) + StringDecoder.LookupString(-1691878758) + AppHelpers.cyj(bv_level) + StringDecoder.LookupString(-1692070152) + ido;
+					cmd.CommandText = StringDecoder.LookupString(-1692098821) + vid + StringDecoder.LookupString(-1692098927) + AppHelpers.EscapeSql(ss) + StringDecoder.LookupString(-1692098909) + AppHelpers.ToSqlDate(dtS) + StringDecoder.LookupString(-1692098728) + dayNum + StringDecoder.LookupString(-1691878772) + AppHelpers.EscapeSql(bv_note) + StringDecoder.LookupString(-1691878758) + AppHelpers.ToSqlNumber(bv_level) + StringDecoder.LookupString(-1692070152) + ido;
 					cmd.ExecuteNonQuery();
 					
 					// The mark is cleared only after ExecuteNonQuery succeeds, so a failed row is
 					// retried on the next save.
 					grid[22, i].Value = string.Empty;
 					
-					AppHelpers.cyn(cmd, cid);
-					AppHelpers.cws.cni(cid);
+					AppHelpers.UpdateItemStock(cmd, cid);
+					AppHelpers.MainForm.ItemChanged(cid);
 				}
 				
 				newStatus = true;
@@ -255,12 +255,12 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			private void LoadRecords()
 		{
 
-			AppHelpers.cyk(toolPanel, 60, new System.Drawing.Point(refreshButton.Left + 2, refreshButton.Top + 2));
+			AppHelpers.ShowBusyIndicator(toolPanel, 60, new System.Drawing.Point(refreshButton.Left + 2, refreshButton.Top + 2));
 			
 			int i = 0;
 			int limit = 500;
 			
-			AppHelpers.cym(true);
+			AppHelpers.LockTabs(true);
 			
 			
 			// When showAll is set, this extra query fragment is dropped, which widens the
@@ -394,7 +394,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			
 			// The row limit goes at the end of the query for MySQL and right after the opening
 			// fragment for other providers.
-			if (DatabaseHelper.Provider == DatabaseKind.Mysql) {
+			if (DatabaseHelper.Provider == DatabaseKind.MySql) {
 				strP = StringDecoder.LookupString(-1692086445) + limit;
 			} else {
 				strF = StringDecoder.LookupString(-1692061529) + limit;
@@ -440,7 +440,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 				mc = reader[StringDecoder.LookupString(-1692049659)].ToString();
 				// Pads the value to at least four characters, so "7" becomes "0007", only when the
 				// check on it passes. Other values are shown unchanged.
-				if (AppHelpers.cyo(mc)) {
+				if (AppHelpers.IsNumeric(mc)) {
 					mc = mc.PadLeft(4, '0');
 				}
 				
@@ -583,9 +583,9 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 				grid.CurrentCell = grid[4, grid.RowCount - 1];
 			}
 			
-			AppHelpers.cym(false);
+			AppHelpers.LockTabs(false);
 			
-			AppHelpers.cyk(toolPanel, 1);
+			AppHelpers.HideBusy(toolPanel, 1);
 			
 			countBox.Text = grid.RowCount.ToString();
 		}
@@ -596,7 +596,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			/// </summary>
 			private void Grid_CellValidating(object sender, System.Windows.Forms.DataGridViewCellValidatingEventArgs e)
 		{
-			if (AppHelpers.cys()) {
+			if (AppHelpers.IsLayoutLoading()) {
 				return;
 			}
 			
@@ -767,7 +767,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			
 			// Below this level the action item is disabled and the open item gets its alternate
 			// text, whatever the row's state.
-			if (AppHelpers.cwm.dlh < 2) {
+			if (AppHelpers.UserPermissions.dlh < 2) {
 				openMenuItem.Text = StringDecoder.LookupString(-1692100587);
 				actionMenuItem.Enabled = false;
 			}
@@ -777,9 +777,9 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 
 			private void Panel_Load(object sender, System.EventArgs e)
 		{
-			this.BackColor = AppHelpers.cxy;
+			this.BackColor = AppHelpers.PanelBackColor;
 			
-			grid.ColumnHeadersDefaultCellStyle = AppHelpers.eah().Style;
+			grid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
 			
 			DataGridViewExtensions.SetBufferedDrawing(grid, true);
 			
@@ -795,7 +795,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 				filterButton.Visible = false;
 			}
 			
-			AppHelpers.cyj(this);
+			AppHelpers.ApplyTheme(this);
 		}
 		
 		
@@ -808,11 +808,11 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 		{
 			loadTimer.Enabled = false;
 			
-			AppHelpers.cyj(filterButton, AppHelpers.cwy);
+			AppHelpers.SetStatusButton(filterButton, AppHelpers.cwy);
 			lastId = int.MaxValue;
 			LoadRecords();
 			
-			AppHelpers.cyj(this, grid);
+			AppHelpers.LoadColumnWidths(this, grid);
 		}
 		
 			/// <summary>
@@ -842,7 +842,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			
 			
 			string uiid = StringDecoder.LookupString(-1692067937) + grid[4, i].Value;
-			if (AppHelpers.cws.cni(uiid) > -1) {
+			if (AppHelpers.MainForm.FindOpenItem(uiid) > -1) {
 			
 				MessageBox.Show(StringDecoder.LookupString(-1691877495) + uiid + StringDecoder.LookupString(-1691877483));
 				return;
@@ -907,7 +907,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			int aCid = (int)AppHelpers.ParseNumber(Convert.ToString(grid[2, sR].Value));
 			string aUiid = Convert.ToString(grid[9, sR].Value);
 			
-			if (AppHelpers.cws.cni(aUiid) > -1) {
+			if (AppHelpers.MainForm.FindOpenItem(aUiid) > -1) {
 				MessageBox.Show(StringDecoder.LookupString(-1692074375) + aUiid + StringDecoder.LookupString(-1692089423));
 				return;
 			}
@@ -973,7 +973,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			if (zapomen_vymazat_ido) {
 				System.Data.IDbConnection conn = DatabaseHelper.Connect();
 				System.Data.IDbCommand cmd = DatabaseHelper.CreateCommand(conn);
-				AppHelpers.cyn(cmd, aCid);
+				AppHelpers.UpdateItemStock(cmd, aCid);
 				DatabaseHelper.CloseConnection(conn);
 			}
 		}
@@ -1002,8 +1002,8 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 
 			private void Grid_ColumnWidthChanged(object sender, System.Windows.Forms.DataGridViewColumnEventArgs e)
 		{
-			if (AppHelpers.cys() == false) {
-				AppHelpers.cyj(this, grid, e.Column.HeaderText, e.Column.Width);
+			if (AppHelpers.IsLayoutLoading() == false) {
+				AppHelpers.SaveColumnWidth(this, grid, e.Column.HeaderText, e.Column.Width);
 			}
 		}
 		
@@ -1067,9 +1067,9 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 				img = StringDecoder.LookupString(-1692035131) + rm.ToString().PadLeft(4, '0');
 			}
 			
-			if (AppHelpers.cws.cni(img) > -1) {
+			if (AppHelpers.MainForm.FindOpenItem(img) > -1) {
 			
-				MessageBox.Show(StringDecoder.LookupString(-1692089627) + AppHelpers.eaw(rm, StringDecoder.LookupString(-1692086993)) + StringDecoder.LookupString(-1692089721));
+				MessageBox.Show(StringDecoder.LookupString(-1692089627) + AppHelpers.FormatNumber(rm, StringDecoder.LookupString(-1692086993)) + StringDecoder.LookupString(-1692089721));
 				return;
 			}
 			
@@ -1087,7 +1087,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			panel.Anchor = (AnchorStyles.Top | (AnchorStyles.Bottom | (AnchorStyles.Left | AnchorStyles.Right)));
 			panel.BringToFront();
 			
-			AppHelpers.cyj(this, img);
+			AppHelpers.SetCaption(this, img);
 			
 		}
 		
@@ -1148,7 +1148,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 		{
 			filterCombo.Visible = false;
 			
-			AppHelpers.cyj(filterButton, filterCombo.Text);
+			AppHelpers.SetStatusButton(filterButton, filterCombo.Text);
 			filterId = AppHelpers.cwn[filterCombo.SelectedIndex];
 			grid.Rows.Clear();
 			lastId = 999999999;
@@ -1168,7 +1168,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 		{
 			this.grid.Columns[3].Visible = false;
 			
-			AppHelpers.cyj(grid, string.Empty, string.Empty);
+			AppHelpers.PrintGrid(grid, string.Empty, string.Empty);
 			
 			this.grid.Columns[3].Visible = true;
 		}
@@ -1326,7 +1326,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 	{
 		this.InitializeComponent();
 		mainForm = init;
-		returnButton = AppHelpers.cxj;
+		returnButton = AppHelpers.MainButton;
 		if (n == 13) {
 			this.simpleMode = false;
 		} else {

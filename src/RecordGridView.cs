@@ -39,7 +39,7 @@ public sealed class RecordGridView : UserControl
 		// この呼び出しは Windows.Forms UserControl クラス デザイナで必要とされます。
 		InitializeComponent();
 
-		hostButton = AppHelpers.cxj;
+		hostButton = AppHelpers.MainButton;
 
 		ListKind = listKind;
 	}
@@ -331,9 +331,9 @@ public sealed class RecordGridView : UserControl
 		// locationPicker
 		// 
 		this.locationPicker.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-		this.locationPicker.ep(false);
-		this.locationPicker.eq(true);
-		this.locationPicker.ep(-1);
+		this.locationPicker.AllowFreeText = false;
+		this.locationPicker.AllowSelect = true;
+		this.locationPicker.subSetSelectIndex(-1);
 		this.locationPicker.Location = new System.Drawing.Point(109, 410);
 		this.locationPicker.Name = "clsFlexComboVC_kanban_location";
 		this.locationPicker.Size = new System.Drawing.Size(148, 22);
@@ -409,9 +409,9 @@ public sealed class RecordGridView : UserControl
 			deleteMenuItem.Visible = false;
 		}
 		lastKey = int.MaxValue;
-		AppHelpers.cyj(true);
+		AppHelpers.SetWaitCursor(true);
 		LoadPage();
-		AppHelpers.cyj(false);
+		AppHelpers.SetWaitCursor(false);
 	}
 
 	private void ProcessToggleQueue()
@@ -527,9 +527,9 @@ public sealed class RecordGridView : UserControl
 
 	private void LoadPage()
 	{
-		AppHelpers.cyk(this, 5, filterButton.Location);
+		AppHelpers.ShowBusyIndicator(this, 5, filterButton.Location);
 		int kanbanQty = 0;
-		AppHelpers.cym(true);
+		AppHelpers.LockTabs(true);
 		int slot = 0;
 		int nrows = 0;
 		int n = 0;
@@ -766,28 +766,28 @@ public sealed class RecordGridView : UserControl
 			dataGrid.Columns[18].Visible = hasMark;
 		}
 
-		AppHelpers.cym(false);
+		AppHelpers.LockTabs(false);
 		countTextBox.Text = "" + dataGrid.RowCount;
-		AppHelpers.cyk(this, 0);
+		AppHelpers.HideBusy(this, 0);
 	}
 
 	private void Frm_kanban_Load(object sender, EventArgs e)
 	{
-		BackColor = AppHelpers.cxy;
-		dataGrid.ColumnHeadersDefaultCellStyle = AppHelpers.eah().Style;
+		BackColor = AppHelpers.PanelBackColor;
+		dataGrid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
 		startTimer.Enabled = true;
 
 		DataGridViewExtensions.SetBufferedDrawing(dataGrid, true);
 		locationButton.Visible = false;
 		if (AppHelpers.cxk) {
-			AppHelpers.cyj(locationButton, AppHelpers.cwy);
+			AppHelpers.SetStatusButton(locationButton, AppHelpers.cwy);
 			locationButton.Visible = true;
 		}
 		locationPicker.Location = locationButton.Location;
 		locationPicker.SendToBack();
 		locationPicker.Visible = false;
 
-		AppHelpers.cyj(this);
+		AppHelpers.ApplyTheme(this);
 	}
 
 	private void dataGrid_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -814,10 +814,10 @@ public sealed class RecordGridView : UserControl
 			rowMenu.Show(MousePosition.X + 15, MousePosition.Y + 15);
 			// The menu is shown before the permission checks run. Items are only disabled, never
 			// re-enabled here, so a restriction stays in effect until the control is recreated.
-			if (AppHelpers.cwm.dll < 2) {
+			if (AppHelpers.UserPermissions.dll < 2) {
 				editMenuItem.Enabled = false;
 			}
-			if (AppHelpers.cwm.dlk < 2) {
+			if (AppHelpers.UserPermissions.dlk < 2) {
 				inputMenuItem.Text = StringDecoder.LookupString(-1692013794);
 				cancelMenuItem.Enabled = false;
 				deleteMenuItem.Enabled = false;
@@ -835,7 +835,7 @@ public sealed class RecordGridView : UserControl
 				if ("" + dataGrid[19, nrow].Value != "発注済") {
 					return;
 				}
-				lookupPanel = new LookupPanel((int)AppHelpers.ParseNumber("" + dataGrid[2, nrow].Value), 0, string.Empty, PanelMode.Popup);
+				lookupPanel = new LookupPanel((int)AppHelpers.ParseNumber("" + dataGrid[2, nrow].Value), 0, string.Empty, PanelMode.OrderLines);
 				Controls.Add(lookupPanel);
 				lookupPanel.Visible = false;
 				lookupPanel.Location = PointToClient(MousePosition);
@@ -859,11 +859,11 @@ public sealed class RecordGridView : UserControl
 		string csbi = "" + dataGrid[11, dataGrid.CurrentRow.Index].Value;
 		// A slip whose label is in the print list cannot be edited while it is printing. The same
 		// check guards every action in the menu.
-		if (AppHelpers.cws.cni(cmmsg) > -1) {
+		if (AppHelpers.MainForm.FindOpenItem(cmmsg) > -1) {
 			MessageBox.Show("印刷処理中のため" + cmmsg + "を編集できません");
 			return;
 		}
-		AppHelpers.cws.cni(nprt, nkanbanqty, cs, csbi, true);
+		AppHelpers.MainForm.ShowItem(nprt, nkanbanqty, cs, csbi, true);
 	}
 
 	private void ToggleDetails(int row)
@@ -912,13 +912,13 @@ public sealed class RecordGridView : UserControl
 					dataGrid[6, detailRow].Style.BackColor = Color.Beige;
 				}
 				qty = AppHelpers.ParseNumber("" + objDr[StringDecoder.LookupString(-1692052601)]);
-				dataGrid[7, detailRow].Value = AppHelpers.eaw(qty, StringDecoder.LookupString(-1692020206));
+				dataGrid[7, detailRow].Value = AppHelpers.FormatNumber(qty, StringDecoder.LookupString(-1692020206));
 				dataGrid[7, detailRow].Style.BackColor = Color.Beige;
 				dataGrid[8, detailRow].Value = "" + objDr[StringDecoder.LookupString(-1692018000)];
 				price = AppHelpers.ParseNumber("" + objDr[StringDecoder.LookupString(-1692017846)]);
-				dataGrid[9, detailRow].Value = AppHelpers.eaw(price, StringDecoder.LookupString(-1692020206));
+				dataGrid[9, detailRow].Value = AppHelpers.FormatNumber(price, StringDecoder.LookupString(-1692020206));
 				remain = qty - AppHelpers.ParseNumber("" + objDr[StringDecoder.LookupString(-1692052581)]);
-				dataGrid[10, detailRow].Value = AppHelpers.eaw(remain, StringDecoder.LookupString(-1692020206));
+				dataGrid[10, detailRow].Value = AppHelpers.FormatNumber(remain, StringDecoder.LookupString(-1692020206));
 				dataGrid[10, detailRow].Style.BackColor = Color.Beige;
 				dataGrid[12, detailRow].Style.BackColor = Color.Beige;
 				if (DateTime.TryParse("" + objDr[StringDecoder.LookupString(-1692053403)], out dueDate) && dueDate.Year > 2000 && dueDate.Year < 2049) {
@@ -933,7 +933,7 @@ public sealed class RecordGridView : UserControl
 					}
 				}
 				amount = qty * AppHelpers.ParseNumber("" + objDr[StringDecoder.LookupString(-1692054511)]);
-				dataGrid[17, detailRow].Value = AppHelpers.eaw(amount, AppHelpers.cxo);
+				dataGrid[17, detailRow].Value = AppHelpers.FormatNumber(amount, AppHelpers.NumberFormat);
 				dataGrid[17, detailRow].Style.BackColor = Color.Beige;
 			}
 			objDr.Close();
@@ -962,7 +962,7 @@ public sealed class RecordGridView : UserControl
 		// The detail columns are shown while at least one slip is expanded and hidden when none
 		// is. The header text always shows the action that a click on it would perform.
 		if (expandedCount == 0) {
-			AppHelpers.cyj(dataGrid, true);
+			AppHelpers.ApplyGridStyle(dataGrid, true);
 			dataGrid.Columns[0].HeaderText = "選択";
 			dataGrid.Columns[5].Visible = false;
 			dataGrid.Columns[6].Visible = false;
@@ -974,7 +974,7 @@ public sealed class RecordGridView : UserControl
 		}
 
 		dataGrid.Columns[0].HeaderText = "取消";
-		AppHelpers.cyj(dataGrid, false);
+		AppHelpers.ApplyGridStyle(dataGrid, false);
 		dataGrid.Columns[5].Visible = true;
 		dataGrid.Columns[6].Visible = true;
 		dataGrid.Columns[7].Visible = true;
@@ -988,7 +988,7 @@ public sealed class RecordGridView : UserControl
 		string cs = "" + dataGrid[3, dataGrid.CurrentRow.Index].Value;
 		int nkanbanqty = (int)AppHelpers.ParseNumber("" + dataGrid[2, dataGrid.CurrentRow.Index].Value);
 
-		if (AppHelpers.cws.cni("伝票No：" + cs) > -1) {
+		if (AppHelpers.MainForm.FindOpenItem("伝票No：" + cs) > -1) {
 			MessageBox.Show("印刷処理中のため" + cs + "を編集できません");
 			return;
 		}
@@ -1017,7 +1017,7 @@ public sealed class RecordGridView : UserControl
 		string csn = "" + dataGrid[3, nrow].Value;
 		string cmmsg = "伝票No：" + csn;
 
-		if (AppHelpers.cws.cni(cmmsg) > -1) {
+		if (AppHelpers.MainForm.FindOpenItem(cmmsg) > -1) {
 			MessageBox.Show("印刷処理中のため" + cmmsg + "を削除できません");
 			return;
 		}
@@ -1032,8 +1032,8 @@ public sealed class RecordGridView : UserControl
 
 	private void dataGrid_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
 	{
-		if (!AppHelpers.cys()) {
-			AppHelpers.cyj(this, dataGrid, e.Column.HeaderText, e.Column.Width);
+		if (!AppHelpers.IsLayoutLoading()) {
+			AppHelpers.SaveColumnWidth(this, dataGrid, e.Column.HeaderText, e.Column.Width);
 		}
 	}
 
@@ -1079,7 +1079,7 @@ public sealed class RecordGridView : UserControl
 			}
 			// The confirmation names the cm value instead of the slip so the user sees which flag
 			// is cleared. The slip number is passed as the note written by the history insert.
-			objCmd.CommandText = StringDecoder.LookupString(-1692076116) + AppHelpers.ebj() + StringDecoder.LookupString(-1692024010) + c_status + StringDecoder.LookupString(-1692024228) + AppHelpers.ebm(note) + StringDecoder.LookupString(-1692021324) + korderno + StringDecoder.LookupString(-1692077005) + AppHelpers.ebm(Myff) + StringDecoder.LookupString(-1692024234);
+			objCmd.CommandText = StringDecoder.LookupString(-1692076116) + AppHelpers.SqlNow() + StringDecoder.LookupString(-1692024010) + c_status + StringDecoder.LookupString(-1692024228) + AppHelpers.EscapeSql(note) + StringDecoder.LookupString(-1692021324) + korderno + StringDecoder.LookupString(-1692077005) + AppHelpers.EscapeSql(Myff) + StringDecoder.LookupString(-1692024234);
 			objCmd.ExecuteNonQuery();
 
 			objCmd.Transaction.Commit();
@@ -1097,7 +1097,7 @@ public sealed class RecordGridView : UserControl
 		string cs = "" + dataGrid[3, nrow].Value;
 		string cmmsg = "伝票No：" + cs;
 
-		if (AppHelpers.cws.cni(cmmsg) > -1) {
+		if (AppHelpers.MainForm.FindOpenItem(cmmsg) > -1) {
 			MessageBox.Show("印刷処理中のため" + cmmsg + "を削除できません");
 			return;
 		}
@@ -1119,7 +1119,7 @@ public sealed class RecordGridView : UserControl
 		int nkanbanqty = (int)AppHelpers.ParseNumber("" + dataGrid[2, dataGrid.CurrentRow.Index].Value);
 		string cmmsg = "伝票No：" + dataGrid[3, dataGrid.CurrentRow.Index].Value;
 
-		if (AppHelpers.cws.cni(cmmsg) > -1) {
+		if (AppHelpers.MainForm.FindOpenItem(cmmsg) > -1) {
 			MessageBox.Show("印刷処理中のため" + cmmsg + "を編集できません");
 			return;
 		}
@@ -1134,27 +1134,27 @@ public sealed class RecordGridView : UserControl
 
 		objPrtKei.BringToFront();
 
-		AppHelpers.cyj(this, cmmsg);
+		AppHelpers.SetCaption(this, cmmsg);
 	}
 
 	private void pb_refresh_Click(object sender, EventArgs e)
 	{
-		AppHelpers.cyj(true);
+		AppHelpers.SetWaitCursor(true);
 		LoadPage();
-		AppHelpers.cyj(false);
+		AppHelpers.SetWaitCursor(false);
 	}
 
 	private void pb_kanban_process_Click(object sender, EventArgs e)
 	{
 		// The picker is filled on first use only; after that it is just shown again.
-		if (locationPicker.er() < 1) {
+		if (locationPicker.itemCount() < 1) {
 			AppHelpers.cyj(locationPicker);
-			AppHelpers.cyj(locationButton, locationPicker.Text);
+			AppHelpers.SetStatusButton(locationButton, locationPicker.Text);
 			locationButton.Visible = true;
 		}
 
-		if (locationPicker.er() > 0) {
-			locationPicker.ep(true);
+		if (locationPicker.itemCount() > 0) {
+			locationPicker.AllowFreeText = true;
 		}
 	}
 
@@ -1178,17 +1178,17 @@ public sealed class RecordGridView : UserControl
 			return;
 		}
 
-		AppHelpers.cyk(this, 1, printButton.Location);
+		AppHelpers.ShowBusyIndicator(this, 1, printButton.Location);
 
 		// Column 1 is hidden during printing and then set back to whatever visibility it had
 		// before.
 		bool columnVisible = dataGrid.Columns[1].Visible;
 		dataGrid.Columns[1].Visible = false;
 
-		AppHelpers.cyj(dataGrid, string.Empty, string.Empty);
+		AppHelpers.PrintGrid(dataGrid, string.Empty, string.Empty);
 
 		dataGrid.Columns[1].Visible = columnVisible;
-		AppHelpers.cyk(this, 1, printButton.Location);
+		AppHelpers.ShowBusyIndicator(this, 1, printButton.Location);
 	}
 
 	private void dataGrid_ColumnHeaderMouseClick(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
@@ -1234,9 +1234,9 @@ public sealed class RecordGridView : UserControl
 
 	private void locationPicker_ItemChanged(int index)
 	{
-		AppHelpers.cyj(locationButton, locationPicker.Text);
+		AppHelpers.SetStatusButton(locationButton, locationPicker.Text);
 		// Changing the location restarts paging from the first page.
-		locationCode = locationPicker.eq();
+		locationCode = locationPicker.dwnListGetId();
 		locationPicker.Visible = false;
 		lastKey = int.MaxValue;
 		pb_refresh_Click(null, null);
@@ -1330,7 +1330,7 @@ public sealed class RecordGridView : UserControl
 		IDbCommand objCmd = DatabaseHelper.CreateCommand(objCn);
 		IDataReader objDr;
 		string table, message;
-		objCmd.CommandText = StringDecoder.LookupString(-1692076595) + flag + StringDecoder.LookupString(-1692076546) + AppHelpers.ebm(value) + StringDecoder.LookupString(-1692021648) + numberFilter;
+		objCmd.CommandText = StringDecoder.LookupString(-1692076595) + flag + StringDecoder.LookupString(-1692076546) + AppHelpers.EscapeSql(value) + StringDecoder.LookupString(-1692021648) + numberFilter;
 		objDr = objCmd.ExecuteReader();
 		// When a slip matches, its key becomes searchKey and the list reloads showing only that
 		// slip. Otherwise a second query builds a message explaining why it was not found.
@@ -1351,17 +1351,17 @@ public sealed class RecordGridView : UserControl
 			numberFilter = StringDecoder.LookupString(-1692076613) + number + StringDecoder.LookupString(-1692021648);
 		}
 		if (flag == 0) {
-			objCmd.CommandText = StringDecoder.LookupString(-1692079548) + AppHelpers.ebm(value) + StringDecoder.LookupString(-1692021648) + numberFilter + StringDecoder.LookupString(-1692023870);
+			objCmd.CommandText = StringDecoder.LookupString(-1692079548) + AppHelpers.EscapeSql(value) + StringDecoder.LookupString(-1692021648) + numberFilter + StringDecoder.LookupString(-1692023870);
 		}
 		else {
-			objCmd.CommandText = StringDecoder.LookupString(-1692079423) + AppHelpers.ebm(value) + StringDecoder.LookupString(-1692021648);
+			objCmd.CommandText = StringDecoder.LookupString(-1692079423) + AppHelpers.EscapeSql(value) + StringDecoder.LookupString(-1692021648);
 		}
 		objDr = objCmd.ExecuteReader();
 		if (objDr.Read() && "" + objDr[StringDecoder.LookupString(-1692060169)] == StringDecoder.LookupString(-1692079290)) {
 			message = StringDecoder.LookupString(-1692088693) + table + StringDecoder.LookupString(-1692076661) + value + StringDecoder.LookupString(-1692079276) + objDr[StringDecoder.LookupString(-1692060325)] + StringDecoder.LookupString(-1692079334) + objDr[StringDecoder.LookupString(-1692060342)];
 		}
 		DatabaseHelper.CloseConnection(objCn);
-		AppHelpers.cyj(this, message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+		AppHelpers.ShowMessageBox(this, message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 	}
 
 	private void tb_kanban_filterValue_KeyPress(object sender, KeyPressEventArgs e)

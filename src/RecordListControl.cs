@@ -21,7 +21,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
     public RecordListControl()
     {
         InitializeComponent();
-        btnPOwithFilter = AppHelpers.eventControl;
+        btnPOwithFilter = AppHelpers.MainButton;
         refStartupLookFor = AppHelpers.poLookFor;
     }
 
@@ -40,7 +40,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
         }
         DataGridViewExtensions.SetBufferedDrawing(dgv, true);
 
-        dgv.ColumnHeadersDefaultCellStyle = AppHelpers.theHeaderCellStyle().Style;
+        dgv.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
         AppHelpers.subSetDropdownListFont(this);
     }
 
@@ -130,7 +130,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
     //Load Current filter
     private void subLoadCurrentFilter()
     {
-        AppHelpers.subOperControlText((Button)btnFilterShow, (string)cbCategoryFilter.Text);
+        AppHelpers.SetStatusButton((Button)btnFilterShow, (string)cbCategoryFilter.Text);
     }
 
     /// <summary>
@@ -139,7 +139,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
     /// </summary>
     private void subRefreshGrid(bool isApproved, int filterCategoryId)
     {
-        AppHelpers.subSetBusy(true);
+        AppHelpers.SetWaitCursor(true);
 
         int idTmp;
         int tmpInt = 0;
@@ -324,7 +324,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
             dgv.CurrentCell = dgv[2, dgv.RowCount - 1];
         }
 
-        AppHelpers.subSetBusy(false);
+        AppHelpers.SetWaitCursor(false);
         if (cbAllOrders.Checked)
         {
             cmAddComment.Visible = false;
@@ -347,7 +347,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
         string uCode = "z_po_" + tmpPOnumber;
         int tmpId = (int)AppHelpers.ParseNumber((string)(this.dgv[1, dgv.CurrentRow.Index].Value + string.Empty));
         string tmpOrderNumber = (string)(this.dgv[7, dgv.CurrentRow.Index].Value + string.Empty);
-        if (AppHelpers.pubUserProtectControl.IndexOf(uCode) > -1)
+        if (AppHelpers.RecordLocks.IndexOf(uCode) > -1)
         {
             MessageBox.Show("Document " + uCode + " is in used.");
             return;
@@ -418,7 +418,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
             cellMenu.Show(Control.MousePosition.X + 15, Control.MousePosition.Y + 15);
             // Users with a right below 2 get a view-only wording, and approve and remove are
             // disabled.
-            if (AppHelpers.curUser.userRight < 2)
+            if (AppHelpers.CurrentUser.Level < 2)
             {
                 cmDocument.Text = "View Document";
                 cmAddComment.Enabled = false;
@@ -443,13 +443,13 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
     {
         // Widths are not saved while the program is loading, because the column setup itself
         // changes them.
-        if (AppHelpers.subIsLoading())
+        if (AppHelpers.IsLayoutLoading())
         {
             //ignore
         }
         else
         {
-            AppHelpers.subSaveDVGwidth(this, dgv, e.Column.HeaderText, e.Column.Width);
+            AppHelpers.SaveColumnWidth(this, dgv, e.Column.HeaderText, e.Column.Width);
         }
     }
 

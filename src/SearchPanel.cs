@@ -231,7 +231,7 @@ public sealed class SearchPanel : UserControl
       grid.Columns[18].Visible = false;
       grid.Columns[19].Visible = false;
 
-      AppHelpers.SetSortable(grid, false);
+      AppHelpers.ApplyGridStyle(grid, false);
     }
     else
     {
@@ -255,7 +255,7 @@ public sealed class SearchPanel : UserControl
       }
       else
       {//正常模式
-        where += " and h1.tnby = " + AppHelpers.OwnerId;
+        where += " and h1.tnby = " + AppHelpers.WorkingID;
       }
     }
     IDataReader reader;
@@ -354,7 +354,7 @@ public sealed class SearchPanel : UserControl
     // restored after the loop.
     grid.ScrollBars = ScrollBars.None;
     this.Enabled = false;
-    AppHelpers.SetBusy(true);
+    AppHelpers.SetWaitCursor(true);
 
     // k is still 0 here, so in outsourced mode the two marker rows always take indexes 0 and 1.
     // The highlighting below and the click check in grid_CellClick depend on those positions.
@@ -536,7 +536,7 @@ public sealed class SearchPanel : UserControl
     rowCountBox.Text = grid.RowCount + "";
     // Every load ends sorted ascending on column 4, and the marker rows stay first.
     SortGrid(grid, 4, SortOrder.Ascending);
-    AppHelpers.SetBusy(false);
+    AppHelpers.SetWaitCursor(false);
   }
 
   private void closeButton_Click(object sender, EventArgs e)
@@ -701,7 +701,7 @@ public sealed class SearchPanel : UserControl
       return;
     }
 
-    AppHelpers.SetBusy(true);
+    AppHelpers.SetWaitCursor(true);
     searchTextBox.Text = string.Empty;
 
     if (context.Source == EditorKind.Sales)
@@ -797,7 +797,7 @@ public sealed class SearchPanel : UserControl
     // Closing the filter panel also clears the stored column index.
     filterCloseLabel_Click(null, null);
     rowCountBox.Text = grid.RowCount + "";
-    AppHelpers.SetBusy(false);
+    AppHelpers.SetWaitCursor(false);
   }
 
   private void optionsLabel_Click(object sender, EventArgs e)
@@ -987,9 +987,9 @@ public sealed class SearchPanel : UserControl
 
   private void SortGrid(DataGridView target, int column, SortOrder order)
   {
-    AppHelpers.SetBusy(true);
+    AppHelpers.SetWaitCursor(true);
     target.Sort(new ColumnSorter(order, column));
-    AppHelpers.SetBusy(false);
+    AppHelpers.SetWaitCursor(false);
   }
 
   private void filterItem_Click(object sender, EventArgs e)

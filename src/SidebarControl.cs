@@ -311,16 +311,16 @@ public sealed class SidebarControl : UserControl
 	private void MenuButton_Click(object a, EventArgs e)
 	{
 		// Compares against menuButton8's Text. That category is refused with a message while
-		// AppHelpers.cws.clt still holds items, and the current selection and layout are left
+		// AppHelpers.MainForm.CaptionBars still holds items, and the current selection and layout are left
 		// unchanged.
-		if (((Button)a).Text == StringDecoder.LookupString(-1691917967) && AppHelpers.cws.clt.Count > 0)
+		if (((Button)a).Text == StringDecoder.LookupString(-1691917967) && AppHelpers.MainForm.CaptionBars.Count > 0)
 		{
 			MessageBox.Show(StringDecoder.LookupString(-1691918077), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 		else
 		{
-			// AppHelpers.cxj receives the clicked button before the layout runs.
-			AppHelpers.cxj = (Button)a;
+			// AppHelpers.MainButton receives the clicked button before the layout runs.
+			AppHelpers.MainButton = (Button)a;
 			selectedButtonName = ((Button)a).Name;
 			HidePanels();
 			LayoutButtons();
@@ -596,7 +596,7 @@ public sealed class SidebarControl : UserControl
 			panel8Label3.Top = panel8Label2.Top;
 			panel8Button2.Top = top;
 			panel8Label2.Top = top2;
-			if (DatabaseHelper.Provider != 0)
+			if (DatabaseHelper.Provider != DatabaseKind.Access)
 			{
 				panel8Label2.Text = StringDecoder.LookupString(-1691916694);
 			}
@@ -624,7 +624,7 @@ public sealed class SidebarControl : UserControl
 		menuPanel8.Left = 0;
 		menuPanel8.Width = base.Width;
 		LayoutButtons();
-		AppHelpers.cyj(this);
+		AppHelpers.ApplyTheme(this);
 	}
 
 	/// <summary>
@@ -650,7 +650,7 @@ public sealed class SidebarControl : UserControl
 	{
 		Enabled = false;
 		enableTimer.Enabled = true;
-		AppHelpers.cws.cnr(a);
+		AppHelpers.MainForm.ShowPage(a);
 	}
 
 	/// <summary>
@@ -660,9 +660,9 @@ public sealed class SidebarControl : UserControl
 	/// </summary>
 	private void panel1Button1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlf < 2)
+		if (AppHelpers.UserPermissions.dlf < 2)
 		{
-			AppHelpers.cyj(panel1Button1.Parent, 2, panel1Button1.Location);
+			AppHelpers.ShowAccessDenied(panel1Button1.Parent, 2, panel1Button1.Location);
 		}
 		else
 		{
@@ -672,9 +672,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel1Button2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlf < 1)
+		if (AppHelpers.UserPermissions.dlf < 1)
 		{
-			AppHelpers.cyj(panel1Button2.Parent, 2, panel1Button2.Location);
+			AppHelpers.ShowAccessDenied(panel1Button2.Parent, 2, panel1Button2.Location);
 		}
 		else
 		{
@@ -684,9 +684,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel2Button2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlg < 1)
+		if (AppHelpers.UserPermissions.dlg < 1)
 		{
-			AppHelpers.cyj(panel2Button2.Parent, 2, panel2Button2.Location);
+			AppHelpers.ShowAccessDenied(panel2Button2.Parent, 2, panel2Button2.Location);
 		}
 		else
 		{
@@ -696,9 +696,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel4Button1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dli < 2)
+		if (AppHelpers.UserPermissions.dli < 2)
 		{
-			AppHelpers.cyj(panel4Button1.Parent, 2, panel4Button1.Location);
+			AppHelpers.ShowAccessDenied(panel4Button1.Parent, 2, panel4Button1.Location);
 		}
 		else
 		{
@@ -708,9 +708,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel5Button1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlk < 2)
+		if (AppHelpers.UserPermissions.dlk < 2)
 		{
-			AppHelpers.cyj(panel5Button1.Parent, 2, panel5Button1.Location);
+			AppHelpers.ShowAccessDenied(panel5Button1.Parent, 2, panel5Button1.Location);
 		}
 		else
 		{
@@ -720,9 +720,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel6Button1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlm < 2)
+		if (AppHelpers.UserPermissions.dlm < 2)
 		{
-			AppHelpers.cyj(panel6Button1.Parent, 2, panel6Button1.Location);
+			AppHelpers.ShowAccessDenied(panel6Button1.Parent, 2, panel6Button1.Location);
 		}
 		else
 		{
@@ -734,9 +734,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel6Button3_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlm < 1)
+		if (AppHelpers.UserPermissions.dlm < 1)
 		{
-			AppHelpers.cyj(panel6Button3.Parent, 2, panel6Button3.Location);
+			AppHelpers.ShowAccessDenied(panel6Button3.Parent, 2, panel6Button3.Location);
 		}
 		else
 		{
@@ -746,9 +746,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel6Button2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlm < 1)
+		if (AppHelpers.UserPermissions.dlm < 1)
 		{
-			AppHelpers.cyj(panel6Button2.Parent, 2, panel6Button2.Location);
+			AppHelpers.ShowAccessDenied(panel6Button2.Parent, 2, panel6Button2.Location);
 		}
 		else
 		{
@@ -758,9 +758,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel6Button4_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlm < 1)
+		if (AppHelpers.UserPermissions.dlm < 1)
 		{
-			AppHelpers.cyj(panel6Button4.Parent, 2, panel6Button4.Location);
+			AppHelpers.ShowAccessDenied(panel6Button4.Parent, 2, panel6Button4.Location);
 		}
 		else
 		{
@@ -770,9 +770,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel1Button3_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlf < 1)
+		if (AppHelpers.UserPermissions.dlf < 1)
 		{
-			AppHelpers.cyj(panel1Button3.Parent, 2, panel1Button3.Location);
+			AppHelpers.ShowAccessDenied(panel1Button3.Parent, 2, panel1Button3.Location);
 		}
 		else
 		{
@@ -783,9 +783,9 @@ public sealed class SidebarControl : UserControl
 	private void panel8Button3_Click(object a, EventArgs e)
 	{
 		// Here any nonzero dle is enough, not a minimum of 1 or 2.
-		if (AppHelpers.cwm.dle == 0)
+		if (AppHelpers.UserPermissions.dle == 0)
 		{
-			AppHelpers.cyj(panel8Button3.Parent, 2, panel8Button3.Location);
+			AppHelpers.ShowAccessDenied(panel8Button3.Parent, 2, panel8Button3.Location);
 		}
 		else
 		{
@@ -795,9 +795,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel1Button4_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlf < 1)
+		if (AppHelpers.UserPermissions.dlf < 1)
 		{
-			AppHelpers.cyj(panel1Button4.Parent, 2, panel1Button4.Location);
+			AppHelpers.ShowAccessDenied(panel1Button4.Parent, 2, panel1Button4.Location);
 		}
 		else
 		{
@@ -807,9 +807,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel8Button1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dle == 0)
+		if (AppHelpers.UserPermissions.dle == 0)
 		{
-			AppHelpers.cyj(panel8Button1.Parent, 2, panel8Button1.Location);
+			AppHelpers.ShowAccessDenied(panel8Button1.Parent, 2, panel8Button1.Location);
 		}
 		else
 		{
@@ -819,9 +819,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel4Button2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dli < 1)
+		if (AppHelpers.UserPermissions.dli < 1)
 		{
-			AppHelpers.cyj(panel4Button2.Parent, 2, panel4Button2.Location);
+			AppHelpers.ShowAccessDenied(panel4Button2.Parent, 2, panel4Button2.Location);
 		}
 		else
 		{
@@ -831,9 +831,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel5Button2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlk < 1)
+		if (AppHelpers.UserPermissions.dlk < 1)
 		{
-			AppHelpers.cyj(panel5Button2.Parent, 2, panel5Button2.Location);
+			AppHelpers.ShowAccessDenied(panel5Button2.Parent, 2, panel5Button2.Location);
 		}
 		else
 		{
@@ -843,9 +843,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel5Button3_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlk < 1)
+		if (AppHelpers.UserPermissions.dlk < 1)
 		{
-			AppHelpers.cyj(panel5Button3.Parent, 2, panel5Button3.Location);
+			AppHelpers.ShowAccessDenied(panel5Button3.Parent, 2, panel5Button3.Location);
 		}
 		else
 		{
@@ -855,9 +855,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel5Button5_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlk < 1)
+		if (AppHelpers.UserPermissions.dlk < 1)
 		{
-			AppHelpers.cyj(panel5Button5.Parent, 2, panel5Button5.Location);
+			AppHelpers.ShowAccessDenied(panel5Button5.Parent, 2, panel5Button5.Location);
 		}
 		else
 		{
@@ -876,9 +876,9 @@ public sealed class SidebarControl : UserControl
 	/// </summary>
 	private void panel4Button4_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlj < 1)
+		if (AppHelpers.UserPermissions.dlj < 1)
 		{
-			AppHelpers.cyj(panel4Button4.Parent, 1, panel4Button4.Location);
+			AppHelpers.ShowAccessDenied(panel4Button4.Parent, 1, panel4Button4.Location);
 		}
 		else
 		{
@@ -888,9 +888,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel7Button1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dln < 1)
+		if (AppHelpers.UserPermissions.dln < 1)
 		{
-			AppHelpers.cyj(panel7Button1.Parent, 2, panel7Button1.Location);
+			AppHelpers.ShowAccessDenied(panel7Button1.Parent, 2, panel7Button1.Location);
 		}
 		else
 		{
@@ -900,9 +900,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel7Button2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dln < 1)
+		if (AppHelpers.UserPermissions.dln < 1)
 		{
-			AppHelpers.cyj(panel7Button2.Parent, 2, panel7Button2.Location);
+			AppHelpers.ShowAccessDenied(panel7Button2.Parent, 2, panel7Button2.Location);
 		}
 		else
 		{
@@ -912,9 +912,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel7Button3_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dln < 1)
+		if (AppHelpers.UserPermissions.dln < 1)
 		{
-			AppHelpers.cyj(panel7Button3.Parent, 2, panel7Button3.Location);
+			AppHelpers.ShowAccessDenied(panel7Button3.Parent, 2, panel7Button3.Location);
 		}
 		else
 		{
@@ -924,9 +924,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel7Button5_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dln < 1)
+		if (AppHelpers.UserPermissions.dln < 1)
 		{
-			AppHelpers.cyj(panel7Button5.Parent, 2, panel7Button5.Location);
+			AppHelpers.ShowAccessDenied(panel7Button5.Parent, 2, panel7Button5.Location);
 		}
 		else
 		{
@@ -936,9 +936,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel3Button2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlh < 1)
+		if (AppHelpers.UserPermissions.dlh < 1)
 		{
-			AppHelpers.cyj(panel3Button2.Parent, 2, panel3Button2.Location);
+			AppHelpers.ShowAccessDenied(panel3Button2.Parent, 2, panel3Button2.Location);
 		}
 		else
 		{
@@ -1055,9 +1055,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel4Button3_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dli < 1)
+		if (AppHelpers.UserPermissions.dli < 1)
 		{
-			AppHelpers.cyj(panel4Button3.Parent, 2, panel4Button3.Location);
+			AppHelpers.ShowAccessDenied(panel4Button3.Parent, 2, panel4Button3.Location);
 		}
 		else
 		{
@@ -1067,9 +1067,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel3Button1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlh < 2)
+		if (AppHelpers.UserPermissions.dlh < 2)
 		{
-			AppHelpers.cyj(panel3Button1.Parent, 2, panel3Button1.Location);
+			AppHelpers.ShowAccessDenied(panel3Button1.Parent, 2, panel3Button1.Location);
 		}
 		else
 		{
@@ -1088,9 +1088,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel7Button4_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dln < 1)
+		if (AppHelpers.UserPermissions.dln < 1)
 		{
-			AppHelpers.cyj(panel7Button4.Parent, 2, panel7Button4.Location);
+			AppHelpers.ShowAccessDenied(panel7Button4.Parent, 2, panel7Button4.Location);
 		}
 		else
 		{
@@ -1100,9 +1100,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel1Button5_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlf < 2)
+		if (AppHelpers.UserPermissions.dlf < 2)
 		{
-			AppHelpers.cyj(panel1Button5.Parent, 2, panel1Button5.Location);
+			AppHelpers.ShowAccessDenied(panel1Button5.Parent, 2, panel1Button5.Location);
 		}
 		else
 		{
@@ -1112,9 +1112,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel5Button4_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dll < 1)
+		if (AppHelpers.UserPermissions.dll < 1)
 		{
-			AppHelpers.cyj(panel5Button4.Parent, 2, panel5Button4.Location);
+			AppHelpers.ShowAccessDenied(panel5Button4.Parent, 2, panel5Button4.Location);
 		}
 		else
 		{
@@ -1124,11 +1124,11 @@ public sealed class SidebarControl : UserControl
 
 	private void panel8Button2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dle == 0)
+		if (AppHelpers.UserPermissions.dle == 0)
 		{
-			AppHelpers.cyj(panel8Button2.Parent, 2, panel8Button2.Location);
+			AppHelpers.ShowAccessDenied(panel8Button2.Parent, 2, panel8Button2.Location);
 		}
-		else if (DatabaseHelper.Provider == 0)
+		else if (DatabaseHelper.Provider == DatabaseKind.Access)
 		{
 			OpenModule(64);
 		}
@@ -1137,9 +1137,9 @@ public sealed class SidebarControl : UserControl
 			// The parent form stays topmost while ebo runs, with cyj(true) and cyj(false) around
 			// the call. TopMost is cleared again afterwards.
 			base.ParentForm.TopMost = true;
-			AppHelpers.cyj(true);
+			AppHelpers.SetWaitCursor(true);
 			string text = AppHelpers.ebo();
-			AppHelpers.cyj(false);
+			AppHelpers.SetWaitCursor(false);
 			// A message appears only when ebo returns a nonempty string.
 			if (text != string.Empty)
 			{
@@ -1151,9 +1151,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel3Button3_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlh < 1)
+		if (AppHelpers.UserPermissions.dlh < 1)
 		{
-			AppHelpers.cyj(panel3Button3.Parent, 2, panel3Button3.Location);
+			AppHelpers.ShowAccessDenied(panel3Button3.Parent, 2, panel3Button3.Location);
 		}
 		else
 		{
@@ -1163,9 +1163,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel8Button4_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dle < 0)
+		if (AppHelpers.UserPermissions.dle < 0)
 		{
-			AppHelpers.cyj(panel8Button4.Parent, 2, panel8Button4.Location);
+			AppHelpers.ShowAccessDenied(panel8Button4.Parent, 2, panel8Button4.Location);
 		}
 		else
 		{
@@ -1175,9 +1175,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel6Button5_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlm < 2)
+		if (AppHelpers.UserPermissions.dlm < 2)
 		{
-			AppHelpers.cyj(panel6Button5.Parent, 2, panel6Button5.Location);
+			AppHelpers.ShowAccessDenied(panel6Button5.Parent, 2, panel6Button5.Location);
 		}
 		else
 		{
@@ -1187,9 +1187,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel2Button3_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlg < 1)
+		if (AppHelpers.UserPermissions.dlg < 1)
 		{
-			AppHelpers.cyj(panel2Button3.Parent, 2, panel2Button3.Location);
+			AppHelpers.ShowAccessDenied(panel2Button3.Parent, 2, panel2Button3.Location);
 		}
 		else
 		{
@@ -1205,9 +1205,9 @@ public sealed class SidebarControl : UserControl
 	private void panel2Button1_Click(object a, EventArgs e)
 	{
 		// This button needs dlg to be exactly 2, so a higher level is also refused.
-		if (AppHelpers.cwm.dlg != 2)
+		if (AppHelpers.UserPermissions.dlg != 2)
 		{
-			AppHelpers.cyj(panel2Button1.Parent, 2, panel2Button1.Location);
+			AppHelpers.ShowAccessDenied(panel2Button1.Parent, 2, panel2Button1.Location);
 		}
 		else
 		{
@@ -1250,9 +1250,9 @@ public sealed class SidebarControl : UserControl
 	/// </summary>
 	private void panel5MenuItem1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlk < 2)
+		if (AppHelpers.UserPermissions.dlk < 2)
 		{
-			AppHelpers.cyj(panel5Button5.Parent, 2, panel5Button5.Location);
+			AppHelpers.ShowAccessDenied(panel5Button5.Parent, 2, panel5Button5.Location);
 		}
 		else
 		{
@@ -1262,9 +1262,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel5MenuItem2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlk < 1)
+		if (AppHelpers.UserPermissions.dlk < 1)
 		{
-			AppHelpers.cyj(panel5Button5.Parent, 2, panel5Button5.Location);
+			AppHelpers.ShowAccessDenied(panel5Button5.Parent, 2, panel5Button5.Location);
 		}
 		else
 		{
@@ -1274,9 +1274,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel2Button4_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dlg < 1)
+		if (AppHelpers.UserPermissions.dlg < 1)
 		{
-			AppHelpers.cyj(panel2Button4.Parent, 2, panel2Button4.Location);
+			AppHelpers.ShowAccessDenied(panel2Button4.Parent, 2, panel2Button4.Location);
 		}
 		else
 		{
@@ -1286,9 +1286,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel4Button5_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dli < 1)
+		if (AppHelpers.UserPermissions.dli < 1)
 		{
-			AppHelpers.cyj(panel4Button5.Parent, 2, panel4Button5.Location);
+			AppHelpers.ShowAccessDenied(panel4Button5.Parent, 2, panel4Button5.Location);
 		}
 		else
 		{
@@ -1301,9 +1301,9 @@ public sealed class SidebarControl : UserControl
 	/// </summary>
 	private void panel4MenuItem1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dli < 2)
+		if (AppHelpers.UserPermissions.dli < 2)
 		{
-			AppHelpers.cyj(panel4Button5.Parent, 2, panel4Button5.Location);
+			AppHelpers.ShowAccessDenied(panel4Button5.Parent, 2, panel4Button5.Location);
 		}
 		else
 		{
@@ -1313,9 +1313,9 @@ public sealed class SidebarControl : UserControl
 
 	private void panel4MenuItem2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.cwm.dli < 1)
+		if (AppHelpers.UserPermissions.dli < 1)
 		{
-			AppHelpers.cyj(panel4Button5.Parent, 2, panel4Button5.Location);
+			AppHelpers.ShowAccessDenied(panel4Button5.Parent, 2, panel4Button5.Location);
 		}
 		else
 		{

@@ -340,9 +340,9 @@ public sealed class TransactionEditor : UserControl
 		// 
 		// cmbTo
 		// 
-		this.cmbTo.Add = false;
-		this.cmbTo.AutoComp = true;
-		this.cmbTo.SetAutoDetection(-1);
+		this.cmbTo.AllowFreeText = false;
+		this.cmbTo.AllowSelect = true;
+		this.cmbTo.subSetSelectIndex(-1);
 		this.cmbTo.Location = new System.Drawing.Point(4, 26);
 		this.cmbTo.MaximumSize = new System.Drawing.Size(534, 22);
 		this.cmbTo.MinimumSize = new System.Drawing.Size(54, 22);
@@ -391,9 +391,9 @@ public sealed class TransactionEditor : UserControl
 		// 
 		// cmbFrom
 		// 
-		this.cmbFrom.Add = false;
-		this.cmbFrom.AutoComp = true;
-		this.cmbFrom.SetAutoDetection(-1);
+		this.cmbFrom.AllowFreeText = false;
+		this.cmbFrom.AllowSelect = true;
+		this.cmbFrom.subSetSelectIndex(-1);
 		this.cmbFrom.Location = new System.Drawing.Point(4, 74);
 		this.cmbFrom.MaximumSize = new System.Drawing.Size(534, 22);
 		this.cmbFrom.MinimumSize = new System.Drawing.Size(54, 22);
@@ -454,7 +454,7 @@ public sealed class TransactionEditor : UserControl
 		int newNo = 0;
 		// cmbFrom gives the location for every mode. In move mode, cmbTo gives the second
 		// location.
-		int toId = cmbFrom.Value();
+		int toId = cmbFrom.dwnListGetId();
 		if (radAdd.Checked)
 		{
 			// getQty opens its own connection, so this read happens outside the transaction that
@@ -481,8 +481,8 @@ public sealed class TransactionEditor : UserControl
 		}
 		else if (radChecked.Checked)
 		{
-			newNo = cmbTo.Value();
-			toId = cmbFrom.Value();
+			newNo = cmbTo.dwnListGetId();
+			toId = cmbFrom.dwnListGetId();
 			destQty = getQty(newNo);
 			qty = getQty(toId);
 			value = AppHelpers.ParseNumber(txtValue.Text);
@@ -507,9 +507,9 @@ public sealed class TransactionEditor : UserControl
     	dbCmd.Transaction = dbConn.BeginTransaction();
     	try
     	{
-	    	dbCmd.CommandText = "update inv_item_in_stocks set qty = " + AppHelpers.NumberToStr(increaseQty)
-	        				+ ", modifby = " + AppHelpers.NumberToStr(AppHelpers.WorkingID) + ", modifdate = now()"
-	        				+ " where Reference = " + workingId + " and itemindex = " + cmbFrom.Value();
+	    	dbCmd.CommandText = "update inv_item_in_stocks set qty = " + AppHelpers.ToSqlNumber(increaseQty)
+	        				+ ", modifby = " + AppHelpers.ToSqlNumber(AppHelpers.WorkingID) + ", modifdate = now()"
+	        				+ " where Reference = " + workingId + " and itemindex = " + cmbFrom.dwnListGetId();
 	        // Zero affected rows means this item has no stock row at this location yet, so one is
 	        // inserted instead.
 	        if (dbCmd.ExecuteNonQuery() < 1)
@@ -524,22 +524,22 @@ public sealed class TransactionEditor : UserControl
 			// Only move mode touches a second location, which is cmbTo's value held in newNo.
 			if (radChecked.Checked)
 			{
-		    	dbCmd.CommandText = "update inv_item_in_stocks set qty = " + AppHelpers.NumberToStr(decreaseQty)
-		        					+ ", modifby = " + AppHelpers.NumberToStr(AppHelpers.WorkingID) + ", modifdate = now()"
+		    	dbCmd.CommandText = "update inv_item_in_stocks set qty = " + AppHelpers.ToSqlNumber(decreaseQty)
+		        					+ ", modifby = " + AppHelpers.ToSqlNumber(AppHelpers.WorkingID) + ", modifdate = now()"
 		        					+ " where Reference = " + workingId + " and itemindex = " + newNo;
 		        // The second location gets the same rule: update, or insert when no row exists.
 		        if (dbCmd.ExecuteNonQuery() < 1)
 		        {
 		        	dbCmd.CommandText = "insert into inv_item_in_stocks (Reference, itemindex, qty, createby, modifby) values ("
-		            					+ workingId + "," + newNo + "," + AppHelpers.NumberToStr(decreaseQty) + ",0)";
+		            					+ workingId + "," + newNo + "," + AppHelpers.ToSqlNumber(decreaseQty) + ",0)";
 		        	dbCmd.ExecuteNonQuery();
 		        }
 			}
 	        dbCmd.CommandText = "insert into inv_item_move (Reference, moveDate, moveType, moveDescr"
 	            				+ ", qty, qtyUser, destQty"
 	            				+ ", createby, modifby) values ("
-	            				+ workingId + "," + AppHelpers.DateToStr(dtpDate) + ",'" + moveType + "',@qtyUser"
-	            				+ "," + AppHelpers.NumberToStr(value) + ",@descr," + AppHelpers.NumberToStr(qty)
+	            				+ workingId + ",'" + AppHelpers.ToSqlDate(dtpDate) + "','" + moveType + "',@qtyUser"
+	            				+ "," + AppHelpers.ToSqlNumber(value) + ",@descr," + AppHelpers.ToSqlNumber(qty)
 	            				+ "," + toId + ",@userName)";
 	        dbCmd.Parameters.Clear();
 	        AddParam(dbCmd, "@qtyUser", qtyUser);
@@ -552,8 +552,8 @@ public sealed class TransactionEditor : UserControl
 		        dbCmd.CommandText = "insert into inv_item_move (Reference, moveDate, moveType, moveDescr"
 		            				+ ", qty, qtyUser, destQty"
 		            				+ ", createby, modifby) values ("
-		            				+ workingId + "," + AppHelpers.DateToStr(dtpDate) + ",'" + moveType + "',@qtyUser"
-		            				+ "," + AppHelpers.NumberToStr(value) + ",@descr," + AppHelpers.NumberToStr(destQty)
+		            				+ workingId + ",'" + AppHelpers.ToSqlDate(dtpDate) + "','" + moveType + "',@qtyUser"
+		            				+ "," + AppHelpers.ToSqlNumber(value) + ",@descr," + AppHelpers.ToSqlNumber(destQty)
 		            				+ "," + newNo + ",@userName)";
 		        dbCmd.Parameters.Clear();
 		        AddParam(dbCmd, "@qtyUser", qtyUser);
@@ -674,9 +674,9 @@ public sealed class TransactionEditor : UserControl
 	{
 		// Allowed keys are backspace (8), digits and one comma. A second comma is rejected because
 		// one is already in the text.
-		if (e.KeyChar == 8 || Char.IsNumber(e.KeyChar) == true || e.KeyChar == AppHelpers.COMMA)
+		if (e.KeyChar == 8 || Char.IsNumber(e.KeyChar) == true || e.KeyChar == AppHelpers.DecimalSeparator)
 		{
-			if (e.KeyChar == AppHelpers.COMMA && ((TextBox)sender).Text.IndexOf(AppHelpers.COMMA) > -1) {e.KeyChar = '\0';}
+			if (e.KeyChar == AppHelpers.DecimalSeparator && ((TextBox)sender).Text.IndexOf(AppHelpers.DecimalSeparator) > -1) {e.KeyChar = '\0';}
 		}
 		else {e.KeyChar = '\0';}
 	}
@@ -689,8 +689,8 @@ public sealed class TransactionEditor : UserControl
 	void BtnToClick(object sender, EventArgs e)
 	{
 		panLocate.Visible = false;
-		cmbTo.SetAutoDetection(toIdx);
-		cmbFrom.SetAutoDetection(fromIdx);
+		cmbTo.subSetSelectIndex(toIdx);
+		cmbFrom.subSetSelectIndex(fromIdx);
 		// Cancel clears every mode and restores the combo positions saved at the last accepted
 		// choice.
 		radAdd.Checked = false;
@@ -704,7 +704,7 @@ public sealed class TransactionEditor : UserControl
 	void LoadListing()
 	{
 		string varCmpName = string.Empty;
-		cmbFrom.GetLists();
+		cmbFrom.subClearItems();
 		IDbConnection dbConn = DatabaseHelper.Connect();
 		IDbCommand dbCmd = DatabaseHelper.CreateCommand(dbConn);
 		dbCmd.CommandText = "select code,name,p_locationfrom,p_locationto,p_description from pr_locations where p_master = 0 and p_do = 1 order by name";
@@ -721,13 +721,13 @@ public sealed class TransactionEditor : UserControl
         	{
         		varCmpName = (idr["name"] + "").Trim();
         	}
-        	cmbFrom.GetLine(varCmpName, varIValue);
-        	cmbTo.GetLine(varCmpName, varIValue);
+        	cmbFrom.subAddItem(varCmpName, varIValue);
+        	cmbTo.subAddItem(varCmpName, varIValue);
         	// The preselected entry is the last listed location whose p_locationto is 1 or equals
         	// uomId. GetMax() - 1 is the index of the line just added.
         	if (varIValue == 1 || varIValue == uomId)
         	{
-        		candidAndEvent = cmbFrom.GetMax() - 1;
+        		candidAndEvent = cmbFrom.itemCount() - 1;
         	}
         }
         DatabaseHelper.CloseConnection(dbConn);
@@ -735,25 +735,25 @@ public sealed class TransactionEditor : UserControl
         // they were.
         if (candidAndEvent > -1)
         {
-			cmbFrom.SetAutoDetection(candidAndEvent);
-			cmbTo.SetAutoDetection(candidAndEvent);
+			cmbFrom.subSetSelectIndex(candidAndEvent);
+			cmbTo.subSetSelectIndex(candidAndEvent);
 			btnSave.Visible = AppHelpers.AllowUpdate;
         }
-        else if (cmbFrom.GetMax() > 0)
+        else if (cmbFrom.itemCount() > 0)
         {
-			cmbFrom.SetAutoDetection(0);
-			cmbTo.SetAutoDetection(0);
+			cmbFrom.subSetSelectIndex(0);
+			cmbTo.subSetSelectIndex(0);
         }
 		// These indexes are what Cancel and a rejected move go back to.
-		toIdx = cmbTo.GetAutoDetection();
-		fromIdx = cmbFrom.GetAutoDetection();
+		toIdx = cmbTo.dwnListGetValue();
+		fromIdx = cmbFrom.dwnListGetValue();
 	}
 	private void T1Tick(object sender, EventArgs e)
 	{
 		// The timer is disabled first, so the listing loads only once.
 		t1.Enabled = false;
 		LoadListing();
-		AppHelpers.MakeActive(btnSave, uomId);
+		AppHelpers.SetupEditButton(btnSave, uomId);
 		if (needChecked == true)
 		{
 			// A caller can open the panel directly in move mode.
@@ -769,13 +769,13 @@ public sealed class TransactionEditor : UserControl
 			{
 				radChecked.Checked = false;
 				MessageBox.Show("You should locate to in between different warehouse locate");
-				cmbTo.SetAutoDetection(toIdx);
-				cmbFrom.SetAutoDetection(fromIdx);
+				cmbTo.subSetSelectIndex(toIdx);
+				cmbFrom.subSetSelectIndex(fromIdx);
 				return;
 			}
 			// An accepted pair becomes the new restore point for Cancel.
-			toIdx = cmbTo.GetAutoDetection();
-			fromIdx = cmbFrom.GetAutoDetection();
+			toIdx = cmbTo.dwnListGetValue();
+			fromIdx = cmbFrom.dwnListGetValue();
 			panLocate.Visible = false;
 			radChecked.Text = "On-Stock-Checked: From " + cmbTo.Text + " To " + cmbFrom.Text;
 			if (txtDescr.Text == string.Empty)
@@ -790,8 +790,8 @@ public sealed class TransactionEditor : UserControl
 		{
 			panLocate.Visible = false;
 			btnOK.Enabled = true;
-			toIdx = cmbTo.GetAutoDetection();
-			fromIdx = cmbFrom.GetAutoDetection();
+			toIdx = cmbTo.dwnListGetValue();
+			fromIdx = cmbFrom.dwnListGetValue();
 		}
 	}
 	private static void AddParam(IDbCommand cmd, string name, object value)

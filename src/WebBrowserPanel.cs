@@ -48,19 +48,19 @@ public sealed class WebBrowserPanel : UserControl {
                 MessageBox.Show(StringDecoder.LookupString(-1692101350));
                 
                 AppHelpers.cyl(StringDecoder.LookupString(-1692017347));
-                AppHelpers.eam(string.Empty);
+                AppHelpers.SaveLicenseKey(string.Empty);
 
             } else if (url.Substring(separator + 1) == StringDecoder.LookupString(-1692104177)) {
                 MessageBox.Show(StringDecoder.LookupString(-1692104162));
 
                 AppHelpers.cyl(StringDecoder.LookupString(-1692017347));
-                AppHelpers.eam(string.Empty);
+                AppHelpers.SaveLicenseKey(string.Empty);
 
             } else if (url.Substring(separator + 1) == StringDecoder.LookupString(-1692103738)) {
                 MessageBox.Show(StringDecoder.LookupString(-1692103721));
 
                 AppHelpers.cyl(StringDecoder.LookupString(-1692017347));
-                AppHelpers.eam(string.Empty);
+                AppHelpers.SaveLicenseKey(string.Empty);
             }
         }
         

@@ -146,7 +146,7 @@ namespace newMRP
 
             _showAssemblies = showAssemblies;
 
-            mainReloadButton = AppHelpers.ReloadButton;
+            mainReloadButton = AppHelpers.MainButton;
 
             // Application.ThreadException is static, so the relay, and through it this control,
             // stays referenced after the control is disposed.
@@ -1826,7 +1826,7 @@ namespace newMRP
             grid.Columns[36].Visible = false;
 
             // Access level 1 hides the stock, usage, order and related columns.
-            if (AppHelpers.AccessLevel() == 1)
+            if (AppHelpers.CurrentUser.AccessLevel == 1)
             {
                 grid.Columns[18].Visible = false;
                 grid.Columns[12].Visible = false;
@@ -1938,7 +1938,7 @@ namespace newMRP
             string where = string.Empty;
             string tableName = StringDecoder.LookupString(-1691910650);
 
-            if (DatabaseHelper.Provider == DatabaseProvider.MySql)
+            if (DatabaseHelper.Provider == DatabaseKind.MySql)
                 tableName = StringDecoder.LookupString(-1691910470);
 
             int currentRow = 0;
@@ -2249,11 +2249,11 @@ namespace newMRP
 
         private void Items_Load(object sender, EventArgs e)
         {
-            AppHelpers.ApplyLanguage(this);
+            AppHelpers.ApplyTheme(this);
             this.BringToFront();
             DataGridViewExtensions.SetBufferedDrawing(grid, true);
-            this.BackColor = AppHelpers.BackgroundColor;
-            grid.ColumnHeadersDefaultCellStyle = AppHelpers.HeaderCell().Style;
+            this.BackColor = AppHelpers.PanelBackColor;
+            grid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
             timerInit.Enabled = true;
 
             cbDatabase.Location = btnDatabase.Location;
@@ -2274,13 +2274,13 @@ namespace newMRP
         private void timerInit_Tick(object sender, EventArgs e)
         {
             timerInit.Enabled = false;
-            AppHelpers.SetStatusBusy(true);
+            AppHelpers.SetWaitCursor(true);
             // Field names must be loaded before the grid is built, because SetupGrid uses them as
             // column headers.
             LoadFieldNames();
 
             if (btnDatabase.Text == string.Empty)
-                AppHelpers.SetDatabaseCaption(btnDatabase, AppHelpers.DatabaseName);
+                AppHelpers.SetStatusButton(btnDatabase, AppHelpers.DatabaseName);
             btnDatabase.Visible = AppHelpers.MultiDatabase;
 
             if (_showAssemblies)
@@ -2300,14 +2300,14 @@ namespace newMRP
                 tbSearch.Text = string.Empty;
                 LoadAssemblyList();
                 AppHelpers.ApplyGridStyle(grid, false);
-                AppHelpers.SetStatusBusy(false);
+                AppHelpers.SetWaitCursor(false);
                 return;
             }
 
             ReloadItems();
             ItemModifyList.Clear();
             ItemNewOnesList.Clear();
-            AppHelpers.SetStatusBusy(false);
+            AppHelpers.SetWaitCursor(false);
 
             if (!initWarningDone)
                 ShowWarning();
@@ -2481,9 +2481,9 @@ namespace newMRP
                 if (AppHelpers.ParseNumber(string.Concat(grid[j, i].Value)) <= 0) return;
 
                 if (j == 19)
-                    lookupPanel = new LookupPanel(itemNumber, databaseId, itemRef, PanelMode.Outgoing);
+                    lookupPanel = new LookupPanel(itemNumber, databaseId, itemRef, PanelMode.PlannedProduction);
                 else if (j == 21)
-                    lookupPanel = new LookupPanel(itemNumber, databaseId, itemRef, PanelMode.Incoming);
+                    lookupPanel = new LookupPanel(itemNumber, databaseId, itemRef, PanelMode.OrderLines);
 
                 this.Controls.Add(lookupPanel);
                 // The panel is added hidden. It is presumably shown by LookupPanel once it has
@@ -2697,12 +2697,12 @@ namespace newMRP
             editor.Size = this.Size;
             editor.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             editor.BringToFront();
-            AppHelpers.RegisterCaption(this, assemName);
+            AppHelpers.SetCaption(this, assemName);
         }
 
         private void grid_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
-            if (!AppHelpers.IsLayoutLocked())
+            if (!AppHelpers.IsLayoutLoading())
                 AppHelpers.SaveColumnWidth(this, grid, e.Column.HeaderText, e.Column.Width);
         }
 
@@ -2778,7 +2778,7 @@ namespace newMRP
             bool flagAttach = grid.Columns[9].Visible;
             grid.Columns[9].Visible = false;
 
-            AppHelpers.ShowHint(this, 1, btnPrint.Location);
+            AppHelpers.ShowBusyIndicator(this, 1, btnPrint.Location);
 
             bool col3 = grid.Columns[3].Visible;
             bool col1 = grid.Columns[1].Visible;
@@ -2791,7 +2791,7 @@ namespace newMRP
             grid.Columns[3].Visible = col3;
             grid.Columns[1].Visible = col1;
 
-            AppHelpers.ShowHint(this, 1, btnPrint.Location);
+            AppHelpers.ShowBusyIndicator(this, 1, btnPrint.Location);
 
             grid.Columns[9].Visible = flagAttach;
         }
@@ -2816,7 +2816,7 @@ namespace newMRP
             panel.Size = this.Size;
             panel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             panel.BringToFront();
-            AppHelpers.RegisterCaption(this, assemName);
+            AppHelpers.SetCaption(this, assemName);
         }
 
         private void miRecords_Click(object sender, EventArgs e)
@@ -2838,7 +2838,7 @@ namespace newMRP
             panel.Size = this.Size;
             panel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             panel.BringToFront();
-            AppHelpers.RegisterCaption(this, assemName);
+            AppHelpers.SetCaption(this, assemName);
         }
 
         private void grid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -2885,7 +2885,7 @@ namespace newMRP
                 conn = DatabaseHelper.Connect();
                 cmd = DatabaseHelper.CreateCommand(conn);
                 cmd.CommandText = StringDecoder.LookupString(-1691913794) + AppHelpers.EscapeSql(newAssemblyName) + StringDecoder.LookupString(-1692136910) +
-                                  AppHelpers.ToSql(AppHelpers.Today()) + StringDecoder.LookupString(-1691912622) + AppHelpers.EscapeSql(oldAssemblyName) + StringDecoder.LookupString(-1692021648);
+                                  AppHelpers.ToSqlDate(AppHelpers.Today()) + StringDecoder.LookupString(-1691912622) + AppHelpers.EscapeSql(oldAssemblyName) + StringDecoder.LookupString(-1692021648);
                 // The rename is applied through the database name field, and count is the number
                 // of rows that were changed. The result message appears only when count > 0.
                 int count = cmd.ExecuteNonQuery();
@@ -2914,7 +2914,7 @@ namespace newMRP
                 {
                     // The edited value is normalised before use. Note that stock was read at the
                     // start of the method, before this line ran.
-                    grid[18, rowindex].Value = AppHelpers.ParseNumber(AppHelpers.CleanNumber(grid[18, rowindex].Value, StringDecoder.LookupString(-1692020206)));
+                    grid[18, rowindex].Value = AppHelpers.ParseNumber(AppHelpers.FormatNumber(grid[18, rowindex].Value, StringDecoder.LookupString(-1692020206)));
                     cmd.CommandText = StringDecoder.LookupString(-1692070706) + id + StringDecoder.LookupString(-1692017681) + iDataBaseIndex;
 
                     data = cmd.ExecuteReader();
@@ -2922,33 +2922,33 @@ namespace newMRP
                         usage = AppHelpers.ParseNumber(string.Concat(data[StringDecoder.LookupString(-1692017234)]));
                     data.Close();
 
-                    cmd.CommandText = StringDecoder.LookupString(-1691912650) + AppHelpers.ToSql(stock) + StringDecoder.LookupString(-1692038487) + AppHelpers.ToSql(AppHelpers.Today()) +
+                    cmd.CommandText = StringDecoder.LookupString(-1691912650) + AppHelpers.ToSqlNumber(stock) + StringDecoder.LookupString(-1692038487) + AppHelpers.ToSqlDate(AppHelpers.Today()) +
                                       StringDecoder.LookupString(-1692038960) + id + StringDecoder.LookupString(-1692017681) + iDataBaseIndex;
 
                     // This is an update-or-insert: if no per-database row exists yet, one is
                     // created with the new value.
                     if (cmd.ExecuteNonQuery() < 1)
                     {
-                        cmd.CommandText = StringDecoder.LookupString(-1691885619) + id + StringDecoder.LookupString(-1692019370) + iDataBaseIndex + StringDecoder.LookupString(-1692041015) + AppHelpers.ToSql(stock) + StringDecoder.LookupString(-1692056135);
+                        cmd.CommandText = StringDecoder.LookupString(-1691885619) + id + StringDecoder.LookupString(-1692019370) + iDataBaseIndex + StringDecoder.LookupString(-1692041015) + AppHelpers.ToSqlNumber(stock) + StringDecoder.LookupString(-1692056135);
                         cmd.ExecuteNonQuery();
                     }
 
                     // Each stock edit also writes a log row with the time, the new and previous
                     // figures, the database and the Windows user name.
-                    cmd.CommandText = StringDecoder.LookupString(-1692042675) + id + StringDecoder.LookupString(-1692019370) + AppHelpers.ToSql(DateTime.Now) +
-                                      StringDecoder.LookupString(-1692064623) + AppHelpers.ToSql(stock) + StringDecoder.LookupString(-1691912480) + AppHelpers.ToSql(usage) +
+                    cmd.CommandText = StringDecoder.LookupString(-1692042675) + id + StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlDate(DateTime.Now) +
+                                      StringDecoder.LookupString(-1692064623) + AppHelpers.ToSqlNumber(stock) + StringDecoder.LookupString(-1691912480) + AppHelpers.ToSqlNumber(usage) +
                                       StringDecoder.LookupString(-1692019370) + iDataBaseIndex + StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeSql(Environment.UserName) +
                                       StringDecoder.LookupString(-1692024234);
                     cmd.ExecuteNonQuery();
-                    AppHelpers.UpdateItemSummary(cmd, id);
+                    AppHelpers.UpdateItemStock(cmd, id);
                 }
                 else if (e.ColumnIndex == 15)
                 {
                     cmd.CommandText = StringDecoder.LookupString(-1692065536) + AppHelpers.EscapeSql(comment) + StringDecoder.LookupString(-1692136910) +
-                                      AppHelpers.ToSql(AppHelpers.Today()) + StringDecoder.LookupString(-1692038960) + id + StringDecoder.LookupString(-1692017681) + iDataBaseIndex;
+                                      AppHelpers.ToSqlDate(AppHelpers.Today()) + StringDecoder.LookupString(-1692038960) + id + StringDecoder.LookupString(-1692017681) + iDataBaseIndex;
                     if (cmd.ExecuteNonQuery() < 1)
                     {
-                        cmd.CommandText = StringDecoder.LookupString(-1691885619) + id + StringDecoder.LookupString(-1692019370) + iDataBaseIndex + StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeSql(comment) + StringDecoder.LookupString(-1692021324) + AppHelpers.ToSql(stock) +
+                        cmd.CommandText = StringDecoder.LookupString(-1691885619) + id + StringDecoder.LookupString(-1692019370) + iDataBaseIndex + StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeSql(comment) + StringDecoder.LookupString(-1692021324) + AppHelpers.ToSqlNumber(stock) +
                                           StringDecoder.LookupString(-1692056135);
                         cmd.ExecuteNonQuery();
                     }
@@ -2964,7 +2964,7 @@ namespace newMRP
                 {
                     cmd.CommandText = StringDecoder.LookupString(-1691912380) + AppHelpers.EscapeSql(string.Concat(grid[7, rowindex].Value)) + StringDecoder.LookupString(-1692065773) + AppHelpers.EscapeSql(string.Concat(grid[32, rowindex].Value)) +
                                       StringDecoder.LookupString(-1692065732) + AppHelpers.EscapeSql(string.Concat(grid[33, rowindex].Value)) + StringDecoder.LookupString(-1692065591) + AppHelpers.EscapeSql(string.Concat(grid[34, rowindex].Value)) +
-                                      StringDecoder.LookupString(-1692065574) + AppHelpers.EscapeSql(string.Concat(grid[35, rowindex].Value)) + StringDecoder.LookupString(-1692065561) + AppHelpers.SqlNumberText(string.Concat(grid[36, rowindex].Value)) +
+                                      StringDecoder.LookupString(-1692065574) + AppHelpers.EscapeSql(string.Concat(grid[35, rowindex].Value)) + StringDecoder.LookupString(-1692065561) + AppHelpers.ToSqlNumber(string.Concat(grid[36, rowindex].Value)) +
                                       StringDecoder.LookupString(-1692039005) + id;
                     cmd.ExecuteNonQuery();
                 }
@@ -3101,7 +3101,7 @@ namespace newMRP
                 return false;
             }
 
-            AppHelpers.ShowHint(this, 5, btnReload.Location);
+            AppHelpers.ShowBusyIndicator(this, 5, btnReload.Location);
 
             string usedIn = string.Empty;
             string message = string.Empty;
@@ -3276,7 +3276,7 @@ namespace newMRP
                     cmd.Transaction.Commit();
 
                     if (grid.SelectedRows.Count < 2)
-                        AppHelpers.Pause(500);
+                        AppHelpers.Wait(500);
 
                     grid.Rows.Remove(row);
                     message = string.Empty;
@@ -3289,10 +3289,10 @@ namespace newMRP
             }
 
             if (!allDatabases)
-                AppHelpers.UpdateItemSummary(cmd, id);
+                AppHelpers.UpdateItemStock(cmd, id);
 
             if (grid.SelectedRows.Count < 2)
-                AppHelpers.Pause(500);
+                AppHelpers.Wait(500);
 
             if (message != string.Empty)
                 if (confirm)
@@ -3320,7 +3320,7 @@ namespace newMRP
             import.Size = this.Size;
             import.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             import.BringToFront();
-            AppHelpers.RegisterCaption(this, assemName);
+            AppHelpers.SetCaption(this, assemName);
         }
         #endregion
 
@@ -3473,7 +3473,7 @@ namespace newMRP
         private void cbDatabase_SelectionChangeCommitted(object sender, EventArgs e)
         {
             cbDatabase.Visible = false;
-            AppHelpers.SetDatabaseCaption(btnDatabase, cbDatabase.Text);
+            AppHelpers.SetStatusButton(btnDatabase, cbDatabase.Text);
             // DatabaseIds matches DatabaseNames by position, because the combo box was filled from
             // DatabaseNames in order.
             iDataBaseIndex = AppHelpers.DatabaseIds[cbDatabase.SelectedIndex];
@@ -4317,6 +4317,17 @@ namespace newMRP
             public ThreadExceptionRelay(UserControl owner)
             {
                 this.owner = owner;
+            }
+
+            // An unhandled error on the UI thread leaves a load or save half done: the wait cursor
+            // it set stays on. The program-wide handler reports the error; the relay only makes the
+            // item list usable again, and ignores the error once the list has been closed.
+            public void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+            {
+                if (owner == null || owner.IsDisposed)
+                    return;
+                AppHelpers.SetWaitCursor(false);
+                owner.Cursor = Cursors.Default;
             }
         }
 

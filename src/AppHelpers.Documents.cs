@@ -1,0 +1,88 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+// Helpers used by the job/receipt document panel (DisplayPanel).
+public static partial class AppHelpers
+{
+    // Settings key of the "collapse the remaining-quantity column" option (kept in SettingsStore).
+    private const string AutoCollapseTotalsKey = "documents.autoCollapseTotals";
+
+    /// <summary>
+    /// Setting: a goods receipt that still has open quantities opens with the remaining-quantity
+    /// column collapsed and its toggle disabled. Read from the user settings; off unless set.
+    /// </summary>
+    public static bool AutoCollapseTotals
+    {
+        get
+        {
+            return string.Equals(SettingsStore.GetValue(AutoCollapseTotalsKey), bool.TrueString, System.StringComparison.OrdinalIgnoreCase);
+        }
+    }
+
+    /// <summary>
+    /// Change notices from a document to the list screens that are open in the program, so they
+    /// show current data when they come to the front again.
+    /// </summary>
+    public static readonly ChangeNotices Changes = new ChangeNotices();
+
+    public sealed class ChangeNotices
+    {
+        /// <summary>
+        /// An item's stock or reservation changed: every open item list queues it for a refresh
+        /// (done when the list comes to the front).
+        /// </summary>
+        public void ItemChanged(int itemId)
+        {
+            foreach (newMRP.Items items in OpenScreens<newMRP.Items>())
+            {
+                items.ItemChanged = itemId;
+            }
+        }
+
+        /// <summary>
+        /// A saved job changed: every open work-order list queues its row for a reload.
+        /// </summary>
+        public void RecordChanged(int recordId)
+        {
+            foreach (RecordGridPanel3 list in OpenScreens<RecordGridPanel3>())
+            {
+                list.QueuePendingId(recordId);
+            }
+        }
+
+        /// <summary>
+        /// A job was saved for the first time: the open work-order lists queue it like a change.
+        /// A list that already shows a row with this id reloads it; otherwise the new job appears
+        /// with the list's next page load.
+        /// </summary>
+        public void RecordAdded(int recordId)
+        {
+            this.RecordChanged(recordId);
+        }
+
+        // Every control of type T inside the program's open windows.
+        private static List<T> OpenScreens<T>() where T : Control
+        {
+            List<T> found = new List<T>();
+            Stack<Control> pending = new Stack<Control>();
+            foreach (Form form in Application.OpenForms)
+            {
+                pending.Push(form);
+            }
+            while (pending.Count > 0)
+            {
+                Control control = pending.Pop();
+                T match = control as T;
+                if (match != null)
+                {
+                    found.Add(match);
+                }
+                foreach (Control child in control.Controls)
+                {
+                    pending.Push(child);
+                }
+            }
+            return found;
+        }
+    }
+}

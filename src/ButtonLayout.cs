@@ -1,0 +1,1 @@
+public enum ButtonLayout { Horizontal, Vertical }

@@ -1,0 +1,1 @@
+public enum EditorKind { Sales, Production, Warehouse }

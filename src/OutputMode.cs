@@ -1,0 +1,1 @@
+public enum OutputMode { None, Standard, Alternative }

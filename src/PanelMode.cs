@@ -1,0 +1,1 @@
+public enum PanelMode { OrderLines, PlannedProduction, ProductStock, ProductDelivery }
