@@ -155,8 +155,21 @@ internal static partial class Program
 			AppHelpers.RunMode = 1;
 			UnhandledExceptionHandler handler = new UnhandledExceptionHandler();
 			Application.ThreadException += handler.HandleThreadException;
-			Application.Run(new MainForm());
-			return;
+			MainForm mainForm = new MainForm();
+			// Mono raises a timer's Tick outside the window procedure, so an exception there leaves
+			// Application.Run instead of reaching ThreadException: hand it to the same handler and go on.
+			while (true)
+			{
+				try
+				{
+					Application.Run(mainForm);
+					return;
+				}
+				catch (Exception ex) when (!mainForm.IsDisposed)
+				{
+					handler.HandleThreadException(mainForm, new System.Threading.ThreadExceptionEventArgs(ex));
+				}
+			}
 		}
 		if (text == string.Empty)
 		{
@@ -178,7 +191,7 @@ internal static partial class Program
 		public void HandleThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
 		{
 			AppHelpers.SetWaitCursor(false);
-			AppHelpers.ShowMessageBox(null, e.Exception.Message + "\n\n" + e.Exception.GetType().FullName + "\n" + e.Exception.StackTrace, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			AppHelpers.ShowMessageBox(null, e.Exception.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 	}
 }
