@@ -1009,7 +1009,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
                 return;
             }
 
-            if (this.Parent.Name == "ItemsPage")
+            if (this.Parent is newMRP.Items)
             {
                 ((newMRP.Items)this.Parent).ComeTofront();
             }

@@ -1052,7 +1052,7 @@ public sealed class OrderLinesControl : UserControl
 
 	private void CloseButton_Click(object sender, EventArgs e)
 	{
-		if (Parent.Name == "Items")
+		if (Parent is newMRP.Items)
 		{
 			((newMRP.Items)Parent).ComeTofront();
 		}
@@ -1128,7 +1128,7 @@ public sealed class OrderLinesControl : UserControl
 	{
 		// The close-line entry form is opened only under these named hosts. Elsewhere the menu
 		// item does nothing.
-		if (Parent.Name == "Items" || Parent.Name == "PGMenu2" || Parent.Name == "FilterSetting1")
+		if (Parent is newMRP.Items || Parent.Name == "PGMenu2" || Parent.Name == "FilterSetting1")
 		{
 			int index = grid.CurrentRow.Index;
 			int selectedLineId = (int)AppHelpers.ParseNumber(string.Concat(grid[1, index].Value));

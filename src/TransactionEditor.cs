@@ -461,15 +461,15 @@ public sealed class TransactionEditor : UserControl
 			// follows.
 			qty = getQty(toId);
 			value = AppHelpers.ParseNumber(txtValue.Text);
-			increaseQty = qty - value;
-			value = 0-value;
+			increaseQty = qty + value;
 			moveType = "IN";
 		}
 		else if (radSub.Checked)
 		{
 			qty = getQty(toId);
 			value = AppHelpers.ParseNumber(txtValue.Text);
-	    	increaseQty = qty + value;
+	    	increaseQty = qty - value;
+	    	value = 0-value;
 	    	moveType = "OU";
 		}
 		else if (radEqual.Checked)
@@ -515,9 +515,9 @@ public sealed class TransactionEditor : UserControl
 	        if (dbCmd.ExecuteNonQuery() < 1)
 	        {
 	        	dbCmd.CommandText = "insert into inv_item_in_stocks (Reference, itemindex, qty, createby, modifby) values ("
-	            					+ workingId + "," + toId + ",@qty,0)";
+	            					+ workingId + "," + toId + ",@qty," + AppHelpers.ToSqlNumber(AppHelpers.WorkingID) + ",0)";
 	        	dbCmd.Parameters.Clear();
-	        	AddParam(dbCmd, "@qty", AppHelpers.ParseNumber(txtValue.Text));
+	        	AddParam(dbCmd, "@qty", increaseQty);
 	        	dbCmd.ExecuteNonQuery();
 	        	dbCmd.Parameters.Clear();
 	        }
@@ -531,20 +531,19 @@ public sealed class TransactionEditor : UserControl
 		        if (dbCmd.ExecuteNonQuery() < 1)
 		        {
 		        	dbCmd.CommandText = "insert into inv_item_in_stocks (Reference, itemindex, qty, createby, modifby) values ("
-		            					+ workingId + "," + newNo + "," + AppHelpers.ToSqlNumber(decreaseQty) + ",0)";
+		            					+ workingId + "," + newNo + "," + AppHelpers.ToSqlNumber(decreaseQty) + "," + AppHelpers.ToSqlNumber(AppHelpers.WorkingID) + ",0)";
 		        	dbCmd.ExecuteNonQuery();
 		        }
 			}
 	        dbCmd.CommandText = "insert into inv_item_move (Reference, moveDate, moveType, moveDescr"
 	            				+ ", qty, qtyUser, destQty"
 	            				+ ", createby, modifby) values ("
-	            				+ workingId + ",'" + AppHelpers.ToSqlDate(dtpDate) + "','" + moveType + "',@qtyUser"
-	            				+ "," + AppHelpers.ToSqlNumber(value) + ",@descr," + AppHelpers.ToSqlNumber(qty)
-	            				+ "," + toId + ",@userName)";
+	            				+ workingId + ",'" + AppHelpers.ToSqlDate(dtpDate) + "','" + moveType + "',@descr"
+	            				+ "," + AppHelpers.ToSqlNumber(value) + ",@qtyUser," + AppHelpers.ToSqlNumber(qty)
+	            				+ "," + AppHelpers.ToSqlNumber(AppHelpers.WorkingID) + ",0)";
 	        dbCmd.Parameters.Clear();
 	        AddParam(dbCmd, "@qtyUser", qtyUser);
 	        AddParam(dbCmd, "@descr", descr);
-	        AddParam(dbCmd, "@userName", Environment.UserName);
 	        dbCmd.ExecuteNonQuery();
 	        // Move mode writes a second movement row, for the destination location and its level.
 	        if (radChecked.Checked)
@@ -552,13 +551,12 @@ public sealed class TransactionEditor : UserControl
 		        dbCmd.CommandText = "insert into inv_item_move (Reference, moveDate, moveType, moveDescr"
 		            				+ ", qty, qtyUser, destQty"
 		            				+ ", createby, modifby) values ("
-		            				+ workingId + ",'" + AppHelpers.ToSqlDate(dtpDate) + "','" + moveType + "',@qtyUser"
-		            				+ "," + AppHelpers.ToSqlNumber(value) + ",@descr," + AppHelpers.ToSqlNumber(destQty)
-		            				+ "," + newNo + ",@userName)";
+		            				+ workingId + ",'" + AppHelpers.ToSqlDate(dtpDate) + "','" + moveType + "',@descr"
+		            				+ "," + AppHelpers.ToSqlNumber(value) + ",@qtyUser," + AppHelpers.ToSqlNumber(destQty)
+		            				+ "," + AppHelpers.ToSqlNumber(AppHelpers.WorkingID) + ",0)";
 		        dbCmd.Parameters.Clear();
 		        AddParam(dbCmd, "@qtyUser", qtyUser);
 		        AddParam(dbCmd, "@descr", descr);
-		        AddParam(dbCmd, "@userName", Environment.UserName);
 		        dbCmd.ExecuteNonQuery();
 	        }
 	        dbCmd.Parameters.Clear();
@@ -588,7 +586,7 @@ public sealed class TransactionEditor : UserControl
 		{
 			// The in-memory item copy is refreshed only after a successful commit.
 			AppHelpers.FormDetail.ToInvItemOnMemory(workingId);
-			if (Parent.Name == "vw1")
+			if (Parent is newMRP.Items)
 			{
 				((newMRP.Items)Parent).ComeTofront();
 			}
