@@ -214,8 +214,8 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
                 return;
             }
 
-            // FilterIndex is 1-based. Index 1 keeps the current delimiter, which starts as a
-            // comma.
+            // FilterIndex is 1-based. Index 1 is a comma.
+            this.delimiter = ",";
             if (openFileDialog.FilterIndex == 2)
             {
                 this.delimiter = ";";
@@ -226,7 +226,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
             }
 
             System.IO.File.Copy(fileName, this.tempFilePath, true);
-            Microsoft.VisualBasic.FileIO.TextFieldParser textFieldParser;
+            Microsoft.VisualBasic.FileIO.TextFieldParser textFieldParser = null;
             try
             {
                 textFieldParser = new Microsoft.VisualBasic.FileIO.TextFieldParser(this.tempFilePath, encoding);
@@ -268,6 +268,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
             }
             catch (System.Exception ex)
             {
+                textFieldParser?.Close();
                 System.Windows.Forms.MessageBox.Show("Error while parsing file. " + ex.Message);
                 return;
             }
@@ -397,27 +398,27 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
                 this.importGrid.Columns[this.relatedComboBox.SelectedIndex - 1].HeaderText = "related to";
             }
 
-            if (this.nameComboBox.SelectedIndex > 0)
+            if (this.nameComboBox.SelectedIndex > -1)
             {
                 this.importGrid.Columns[this.nameComboBox.SelectedIndex].HeaderText = "transaction name";
             }
 
-            if (this.orderIdComboBox.SelectedIndex > 0)
+            if (this.orderIdComboBox.SelectedIndex > -1)
             {
                 this.importGrid.Columns[this.orderIdComboBox.SelectedIndex].HeaderText = "transaction ID";
             }
 
-            if (this.manufacturerComboBox.SelectedIndex > 0)
+            if (this.manufacturerComboBox.SelectedIndex > -1)
             {
                 this.importGrid.Columns[this.manufacturerComboBox.SelectedIndex].HeaderText = "Manufacturer";
             }
 
-            if (this.quantityComboBox.SelectedIndex > 0)
+            if (this.quantityComboBox.SelectedIndex > -1)
             {
                 this.importGrid.Columns[this.quantityComboBox.SelectedIndex].HeaderText = "transaction quantity";
             }
 
-            if (this.dateComboBox.SelectedIndex > 0)
+            if (this.dateComboBox.SelectedIndex > -1)
             {
                 this.importGrid.Columns[this.dateComboBox.SelectedIndex].HeaderText = "Order date";
             }
@@ -574,7 +575,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
                 if (orderId != string.Empty)
                 {
                     selectCommand.CommandText =
-                        "SELECT ITEMID FROM MRPITEM WHERE " + "NAME='" + AppHelpers.EscapeSql(itemName) + "' AND " + "MFR='" +
+                        "SELECT ITEMID FROM MRPITEM WHERE " + "NAME='" + AppHelpers.EscapeSql(itemName) + "' AND " + "ORDERREF='" +
                         AppHelpers.EscapeSql(orderId) + "' AND " + "ITEMTYPE = 6 AND ORDERREF = ORDERITEM";
                 }
                 else
@@ -677,7 +678,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
                     previousLevel = level;
                     itemId = (int)AppHelpers.ParseNumber(string.Concat(this.importGrid[idColumn, i].Value));
                     dateText = string.Empty;
-                    rowState = (int)AppHelpers.ParseNumber(string.Concat(this.importGrid[rowStateColumn, i].Value));
+                    rowState = string.Concat(this.importGrid[rowStateColumn, i].Value) == "Not imported" ? 1 : 0;
                     name = string.Concat(this.importGrid[nameColumn, i].Value).Trim();
                     if (name.Length > 254)
                     {
@@ -722,10 +723,10 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
                             orderColumn = string.Empty;
                         }
 
-                        selectCommand.CommandText = "INSERT INTO MRPITEM (NAME, MFR, " +
+                        selectCommand.CommandText = "INSERT INTO MRPITEM (NAME, MFR, " + orderColumn +
                                                     "NOTES, ITEMTYPE, ORDERREF, STATUS, ORDERITEM, USERUID, MULTIPLE, DIRTY) VALUES(" +
-                                                    "'" + AppHelpers.EscapeSql(name) + "', " + "'" + AppHelpers.EscapeSql(manufacturer) + "', " + "'" +
-                                                    rowState + "', " + orderColumn + "'" + AppHelpers.EscapeSql(orderRef) + "', " + "6, 0, 3, 1, " + "1000, 1)";
+                                                    "'" + AppHelpers.EscapeSql(name) + "', " + "'" + AppHelpers.EscapeSql(manufacturer) + "', " + (rowState == 1 ? "1, " : string.Empty) + "'" +
+                                                    rowState + "', " + "6, '" + AppHelpers.EscapeSql(orderRef) + "', " + "0, 3, 1, " + "1000, 1)";
                         selectCommand.ExecuteNonQuery();
                         itemId = DatabaseHelper.GetServerVersion(selectCommand);
                         selectCommand.CommandText =
@@ -863,7 +864,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
             double unitPrice = 0.0;
             try
             {
-                unitPrice = AppHelpers.RecalculateUnitPrice(this.containerId);
+                unitPrice = AppHelpers.RecalculateUnitPrice(this.parentItemId);
             }
             catch
             {
@@ -872,7 +873,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
 
             try
             {
-                if (this.Parent.Name == "ItemList")
+                if (this.Parent is ItemEditor)
                 {
                     ((ItemEditor)this.Parent).SetAmount(unitPrice);
                 }
@@ -886,7 +887,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
             {
                 try
                 {
-                    AppHelpers.UpdateParentPurchase(this.containerId);
+                    AppHelpers.UpdateParentPurchase(this.parentItemId);
                 }
                 catch
                 {
@@ -894,7 +895,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
                 }
             }
 
-            AppHelpers.MainForm.ItemChanged(this.containerId);
+            AppHelpers.MainForm.ItemChanged(this.parentItemId);
             string message = string.Empty;
             if (importFailed)
             {
@@ -1003,13 +1004,13 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
 
             // Panels inside these parents are closed through the main window. Other parents get
             // their state restored and this control removed directly.
-            if (this.Parent.Name == "Containers" || this.Parent.Name == "PaidTransactions")
+            if (this.Parent.Parent is MainForm)
             {
                 AppHelpers.MainForm.CloseChild(this);
                 return;
             }
 
-            if (this.Parent.Name == "ItemsPage")
+            if (this.Parent is newMRP.Items)
             {
                 ((newMRP.Items)this.Parent).ComeTofront();
             }
