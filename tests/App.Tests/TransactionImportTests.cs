@@ -1,0 +1,211 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// The transactions CSV import (CsvImportPanel), opened from an item editor as the program does, on
+/// MariaDB. Its file and message dialogs are answered by a timer that runs inside their modal loops.
+/// </summary>
+public class TransactionImportTests : IDisposable
+{
+    private readonly List<string> messages = new List<string>();
+    private string pickPath;
+    private int pickFilter;
+    private Timer answerer;
+
+    [Fact]
+    public void NewRowsAreInsertedAndLinkedUnderTheContainer()
+    {
+        int container = NewContainer();
+        ItemEditor editor;
+        CsvImportPanel panel = Open(container, out editor);
+        Pick(panel, Csv("Bolt,1001,ACME,4\nNut,1002,ACME,2.5\n"), 1);
+        Combo(panel, "nameComboBox").SelectedIndex = 0;
+        Combo(panel, "orderIdComboBox").SelectedIndex = 1;
+        Combo(panel, "manufacturerComboBox").SelectedIndex = 2;
+        Combo(panel, "quantityComboBox").SelectedIndex = 3;
+        Click(panel, "importButton");
+
+        Assert.Contains("Import done.", messages);
+        Assert.Equal("transaction name", Get<DataGridView>(panel, "importGrid").Columns[0].HeaderText);
+        Assert.Equal("1 6 ACME", Db.Scalar("SELECT CONCAT(COUNT(*), ' ', MIN(ITEMTYPE), ' ', MIN(MFR)) FROM MRPITEM WHERE NAME='Bolt' AND ORDERREF='1001'"));
+        Assert.Equal("Bolt 4 1,Nut 2.5 2", Links(container));
+        // The editor takes the recalculated unit price (0 here: the price columns are hidden SQL).
+        Assert.NotEqual(string.Empty, Get<TextBox>(editor, "tbAmount").Text);
+    }
+
+    [Fact]
+    public void AnExistingRowIsMatchedByNameAndOrderIdAndNotInsertedTwice()
+    {
+        int container = NewContainer();
+        Db.Execute("INSERT INTO MRPITEM (NAME, MFR, ITEMTYPE, ORDERREF, ORDERITEM) VALUES ('Washer', 'Other', 6, '2001', 2001)");
+        ItemEditor editor;
+        CsvImportPanel panel = Open(container, out editor);
+        Pick(panel, Csv("Washer,2001,ACME,3\n"), 1);
+        Combo(panel, "nameComboBox").SelectedIndex = 0;
+        Combo(panel, "orderIdComboBox").SelectedIndex = 1;
+        Combo(panel, "manufacturerComboBox").SelectedIndex = 2;
+        Combo(panel, "quantityComboBox").SelectedIndex = 3;
+        Click(panel, "importButton");
+
+        Assert.DoesNotContain(messages, m => m.StartsWith("Matching transactions were not found"));
+        Assert.Equal(1L, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM MRPITEM WHERE NAME='Washer'")));
+        Assert.Equal("Washer 3 1", Links(container));
+    }
+
+    [Fact]
+    public void ARowOneLevelDeeperMakesThePreviousRowAPrimaryPurchaseThatHoldsIt()
+    {
+        int container = NewContainer();
+        ItemEditor editor;
+        CsvImportPanel panel = Open(container, out editor);
+        Pick(panel, Csv("Name;Level\nKit;0\nScrew;1\nPin;1\n"), 2);
+        Get<CheckBox>(panel, "headerRowCheckBox").Checked = true;
+        Combo(panel, "nameComboBox").SelectedIndex = 0;
+        Combo(panel, "relatedComboBox").SelectedIndex = 2;
+        Click(panel, "importButton");
+
+        Assert.Contains("Import done.", messages);
+        Assert.Equal("Kit 0 1", Links(container));
+        object kit = Db.Scalar("SELECT ITEMID FROM MRPITEM WHERE NAME='Kit'");
+        Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT PURCHORDER FROM MRPITEM WHERE NAME='Kit'")));
+        Assert.Equal("Screw 0 2,Pin 0 3", Links(Convert.ToInt32(kit)));
+    }
+
+    [Fact]
+    public void AFileWithABadRowStopsThereAndTheNextCommaFileLoads()
+    {
+        int container = NewContainer();
+        ItemEditor editor;
+        CsvImportPanel panel = Open(container, out editor);
+        Pick(panel, Csv("A;1\n\"B;2\nC;3\n"), 2);
+        Assert.Contains("Error while parsing file. Line 2 cannot be parsed using the current Delimiters.", messages);
+
+        Click(panel, "clearButton");
+        Pick(panel, Csv("Bolt,1001,ACME,4\n"), 1);
+        Assert.Equal(4 + 3, Get<DataGridView>(panel, "importGrid").ColumnCount);
+        Assert.Equal("Bolt", Get<DataGridView>(panel, "importGrid")[0, 0].Value);
+    }
+
+    public void Dispose()
+    {
+        answerer?.Stop();
+    }
+
+    private CsvImportPanel Open(int itemId, out ItemEditor editor)
+    {
+        Db.Use();
+        if (AppHelpers.MainForm == null)
+        {
+            new MainForm();
+        }
+        Form host = new Form();
+        editor = new ItemEditor(itemId, 0);
+        host.Controls.Add(editor);
+        answerer = new Timer { Interval = 50 };
+        answerer.Tick += Answer;
+        answerer.Start();
+        host.Show();
+        Click(editor, "btnImport");
+        CsvImportPanel panel = null;
+        foreach (Control c in editor.Controls)
+        {
+            panel = panel ?? c as CsvImportPanel;
+        }
+        Assert.NotNull(panel);
+        for (int i = 0; i < 20 && Get<TextBox>(panel, "itemNameTextBox").Text == string.Empty; i++)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(20);
+        }
+        return panel;
+    }
+
+    // Answers whatever modal dialog is open: the file dialog with the file to pick, a message with Yes/OK.
+    private void Answer(object sender, EventArgs e)
+    {
+        foreach (Form form in Application.OpenForms)
+        {
+            string kind = form.GetType().Name;
+            if (kind == "MessageBoxForm")
+            {
+                messages.Add((string)Field(form, "msgbox_text"));
+                MessageBoxButtons buttons = (MessageBoxButtons)Field(form, "msgbox_buttons");
+                form.DialogResult = buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+                return;
+            }
+            if (kind == "DialogForm" && pickPath != null)
+            {
+                object dialog = Field(form, "owner");
+                ((ComboBox)Field(dialog, "fileTypeComboBox")).SelectedIndex = pickFilter - 1;
+                ((ComboBox)Field(dialog, "fileNameComboBox")).Text = pickPath;
+                pickPath = null;
+                ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                return;
+            }
+        }
+    }
+
+    private void Pick(CsvImportPanel panel, string path, int filterIndex)
+    {
+        messages.Clear();
+        pickPath = path;
+        pickFilter = filterIndex;
+        Click(panel, "startImportButton");
+    }
+
+    private static int NewContainer()
+    {
+        Db.Execute("INSERT INTO MRPITEM (NAME, NOTES) VALUES ('Order', '')");
+        return Convert.ToInt32(Db.Scalar("SELECT MAX(ITEMID) FROM MRPITEM"));
+    }
+
+    // The links under a container: "name quantity serial", in serial order.
+    private static string Links(int container)
+    {
+        return Convert.ToString(Db.Scalar(
+            "SELECT GROUP_CONCAT(CONCAT(i.NAME, ' ', t.TRANSQTY, ' ', t.SERIAL) ORDER BY t.SERIAL) FROM MRPTRANS t " +
+            "JOIN MRPITEM i ON i.ITEMID = t.SUPPORTITEMID WHERE t.ORDERITEMID = " + container));
+    }
+
+    private static string Csv(string text)
+    {
+        string path = Path.GetTempFileName() + ".csv";
+        File.WriteAllText(path, text);
+        return path;
+    }
+
+    private static void Click(Control owner, string button)
+    {
+        string handler = char.ToUpper(button[0]) + button.Substring(1) + "_Click";
+        MethodInfo method = owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                            ?? owner.GetType().GetMethod(button + "_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+        method.Invoke(owner, new object[] { null, EventArgs.Empty });
+    }
+
+    private static ComboBox Combo(Control owner, string name)
+    {
+        return Get<ComboBox>(owner, name);
+    }
+
+    private static T Get<T>(object owner, string name)
+    {
+        return (T)Field(owner, name);
+    }
+
+    private static object Field(object owner, string name)
+    {
+        for (Type t = owner.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (field != null)
+            {
+                return field.GetValue(owner);
+            }
+        }
+        throw new MissingFieldException(owner.GetType().Name, name);
+    }
+}
