@@ -682,7 +682,7 @@ public  sealed class RecordEditor2 : UserControl
         this.Controls.Add(this.linkedStockGroupBox);
         this.Controls.Add(this.closeButton);
         this.Controls.Add(this.mainGroupBox);
-        this.Name = "u";
+        this.Name = StringDecoder.LookupString(-1692008516);
         this.Size = new System.Drawing.Size(795, 446);
         this.Load += new System.EventHandler(this.RecordEditor2_Load);
         this.mainGroupBox.ResumeLayout(false);
@@ -783,15 +783,17 @@ public  sealed class RecordEditor2 : UserControl
         switch (editMode)
         {
             case 2:
-                type = "Yurt Disi";
+                type = "Yurt Dışı";
                 break;
             case 1:
-                type = "Yurt Ici";
+                type = "Yurt İçi";
                 break;
             default:
                 type = "Urun";
                 break;
         }
+        // A new record is not yet a row of the list, so the list is read again after its insert.
+        bool isNew = recordId < 1;
         IDbConnection connection = DatabaseHelper.Connect();
         IDbCommand command = DatabaseHelper.CreateCommand(connection);
         // Every statement below runs in one transaction. Any exception rolls all of them back,
@@ -812,9 +814,9 @@ public  sealed class RecordEditor2 : UserControl
             AddParameter(command, "@product", productTextBox.Text);
             AddParameter(command, "@code", codeTextBox.Text);
             AddParameter(command, "@ykn", yknTextBox.Text);
-            AddParameter(command, "@stockCode", stockCodeTextBox.Text);
             AddParameter(command, "@margin", AppHelpers.ToSqlNumber(margin));
             AddParameter(command, "@dhl", dhlTextBox.Text);
+            AddParameter(command, "@stockCode", stockCodeTextBox.Text);
             AddParameter(command, "@manufacturerCode", manufacturerCodeComboBox.Text);
             AddParameter(command, "@detailedDescription", detailedDescriptionTextBox.Text);
             // A recordId below 1 inserts a new row. After the insert, recordId holds the value the
@@ -822,7 +824,7 @@ public  sealed class RecordEditor2 : UserControl
             // again.
             if (recordId < 1)
             {
-                command.CommandText = "INSERT INTO stok_tanimlari (tip,stok_kodu,kisa_acik,detayli_acik,uretici,ykn,kod,aktivasyon,tam_kart,tedarikci,urun_kodu,fiyat,para_birimi,giden_mesafe,gelen_kg,dhl_kod,kdv,marj_yuzdesi,kategori,aciklama) VALUES (@type,@stockDescription,@detailLine1,@detailLine2,@detailLine3,@detailLine4,@detailLine5,@activation,@incomingDistance,@km,@product,@code,@ykn,@stockCode,@margin,@dhl,@manufacturerCode,@detailedDescription)";
+                command.CommandText = "INSERT INTO stok_tanimlari (tip,stok_kodu,kisa_acik,detayli_acik,uretici,ykn,kod,aktivasyon,tam_kart,tedarikci,urun_kodu,fiyat,para_birimi,marj_yuzdesi,dhl_kod,giden_mesafe,kategori,aciklama) VALUES (@type,@stockDescription,@detailLine1,@detailLine2,@detailLine3,@detailLine4,@detailLine5,@activation,@incomingDistance,@km,@product,@code,@ykn,@margin,@dhl,@stockCode,@manufacturerCode,@detailedDescription)";
                 command.ExecuteNonQuery();
                 recordId = DatabaseHelper.GetServerVersion(command);
                 // A result below 1 is treated as a failed insert. Throwing here sends control to
@@ -831,7 +833,7 @@ public  sealed class RecordEditor2 : UserControl
             }
             else
             {
-                command.CommandText = "UPDATE  stok_tanimlari SET tip = @type,stok_kodu = @stockDescription,kisa_acik = @detailLine1,detayli_acik = @detailLine2,uretici = @detailLine3,ykn = @detailLine4,kod = @detailLine5,aktivasyon = @activation,tam_kart = @incomingDistance,tedarikci = @km,urun_kodu = @product,fiyat = @code,para_birimi = @ykn,gelen_kg = @margin,dhl_kod = @dhl,giden_mesafe = @stockCode,kategori = @manufacturerCode,aciklama= @detailedDescription WHERE id = " + recordId + "";
+                command.CommandText = "UPDATE  stok_tanimlari SET tip = @type,stok_kodu = @stockDescription,kisa_acik = @detailLine1,detayli_acik = @detailLine2,uretici = @detailLine3,ykn = @detailLine4,kod = @detailLine5,aktivasyon = @activation,tam_kart = @incomingDistance,tedarikci = @km,urun_kodu = @product,fiyat = @code,para_birimi = @ykn,marj_yuzdesi = @margin,dhl_kod = @dhl,giden_mesafe = @stockCode,kategori = @manufacturerCode,aciklama= @detailedDescription WHERE id = " + recordId + "";
                 command.ExecuteNonQuery();
                 // cari_list is touched only when the manufacturer code differs from the value
                 // loaded with the record. The code updates the active rows first, and inserts an
@@ -842,7 +844,7 @@ public  sealed class RecordEditor2 : UserControl
                     // for the cari_list statements.
                     command.Parameters.Clear();
                     AddParameter(command, "@manufacturerCode", manufacturerCodeComboBox.Text);
-                    command.CommandText = "UPDATE  cari_list SET tarih = " + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) + ",uretici_kodu = @manufacturerCode WHERE aktif = 1";
+                    command.CommandText = "UPDATE  cari_list SET tarih = '" + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) + "',uretici_kodu = @manufacturerCode WHERE aktif = 1";
                     if (command.ExecuteNonQuery() < 1)
                     {
                         command.CommandText = "INSERT INTO cari_list (aktif,tarih,uretici_kodu) VALUES (1,current_date(),@manufacturerCode)";
@@ -872,7 +874,7 @@ public  sealed class RecordEditor2 : UserControl
             {
                 // A failed grid refresh is ignored, so the saved data stays committed and no error
                 // is shown.
-                gridPanel.RefreshRow();
+                if (isNew) { gridPanel.LoadRecords(); } else { gridPanel.RefreshRow(); }
             }
             catch { }
         }

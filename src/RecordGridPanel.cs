@@ -22,7 +22,8 @@ public sealed class RecordGridPanel : UserControl {
     private Button newButton;
 
     /// <summary>
-    /// kind is stored as listKind and later handed to each editor as its editMode.
+    /// kind is stored as listKind and later handed to each editor as its editMode (kind 3, which lists
+    /// the kind-1 records, as 1).
     /// </summary>
     public RecordGridPanel(int kind) {
         InitializeComponent();
@@ -240,7 +241,7 @@ public sealed class RecordGridPanel : UserControl {
     private void OpenEditor(int recordId) {
         RecordEditor2 editor = new RecordEditor2(this);
         editor.recordId = recordId;
-        editor.editMode = listKind;
+        editor.editMode = listKind == 3 ? 1 : listKind;
         this.Controls.Add(editor);
         editor.Top = 0;
         editor.Left = 0;
@@ -279,6 +280,7 @@ public sealed class RecordGridPanel : UserControl {
                 if (string.Concat(command.ExecuteScalar()) != string.Empty) canDelete = false;
                 break;
             case 1:
+            case 3:
                 itemLabel = StringDecoder.LookupString(-1692012531);
                 tableName = StringDecoder.LookupString(-1692012498);
                 command.CommandText = StringDecoder.LookupString(-1692013640) + recordId + StringDecoder.LookupString(-1692014494);
@@ -313,9 +315,9 @@ public sealed class RecordGridPanel : UserControl {
             command.CommandText = StringDecoder.LookupString(-1692014431) + tableName + StringDecoder.LookupString(-1692012344) + recordId;
             command.ExecuteNonQuery();
 
-            // For kind 1, the dependent rows are deleted and the affected group ids are read back
+            // For kinds 1 and 3, the dependent rows are deleted and the affected group ids are read back
             // inside one transaction; if any step fails, all of them are rolled back together.
-            if (listKind == 1) {
+            if (listKind == 1 || listKind == 3) {
                 List<int> groupIds = new List<int>();
 
                 //トランザクション開始
@@ -351,9 +353,6 @@ public sealed class RecordGridPanel : UserControl {
                     AppHelpers.ebb(groupId);
                 }
             } else {
-                command.CommandText = StringDecoder.LookupString(-1692014431) + tableName + StringDecoder.LookupString(-1692012344) + recordId;
-                command.ExecuteNonQuery();
-
                 DatabaseHelper.CloseConnection(connection);
             }
 
