@@ -54,7 +54,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
         loadFilter();
         subLoadCurrentFilter();
 
-        isApprove = false;
+        isApprove = cbCloseOrders.Checked;
 
         // With approval switched off, the approval radio buttons are hidden and the approval
         // condition is dropped from the query in subRefreshGrid, so every order is listed.
@@ -227,7 +227,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
                      +" where a.supid = b.id and a.id < " + idFloor
                      + userApproved
                      + userWantType
-                     + " order by a.poDate desc "
+                     + " order by a.id desc "
                      + tmp01;
 
         IDataReader rd = dbc.ExecuteReader();
@@ -327,7 +327,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
         AppHelpers.SetWaitCursor(false);
         if (cbAllOrders.Checked)
         {
-            cmAddComment.Visible = false;
+            cmAddComment.Visible = true;
         }
         else
         {
@@ -458,7 +458,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
         // Switching between approved and unapproved lists restarts from the first page.
         idFloor = 999999999;
 
-        isApprove = cbAllOrders.Checked;
+        isApprove = cbCloseOrders.Checked;
         subRefreshGrid(isApprove, refStartupLookFor);
     }
 
