@@ -188,10 +188,8 @@ public sealed class LookupPanel : UserControl {
 		IDbConnection connection = DatabaseHelper.Connect();
 		IDbCommand dbCommand = DatabaseHelper.CreateCommand(connection);
 		if (this.mode == PanelMode.ProductStock) {
-			dbCommand.CommandText = "SELECT * FROM urun WHERE ID=" + this.productId + " ORDER BY UKOD";
+			dbCommand.CommandText = "SELECT *,date_format(tdate,'%d.%m.%Y %H:%i') AS td FROM urun WHERE ID=" + this.productId + " ORDER BY UKOD";
 		} else {
-			// Only this query creates "td". In stock mode the reader has no such column, so stock
-			// rows should not depend on reading it.
 			dbCommand.CommandText = "SELECT *,date_format(tdate,'%d.%m.%Y %H:%i') AS td FROM urun WHERE ID=" + this.productId + " ORDER BY UKOD";
 		}
 		IDataReader dataReader = dbCommand.ExecuteReader();
@@ -262,8 +260,7 @@ public sealed class LookupPanel : UserControl {
 		DateTime dateTime = DateTime.Now;
 		IDbConnection dbConnection = DatabaseHelper.Connect();
 		IDbCommand dbCommand = DatabaseHelper.CreateCommand(dbConnection);
-		// This query filters on documentCode first and then orderId. The planned-production loader
-		// passes them the other way round.
+		// This query filters on documentCode first and then orderId, as the planned-production loader does.
 		dbCommand.CommandText = "SELECT * FROM siparisi WHERE belge_icKodu=" + this.documentCode + " AND siparisler_ID=" + this.orderId;
 		IDataReader dataReader = dbCommand.ExecuteReader();
 		while (dataReader.Read()) {
@@ -381,7 +378,7 @@ public sealed class LookupPanel : UserControl {
 		DateTime dateTime = DateTime.Now;
 		IDbConnection dbConnection = DatabaseHelper.Connect();
 		IDbCommand dbCommand = DatabaseHelper.CreateCommand(dbConnection);
-		dbCommand.CommandText = "SELECT * FROM siparisi WHERE belge_icKodu=" + this.orderId + " AND siparisler_ID=" + this.documentCode + " AND durum>-10 AND cins<0 ";
+		dbCommand.CommandText = "SELECT * FROM siparisi WHERE belge_icKodu=" + this.documentCode + " AND siparisler_ID=" + this.orderId + " AND durum>-10 AND cins<0 ";
 		IDataReader dataReader = dbCommand.ExecuteReader();
 		while (dataReader.Read()) {
 			this.grid.Rows.Add();
@@ -525,10 +522,9 @@ public sealed class LookupPanel : UserControl {
 		if ((rowIndex = e.RowIndex) < 0) {
 			return;
 		}
-		// Column 10 is only ever set to "" by the order-line loader, so those rows and any row
-		// with nothing there get mark 0 and cannot be clicked. Product and combined-plan rows
-		// leave column 10 null, which joins to "" as well.
-		if (string.Concat(this.grid[10, rowIndex].Value) == "") {
+		// Column 10 is only ever set to "" by the order-line loader, so those rows get mark 0 and
+		// cannot be clicked. Product and combined-plan rows leave column 10 null and go on.
+		if ((this.grid[10, rowIndex].Value as string) == "") {
 			this.grid[9, rowIndex].Value = 0;
 			return;
 		}
