@@ -353,8 +353,8 @@ public sealed class RecentPathPanel : UserControl {
          }
          if (position > -1 && file.Length > position + 4)
          {
-             parameters = file.Substring(position + 5);
-             file = file.Substring(0, position + 4);
+             parameters = file.Substring(position);
+             file = file.Substring(0, position);
          }
          if (file.Trim() != string.Empty)
          {
@@ -363,7 +363,7 @@ public sealed class RecentPathPanel : UserControl {
 	}
 
 	private void PathTextBox_TextChanged( object sender, System.EventArgs e) {
-		acceptButton.Visible = true;
+		acceptButton.Visible = pathTextBox.Text != string.Empty;
 	}
 
 	private void AcceptButton_Click( object sender, System.EventArgs e) {
@@ -381,6 +381,7 @@ public sealed class RecentPathPanel : UserControl {
         linksGrid[0, row].Value = "ðŸ“‹";
         linksGrid[1, row] = new System.Windows.Forms.DataGridViewLinkCell();
         linksGrid[1, row].Value = pathTextBox.Text;
+        linksGrid[2, row].Value = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         NotifyChanged(true);
         ResetEditor();
 	}
