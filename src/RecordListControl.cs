@@ -253,8 +253,9 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
             // After the loop, idFloor holds the id of the last row read; the next page ("Go") asks
             // for ids below it.
             idFloor = idTmp;
-            dgv[1, cIndex].Value = (int)(idTmp);
+            // The button cell goes in before any value: Mono inserts a replaced cell, shifting the cells after it.
             this.dgv.Rows[cIndex].Cells[0] = new System.Windows.Forms.DataGridViewButtonCell();
+            dgv[1, cIndex].Value = (int)(idTmp);
             dgv[0, cIndex].Value = (object)AppHelpers.pubMenuTag;
 
             dgv[2, cIndex].Value = (string)((string)(rd["ponumber"] + string.Empty) + AppHelpers.pubNbsp);
