@@ -105,7 +105,7 @@ public class EditPanel : UserControl
 
         titlePanel.BackColor = Color.FromArgb(72, 138, 199);
         titlePanel.Dock = DockStyle.Top;
-        titlePanel.Height = 28;
+        titlePanel.Size = new Size(735, 28);
         titlePanel.Controls.Add(titleLabel);
         titlePanel.Controls.Add(closeButton);
 
