@@ -148,7 +148,9 @@ public class PurchaseOrderTests
         EditPanel panel = Assert.IsType<EditPanel>(list.Controls[0]);
         Assert.Contains("z_po_P1", AppHelpers.RecordLocks);
 
-        Call(panel, "CloseButton_Click", null, EventArgs.Empty);
+        Button close = Get<Button>(panel, "closeButton");
+        Assert.True(Get<Panel>(panel, "titlePanel").ClientRectangle.Contains(close.Bounds));
+        close.PerformClick();
         Assert.DoesNotContain("z_po_P1", AppHelpers.RecordLocks);
         Assert.False(list.Controls.Contains(panel));
         form.Dispose();
