@@ -778,8 +778,8 @@ public sealed class DetailEditor : UserControl
 					itemId = (int)AppHelpers.ParseNumber(Convert.ToString(this.grid[1, row].Value));
 					// After sorting by item id, consecutive rows of one item are merged: the
 					// ordered quantity accumulates onto the later row and the earlier row is
-					// hidden. The row > 1 test leaves row 1 out of the merge.
-					if (itemId == previousId && row > 1)
+					// hidden.
+					if (itemId == previousId && row > 0)
 					{
 						total = AppHelpers.ParseNumber(Convert.ToString(this.grid[11, row].Value));
 						total += AppHelpers.ParseNumber(Convert.ToString(this.grid[11, row - 1].Value));
@@ -953,7 +953,7 @@ public sealed class DetailEditor : UserControl
 				shortageMarked = false;
 			}
 		}
-		if (this.showNewOrdersMenuItem.Checked)
+		if (!this.showNewOrdersMenuItem.Checked)
 		{
 			List<int> shortItems = new List<int>();
 			for (row = 0; row < this.grid.RowCount; row++)
@@ -1008,9 +1008,7 @@ public sealed class DetailEditor : UserControl
 				// decrement skips the spacer.
 				row++;
 				balanceIndex = this.itemIds.IndexOf(itemId);
-				// This tests itemId, not balanceIndex; an item id absent from itemIds gives
-				// balanceIndex -1 here.
-				if (itemId > -1)
+				if (balanceIndex > -1)
 				{
 					this.grid[13, row].Value = this.itemBalances[balanceIndex];
 				}
@@ -1201,14 +1199,14 @@ public sealed class DetailEditor : UserControl
 					" UPDATE Werken 				INNER JOIN OrderRegels ON OrderRegels.OrderRegelID = Werken.ProductieorderID 				SET Werken.Hoeveelheid = 0 				WHERE Werken.ProductieorderID = ",
 					productionOrderId,
 					" AND Werken.AantalVeranderd = 0 				AND Werken.AdministratieID = ",
-					AppHelpers.cwx
+					this.administrationId
 				});
 				dbCommand.ExecuteNonQuery();
 			}
 		}
 		else
 		{
-			dbCommand.CommandText = " UPDATE Werken INNER JOIN OrderRegels ON OrderRegels.OrderRegelID = Werken.ProductieorderID 				SET Werken.Hoeveelheid = 0 				WHERE Werken.AantalVeranderd = 0 				AND Werken.AdministratieID = " + AppHelpers.cwx;
+			dbCommand.CommandText = " UPDATE Werken INNER JOIN OrderRegels ON OrderRegels.OrderRegelID = Werken.ProductieorderID 				SET Werken.Hoeveelheid = 0 				WHERE Werken.AantalVeranderd = 0 				AND Werken.AdministratieID = " + this.administrationId;
 			dbCommand.ExecuteNonQuery();
 		}
 		// Every row marked locked sets Vastgezet on all order lines whose OrderID equals that
@@ -1224,7 +1222,7 @@ public sealed class DetailEditor : UserControl
 					" UPDATE OrderRegels SET OrderRegels.Vastgezet = 1 WHERE OrderRegels.OrderID = ",
 					orderId,
 					" AND OrderRegels.AdministratieID = ",
-					AppHelpers.cwx
+					this.administrationId
 				});
 				dbCommand.ExecuteNonQuery();
 			}

@@ -613,7 +613,7 @@ public sealed class OrderLinesControl : UserControl
 		}
 		else
 		{
-			// The 2099-01-01 placeholder is kept only when the wanted date was never picked.
+			// The 2099-01-01 placeholder is kept only when no date was picked.
 			DateTime requestDate = new DateTime(2099, 1, 1);
 			int leadDays = 0;
 			// Both date boxes hidden means both pickers were opened. In that case the purchase
@@ -642,6 +642,7 @@ public sealed class OrderLinesControl : UserControl
 			{
 				wantedDatePicker.Value = purchaseDatePicker.Value;
 				wantedDateBox.Visible = false;
+				requestDate = purchaseDatePicker.Value;
 				leadDays = 0;
 			}
 			bool saved = false;
@@ -1094,6 +1095,7 @@ public sealed class OrderLinesControl : UserControl
 	private void AddButton_Click(object sender, EventArgs e)
 	{
 		wantedDateBox.Visible = true;
+		purchaseDateBox.Visible = true;
 		if (SessionState.IsLocked)
 		{
 			partNumberBox.Text = "(แผน)";
@@ -1113,13 +1115,7 @@ public sealed class OrderLinesControl : UserControl
 		{
 			int index = grid.CurrentRow.Index;
 			int partId = (int)AppHelpers.ParseNumber(string.Concat(grid[1, index].Value));
-			DetailEditor editor = new DetailEditor(partId, orderId);
-			Parent.Controls.Add(editor);
-			editor.Top = 0;
-			editor.Left = 0;
-			editor.Size = Parent.Size;
-			editor.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-			editor.BringToFront();
+			OpenOrderEntry(partId, (int)AppHelpers.ParseNumber(string.Concat(grid[7, index].Value)));
 		}
 		CloseButton_Click(null, null);
 	}
@@ -1223,8 +1219,6 @@ public sealed class OrderLinesControl : UserControl
 		int poNumber = 0;
 		string poText = string.Empty;
 		DateTime parsedDate;
-		DateTime requestDate = new DateTime(2000, 1, 1);
-		int leadDays = 0;
 		int quantity = 0;
 		int lineNo = 0;
 		IDbConnection connection = DatabaseHelper.Connect();
@@ -1238,6 +1232,8 @@ public sealed class OrderLinesControl : UserControl
 				// cell edit or "Set null" are written.
 				if (string.Concat(grid[13, row].Value) == "new")
 				{
+					DateTime requestDate = new DateTime(2000, 1, 1);
+					int leadDays = 0;
 					lineNo = (int)AppHelpers.ParseNumber(string.Concat(grid[1, row].Value));
 					poText = string.Concat(grid[2, row].Value);
 					if (AppHelpers.IsNumeric(poText))
@@ -1249,8 +1245,8 @@ public sealed class OrderLinesControl : UserControl
 						poNumber = 0;
 					}
 					// Only years 2001 to 2048 count as real dates. Anything else, including an
-					// empty cell set by "Set null", leaves the request date unchanged for this
-					// row.
+					// empty cell set by "Set null", leaves this row's request date at the
+					// 2000-01-01 placeholder.
 					if (DateTime.TryParse(string.Concat(grid[5, row].Value), out parsedDate) && parsedDate.Year > 2000 && parsedDate.Year < 2049)
 					{
 						requestDate = parsedDate;
