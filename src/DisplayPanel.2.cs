@@ -63,7 +63,7 @@ public sealed partial class DisplayPanel : UserControl
 	{
 		itemsGrid.Enabled = true;
 
-		if (sender.GetType() == typeof (newMRP.Items))
+		if (sender.GetType() == typeof (OrderLinesControl))
 		{
 			((OrderLinesControl) sender).Disposed -= OnPopupDisposed;
 		}
@@ -96,7 +96,6 @@ public sealed partial class DisplayPanel : UserControl
 		itemMenu.Focus();
 
 		itemMenu.Disposed += OnPopupDisposed;
-		itemsGrid.CellBeginEdit += OnCellValidating;
 		
 		return true;
 	}

@@ -97,7 +97,7 @@ public sealed partial class DisplayPanel : UserControl
 			{
 				command.CommandText = string.Concat(new object[]
 				{
-					"\r\n  INSERT INTO _hr (hr_fecha,  hr_depositoO, hr_ocodigo, hr_cosECOD, hr_prov1Codigo, hr_prov1Nombre, hr_prov2Codigo, hr_prov2Nombre, hr_usdv, hr_orden, hr_aforo, hr_repCod, hr_repDes) \r\n  VALUES (\r\n   '",
+					"\r\n  INSERT INTO _hr (hr_fecha,  hr_ocodigo, hr_aforo, hr_prov1Codigo, hr_prov1Nombre, hr_usdv, hr_orden, hr_depositoO, hr_cosECOD, hr_cosDCOD) \r\n  VALUES (\r\n   '",
 					AppHelpers.ToSqlDate(this.entryDatePicker),
 					"', ",
 					this.currentId,
@@ -209,6 +209,8 @@ public sealed partial class DisplayPanel : UserControl
 					itemId,
 					", ",
 					orderId,
+					", ",
+					AppHelpers.ToSqlNumber(pending),
 					", ",
 					AppHelpers.ToSqlNumber(amount),
 					", ",
@@ -333,7 +335,7 @@ public sealed partial class DisplayPanel : UserControl
 			}
 			else if (this.categoryNoteBox.Text != this.categoryNote)
 			{
-				command.CommandText = "UPDATE _hr SET hr_orden = '" + "" + AppHelpers.EscapeSql(this.categoryNoteBox.Text) + "' WHERE hr_id = " + "" + this.currentId;
+				command.CommandText = "UPDATE _hr SET hr_orden = '" + "" + AppHelpers.EscapeSql(this.categoryNoteBox.Text) + "' WHERE hr_id = " + "" + headerId;
 				command.ExecuteNonQuery();
 			}
 			command.Transaction.Commit();
