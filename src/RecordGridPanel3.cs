@@ -156,10 +156,6 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			int vid = 0;
 			string ss;
 			DateTime dt;
-			// The start date and dayNum are declared outside the row loop, so a row that supplies
-			// no valid date of its own keeps the values from the previous row.
-			DateTime dtS = new DateTime(2000, 1, 1);
-			int dayNum = 0;
 			int ido = 0;
 			int cid = 0;
 			int bv_level = 0;
@@ -175,6 +171,8 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 						continue;
 					}
 					
+					DateTime dtS = new DateTime(2000, 1, 1);
+					int dayNum = 0;
 					ido = (int)AppHelpers.ParseNumber(Convert.ToString(grid[0, i].Value));
 					
 					ss = Convert.ToString(grid[4, i].Value);
@@ -809,6 +807,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			loadTimer.Enabled = false;
 			
 			AppHelpers.SetStatusButton(filterButton, AppHelpers.cwy);
+			filterId = AppHelpers.cwx;
 			lastId = int.MaxValue;
 			LoadRecords();
 			
