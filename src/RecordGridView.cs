@@ -354,7 +354,7 @@ public sealed class RecordGridView : UserControl
 		this.Controls.Add(this.moreButton);
 		this.Controls.Add(this.locationButton);
 		this.Controls.Add(this.dataGrid);
-		this.Name = "Frm_kanban";
+		this.Name = StringDecoder.LookupString(-1692074644);
 		this.Size = new System.Drawing.Size(826, 431);
 		this.Load += new System.EventHandler(this.Frm_kanban_Load);
 		((System.ComponentModel.ISupportInitialize)(this.dataGrid)).EndInit();
