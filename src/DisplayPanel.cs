@@ -938,14 +938,19 @@ public sealed partial class DisplayPanel : UserControl
 		}
 		// Quantity (11), price (10) and column 13 feed the line total in column 15. Writing the
 		// formatted price back to column 10 raises this event again; that second pass recomputes
-		// the same values.
+		// the same values. The price is written only when its text changes, because Mono raises
+		// the event even for an unchanged value.
 		if (columnIndex == 11 || columnIndex == 10 || columnIndex == 13)
 		{
 			double num = AppHelpers.ParseNumber(this.itemsGrid[11, rowIndex].Value + string.Empty);
 			double num2 = AppHelpers.ParseNumber(this.itemsGrid[10, rowIndex].Value + string.Empty);
 			double num3 = AppHelpers.ParseNumber(this.itemsGrid[13, rowIndex].Value + string.Empty);
 			double num4 = 0.0;
-			this.itemsGrid[10, rowIndex].Value = AppHelpers.FormatNumber(num2, AppHelpers.NumberFormat);
+			string price = AppHelpers.FormatNumber(num2, AppHelpers.NumberFormat);
+			if (this.itemsGrid[10, rowIndex].Value + string.Empty != price)
+			{
+				this.itemsGrid[10, rowIndex].Value = price;
+			}
 			// Modes 1, 2, 8 and 9 multiply column 11 by the price, and every other mode multiplies
 			// column 13 by the price. For example, 3 × 2.50 gives 7.50 before formatting.
 			if (this.actionState == 1 || this.actionState == 2 || this.actionState == 8 || this.actionState == 9)
