@@ -496,11 +496,11 @@ public sealed class RecordGridView : UserControl
 				}
 			}
 			else {
-				dataGrid[2, i2].Value = kanbanQty;
 				dataGrid.Rows[i2].Cells[0] = new DataGridViewButtonCell();
 				dataGrid[0, i2].Value = "選択";
 				dataGrid.Rows[i2].Cells[1] = new DataGridViewButtonCell();
 				dataGrid[1, i2].Value = "修正";
+				dataGrid[2, i2].Value = kanbanQty;
 				n = (int)AppHelpers.ParseNumber("" + objDr["prtqty"]);
 				if (n > 0) {
 					dataGrid[3, i2].Value = ("" + n).PadLeft(4, '0');
@@ -681,11 +681,12 @@ public sealed class RecordGridView : UserControl
 			// lastKey ends as the key of the last record read, and the condition uses it as the
 			// paging bound. The next page therefore continues from where this one stopped.
 			lastKey = kanbanQty;
-			dataGrid[2, slot].Value = kanbanQty;
 			dataGrid.Rows[slot].Cells[0] = new DataGridViewButtonCell();
 			dataGrid[0, slot].Value = "選択";
 			dataGrid.Rows[slot].Cells[1] = new DataGridViewButtonCell();
 			dataGrid[1, slot].Value = "修正";
+			// The key is set after the button cells, which Mono inserts instead of replacing.
+			dataGrid[2, slot].Value = kanbanQty;
 			n = (int)AppHelpers.ParseNumber("" + objDr["prtqty"]);
 			if (n > 0) {
 				dataGrid[3, slot].Value = ("" + n).PadLeft(4, '0');
