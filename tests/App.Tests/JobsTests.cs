@@ -1,0 +1,190 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+public class JobsTests
+{
+    public JobsTests()
+    {
+        // The saves tell the main window of the records they make.
+        if (AppHelpers.MainForm == null)
+        {
+            new MainForm();
+        }
+    }
+
+    private static object Call(object target, string method, params object[] args)
+    {
+        try
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+        catch (TargetInvocationException e)
+        {
+            throw e.InnerException;
+        }
+    }
+
+    private static T Field<T>(object target, string name)
+    {
+        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+    }
+
+    private static void SetField(object target, string name, object value)
+    {
+        target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+    }
+
+    // A failed save shows a message box that would wait for a click; it is closed after a while so the test
+    // goes on to fail on the data.
+    private static System.Threading.Timer CloseDialogs()
+    {
+        return new System.Threading.Timer(_ =>
+        {
+            try
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.Modal)
+                    {
+                        form.BeginInvoke((Action)form.Close);
+                    }
+                }
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }, null, 3000, 1000);
+    }
+
+    private static string Text(string sql)
+    {
+        return Convert.ToString(Db.Scalar(sql));
+    }
+
+    // A receipt panel for purchase order po, its grid laid out as the mode-4 load does, one row per line:
+    // PO line id, item, ordered, received before, delivered now, price.
+    private static DisplayPanel Receipt(int po, params double[][] lines)
+    {
+        DisplayPanel panel = new DisplayPanel(4);
+        panel.SetRecordId(po);
+        Call(panel, "ConfigureGridColumns");
+        DataGridView grid = Field<DataGridView>(panel, "itemsGrid");
+        foreach (double[] line in lines)
+        {
+            int row = grid.Rows.Add();
+            grid[1, row].Value = line[0].ToString();
+            grid[2, row].Value = line[1].ToString();
+            grid[3, row].Value = "R1";
+            grid[4, row].Value = "MP";
+            grid[10, row].Value = line[5].ToString();
+            grid[11, row].Value = line[2].ToString();
+            grid[12, row].Value = line[3].ToString();
+            grid[13, row].Value = line[4].ToString();
+            grid[14, row].Value = "2031-05-20";
+        }
+        Field<TextBox>(panel, "amountBox").Text = po.ToString().PadLeft(4, '0') + "-003";
+        return panel;
+    }
+
+    [Fact]
+    public void GoodsReceiptSavesHeaderAndLinesAndUpdatesStockAndPurchaseOrder()
+    {
+        Db.Execute("INSERT INTO _oca (oca_id, oca_observaciones) VALUES (901, '')");
+        Db.Execute("INSERT INTO _oc (oc_id, oc_EntPendiente) VALUES (9011, 10), (9012, 8)");
+        Db.Execute("INSERT INTO _sd (sd_insumo, sd_deposito, sd_cantidad) VALUES (501, 1, 50)");
+        // Line 9011 is delivered in full (10 of 10), line 9012 in part (3 of 8, 1 received before).
+        DisplayPanel panel = Receipt(901, new double[] { 9011, 501, 10, 0, 10, 2.5 }, new double[] { 9012, 502, 8, 1, 3, 4 });
+
+        using (CloseDialogs())
+        {
+            Assert.True((bool)Call(panel, "SaveEntry"));
+        }
+
+        int receipt = panel.GetSourceId();
+        Assert.True(receipt > 0);
+        Assert.Equal(5, panel.GetMode());
+        Assert.Equal("901|3|1", Text("SELECT CONCAT(hr_ocodigo, '|', hr_orden, '|', hr_depositoO) FROM _hr WHERE hr_id = " + receipt));
+        Assert.Equal("501 10 0 2.5,502 3 4 4", Text("SELECT GROUP_CONCAT(CONCAT_WS(' ', d_insumo, d_cantidad, d_pendiente, d_monto) ORDER BY d_insumo) FROM _dr WHERE d_unidad = " + receipt));
+        Assert.Equal("40", Text("SELECT sd_cantidad FROM _sd WHERE sd_insumo = 501 AND sd_deposito = 1"));
+        Assert.Equal("-3", Text("SELECT sd_cantidad FROM _sd WHERE sd_insumo = 502 AND sd_deposito = 1"));
+        Assert.Equal("0 SI", Text("SELECT CONCAT_WS(' ', oc_EntPendiente, oc_entregada) FROM _oc WHERE oc_id = 9011"));
+        Assert.Equal("5 4", Text("SELECT CONCAT_WS(' ', oc_EntPendiente, oc_cantidadPendiente) FROM _oc WHERE oc_id = 9012"));
+        Assert.Equal("2", Text("SELECT COUNT(*) FROM _hst WHERE h_movAcCod = 'ET' AND h_movId = '0901-003'"));
+        Assert.Equal("2031-05-20", Text("SELECT DATE_FORMAT(oca_fechaVencimiento, '%Y-%m-%d') FROM _oca WHERE oca_id = 901"));
+    }
+
+    [Fact]
+    public void EditedReceiptRewritesItsOwnHeaderAndLinesOnly()
+    {
+        // Receipt 9203 is for purchase order 902; a receipt row whose id equals the PO id must stay as it is.
+        Db.Execute("INSERT INTO _hr (hr_id, hr_orden) VALUES (902, 'other'), (9203, '7')");
+        Db.Execute("INSERT INTO _dr (d_unidad, d_insumo, d_cantidad) VALUES (9203, 601, 1), (9203, 602, 1)");
+        DisplayPanel panel = Receipt(902, new double[] { 9021, 601, 5, 0, 2, 1 });
+        panel.SetSourceId(9203);
+        SetField(panel, "editMode", true);
+        Field<TextBox>(panel, "nameBox").Text = "7";
+        Field<TextBox>(panel, "categoryNoteBox").Text = "N-5";
+
+        using (CloseDialogs())
+        {
+            Assert.True((bool)Call(panel, "SaveEntry"));
+        }
+
+        Assert.Equal("N-5", Text("SELECT hr_orden FROM _hr WHERE hr_id = 9203"));
+        Assert.Equal("other", Text("SELECT hr_orden FROM _hr WHERE hr_id = 902"));
+        Assert.Equal("601 2 3", Text("SELECT GROUP_CONCAT(CONCAT_WS(' ', d_insumo, d_cantidad, d_pendiente)) FROM _dr WHERE d_unidad = 9203"));
+    }
+
+    [Fact]
+    public void LineTotalsFollowQuantityInJobsAndDeliveryInReceipts()
+    {
+        DisplayPanel job = new DisplayPanel(2);
+        Call(job, "ConfigureGridColumns");
+        DataGridView grid = Field<DataGridView>(job, "itemsGrid");
+        grid.Rows.Add();
+        grid[10, 0].Value = "2.5";
+        grid[11, 0].Value = "3";
+        Assert.Equal(AppHelpers.FormatNumber(7.5, AppHelpers.NumberFormat), grid[15, 0].Value);
+        Field<TextBox>(job, "amountBox3").Text = "10";
+        Assert.NotEqual(string.Empty, Field<TextBox>(job, "subtotalBox").Text);
+
+        DisplayPanel receipt = Receipt(903, new double[] { 9031, 701, 8, 0, 0, 2.5 });
+        grid = Field<DataGridView>(receipt, "itemsGrid");
+        grid[13, 0].Value = "4";
+        Assert.Equal(AppHelpers.FormatNumber(10.0, AppHelpers.NumberFormat), grid[15, 0].Value);
+    }
+
+    [Fact]
+    public void KanbanListTakesNewSlipsWhenItsCaptionBarIsActivated()
+    {
+        Db.Execute("INSERT INTO piq.kanban (kanbanQty, prtqty, labelQty, prt_dt, inusr) VALUES (8801, 42, 'L-1', '2030-01-02', 'ann'), (8802, 0, 'L-2', '2030-01-03', 'bob')");
+        AppHelpers.MainButton = new Button();
+        RecordGridView view = new RecordGridView(2);
+        Form host = new Form();
+        host.Controls.Add(view);
+        // The first page's SQL is hidden and fails here; its columns are laid out before the query.
+        Assert.ThrowsAny<Exception>(() => Call(view, "startTimer_Tick", null, EventArgs.Empty));
+        view.QueueAdd(8801);
+        view.QueueAdd(8802);
+        CaptionBar bar = new CaptionBar();
+        bar.TargetControl = view;
+        bar.SetActive(true);
+
+        DataGridView grid = Field<DataGridView>(view, "dataGrid");
+        Assert.Equal(2, grid.RowCount);
+        Assert.Equal("8801 0042 ann", grid[2, 0].Value + " " + grid[3, 0].Value + " " + grid[11, 0].Value);
+        Assert.Equal("8802 L-2 bob", grid[2, 1].Value + " " + grid[3, 1].Value + " " + grid[11, 1].Value);
+    }
+
+    [Fact]
+    public void WorkOrderRefreshGoesBackToTheDefaultLocation()
+    {
+        RecordGridPanel3 panel = new RecordGridPanel3(null, 13);
+        SetField(panel, "filterId", AppHelpers.cwx + 5);
+        // The list's SQL is hidden and fails here, after the filter has been reset.
+        Assert.ThrowsAny<Exception>(() => Call(panel, "RefreshButton_Click", null, EventArgs.Empty));
+        Assert.Equal(AppHelpers.cwx, Field<int>(panel, "filterId"));
+    }
+}
