@@ -34,11 +34,10 @@ public class MainForm : Form
         { 11, new ModuleEntry(f => new RecordGridPanel3(f, 11)) },
         { 12, new ModuleEntry(f => new RecordGridPanel3(f, 12)) },
         { 13, new ModuleEntry(f => new RecordGridPanel3(f, 13)) },
-        // Jobs (dli; 24 checks dlj, the right DisplayPanel's mode 5 asks for)
+        // Jobs (dli). 23 and 24 open nothing: DisplayPanel's receipts (modes 4/5) load only for a
+        // purchase order or receipt id, and no screen in the code hands one on.
         { 21, new ModuleEntry(f => new DisplayPanel(1), true) },
         { 22, new ModuleEntry(f => new RecordGridPanel3(f, 11)) },
-        { 23, new ModuleEntry(f => new DisplayPanel(4), true) },
-        { 24, new ModuleEntry(f => new DisplayPanel(5), true) },
         { 26, new ModuleEntry(f => WorksOrderItems()) },
         { 27, new ModuleEntry(f => new RecordGridPanel3(f, 12)) },
         // Orders and slips (dlk, dll): 36 new order, 37 new quote
