@@ -108,13 +108,16 @@ public class PrintPreviewForm : UserControl
 	{
 		columns.Clear();
 		rows.Clear();
+		// Mono's GetFirstColumn/GetNextColumn return null, so the visible columns are sorted here.
 		List<DataGridViewColumn> visible = new List<DataGridViewColumn>();
-		DataGridViewColumn column = grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-		while (column != null)
+		foreach (DataGridViewColumn column in grid.Columns)
 		{
-			visible.Add(column);
-			column = grid.Columns.GetNextColumn(column, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+			if (column.Visible)
+			{
+				visible.Add(column);
+			}
 		}
+		visible.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
 		foreach (DataGridViewColumn c in visible)
 		{
 			PrintColumn printColumn = new PrintColumn();
