@@ -563,7 +563,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		}
 
 		int i = 0;
-		int relValue = (int)AppHelpers.ParseNumber(row.Cells[3].Value + string.Empty);
+		int relValue = (int)AppHelpers.ParseNumber(row.Cells[19].Value + string.Empty);
 		for (int v = 0; v < dgvDetail.RowCount; v++) {
 			if (relValue == (int)AppHelpers.ParseNumber(dgvDetail[1, v].Value + string.Empty)) {
 				if (MessageBox.Show(StringDecoder.LookupString(-1692106695) + row.Cells[4].Value + StringDecoder.LookupString(-1692106555), string.Empty, MessageBoxButtons.YesNo) == DialogResult.Yes) {
@@ -585,7 +585,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		if (replaceRowIndex == -1) {
 			dgvDetail[0, i].Value = StringDecoder.LookupString(-1692017347);
 		}
-		dgvDetail[1, i].Value = row.Cells[3].Value;
+		dgvDetail[1, i].Value = row.Cells[19].Value;
 		if (row.Cells[1].Value + string.Empty != StringDecoder.LookupString(-1692017200)) {
 			dgvDetail[3, i].Value = row.Cells[1].Value;
 		}
@@ -664,7 +664,7 @@ public sealed class RecordGridPanel2 : UserControl {
 						dbcmd.CommandText = StringDecoder.LookupString(-1692106315) + (int)AppHelpers.ParseNumber(dgvDetail[1, i].Value + string.Empty) +
 							StringDecoder.LookupString(-1692105107) + AppHelpers.ToSqlNumber(quantity) +
 							StringDecoder.LookupString(-1692105089) + AppHelpers.EscapeSql(dgvDetail[15, i].Value + string.Empty) +
-							StringDecoder.LookupString(-1692105205) + AppHelpers.EscapeSql(dgvDetail[16, i].Value + string.Empty) +
+							StringDecoder.LookupString(-1692105205) + AppHelpers.EscapeSql(dgvDetail[7, i].Value + string.Empty) +
 							StringDecoder.LookupString(-1692105199) + (int)AppHelpers.ParseNumber(dgvDetail[2, i].Value + string.Empty) +
 							StringDecoder.LookupString(-1692105154) + formula +
 							StringDecoder.LookupString(-1692105014) + lineId;
@@ -677,7 +677,7 @@ public sealed class RecordGridPanel2 : UserControl {
 						StringDecoder.LookupString(-1692019370) + (int)AppHelpers.ParseNumber(dgvDetail[1, i].Value + string.Empty) +
 						StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlNumber(quantity) +
 						StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeSql(dgvDetail[15, i].Value + string.Empty) +
-						StringDecoder.LookupString(-1692024228) + AppHelpers.EscapeSql(dgvDetail[16, i].Value + string.Empty) +
+						StringDecoder.LookupString(-1692024228) + AppHelpers.EscapeSql(dgvDetail[7, i].Value + string.Empty) +
 						StringDecoder.LookupString(-1692021324) + (int)AppHelpers.ParseNumber(dgvDetail[2, i].Value + string.Empty) +
 						StringDecoder.LookupString(-1692024010) + formula +
 						StringDecoder.LookupString(-1692024234);
@@ -704,7 +704,7 @@ public sealed class RecordGridPanel2 : UserControl {
 			} catch {
 			}
 			DatabaseHelper.CloseConnection(dbcon);
-			for (i = 0; i < insertedRows.Count; i++) {
+			for (i = 0; !saved && i < insertedRows.Count; i++) {
 				dgvDetail[0, insertedRows[i]].Value = StringDecoder.LookupString(-1692017347);
 			}
 			MessageBox.Show(StringDecoder.LookupString(-1692104771) + ex.Message);
@@ -964,7 +964,7 @@ public sealed class RecordGridPanel2 : UserControl {
 						StringDecoder.LookupString(-1692019370) + (int)AppHelpers.ParseNumber(dgvDetail[1, i].Value + string.Empty) +
 						StringDecoder.LookupString(-1692019370) + AppHelpers.ToSqlNumber(quantity) +
 						StringDecoder.LookupString(-1692024010) + AppHelpers.EscapeSql(dgvDetail[15, i].Value + string.Empty) +
-						StringDecoder.LookupString(-1692024228) + AppHelpers.EscapeSql(dgvDetail[16, i].Value + string.Empty) +
+						StringDecoder.LookupString(-1692024228) + AppHelpers.EscapeSql(dgvDetail[7, i].Value + string.Empty) +
 						StringDecoder.LookupString(-1692021324) + (int)AppHelpers.ParseNumber(dgvDetail[2, i].Value + string.Empty) +
 						StringDecoder.LookupString(-1692024010) + formula +
 						StringDecoder.LookupString(-1692024234);
