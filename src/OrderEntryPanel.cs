@@ -339,8 +339,9 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         else
         {
             // If the product is not found the grid stays empty and nothing else is set up,
-            // including the title, totals and the cym(false) call at the end.
+            // including the title and totals; the tabs and the layout flag are released.
             DatabaseHelper.CloseConnection(conn);
+            AppHelpers.LockTabs(false);
             return;
         }
         reader.Close();
@@ -1467,8 +1468,8 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                 {
                     txtRemainingQty.Text = (GetQuantity() - ((int)AppHelpers.ParseNumber(txtDoneQty2.Text ?? string.Empty) + (int)AppHelpers.ParseNumber(txtDoneQty.Text ?? string.Empty))).ToString();
                 }
+                completed = true;
             }
-            completed = true;
         }
         // The panel is closed in every case that reaches here, including a failed reserve or
         // completion.
@@ -1967,8 +1968,8 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         dataGridView1.Columns[27].Visible = true;
         dataGridView1.Columns[33].Visible = true;
         int row = 0;
-        // Row 0 was hidden above, so the sums always start at row 1 and the product row is never
-        // summed.
+        // Row 0 was hidden above. After the sort the hidden product row has a run of its own
+        // wherever it landed, and no run total is written on it.
         if (!dataGridView1.Rows[0].Visible)
         {
             row = 1;
@@ -1989,16 +1990,22 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
             }
             else
             {
-                dataGridView1[27, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.FormatNumber((object)sumQty, StringDecoder.Lookup(-1692013242)));
-                dataGridView1[33, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.FormatNumber((object)sumCost, AppHelpers.NumberFormat));
+                if (dataGridView1.Rows[row - 1].Visible)
+                {
+                    dataGridView1[27, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.FormatNumber((object)sumQty, StringDecoder.Lookup(-1692013242)));
+                    dataGridView1[33, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.FormatNumber((object)sumCost, AppHelpers.NumberFormat));
+                }
                 partQty = AppHelpers.ParseNumber(string.Concat(dataGridView1[26, row].Value));
                 sumCost = AppHelpers.ParseNumber(string.Concat(dataGridView1[32, row].Value)) * partQty;
                 sumQty = partQty;
             }
             previousId = itemId;
         }
-        dataGridView1[27, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.FormatNumber((object)sumQty, StringDecoder.Lookup(-1692013242)));
-        dataGridView1[33, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.FormatNumber((object)sumCost, AppHelpers.NumberFormat));
+        if (dataGridView1.Rows[row - 1].Visible)
+        {
+            dataGridView1[27, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.FormatNumber((object)sumQty, StringDecoder.Lookup(-1692013242)));
+            dataGridView1[33, row - 1].Value = AppHelpers.ParseNumber(AppHelpers.FormatNumber((object)sumCost, AppHelpers.NumberFormat));
+        }
         for (row = 0; row < dataGridView1.RowCount; row++)
         {
             if (dataGridView1[27, row].Value == null)
