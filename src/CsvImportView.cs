@@ -2275,6 +2275,8 @@ public sealed class CsvImportView : UserControl
                 catch
                 {
                     dbcmd.Transaction.Rollback();
+                    priceLogged = false;
+                    priceSql = string.Empty;
                     dgvTextFile[30, i].Value = StringDecoder.Lookup(-1691889937);
                 }
             }
@@ -2313,8 +2315,8 @@ public sealed class CsvImportView : UserControl
                         + StringDecoder.Lookup(-1692024228) + AppHelpers.EscapeSql(attribute3)
                         + StringDecoder.Lookup(-1692021324) + hasExtra
                         + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(remark)
-                        + StringDecoder.Lookup(-1692021324) + price2
-                        + StringDecoder.Lookup(-1692019370) + price3
+                        + StringDecoder.Lookup(-1692021324) + AppHelpers.ToSqlNumber(price2)
+                        + StringDecoder.Lookup(-1692019370) + AppHelpers.ToSqlNumber(price3)
                         + StringDecoder.Lookup(-1692023870);
                     dbcmd.ExecuteNonQuery();
                     itemId = DatabaseHelper.GetServerVersion(dbcmd);
@@ -2344,6 +2346,8 @@ public sealed class CsvImportView : UserControl
                 catch
                 {
                     dbcmd.Transaction.Rollback();
+                    priceLogged = false;
+                    priceSql = string.Empty;
                     dgvTextFile[30, i].Value = StringDecoder.Lookup(-1691889702);
                 }
             }
