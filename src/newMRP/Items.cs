@@ -3623,22 +3623,24 @@ namespace newMRP
 
         private void ApplyColumnVisibility()
         {
+            // The columns SetupGrid hides for access level 1 stay hidden whatever the checkboxes say.
+            bool restricted = AppHelpers.CurrentUser.AccessLevel == 1;
             grid.Columns[6].Visible = cbCol6.Checked;
             grid.Columns[7].Visible = cbCol7.Checked;
             grid.Columns[11].Visible = cbCol11.Checked;
-            grid.Columns[12].Visible = cbCol12.Checked;
+            grid.Columns[12].Visible = cbCol12.Checked && !restricted;
             grid.Columns[15].Visible = cbCol15.Checked;
             grid.Columns[16].Visible = cbCol16.Checked;
             grid.Columns[17].Visible = cbCol17.Checked;
-            grid.Columns[18].Visible = cbCol18.Checked;
+            grid.Columns[18].Visible = cbCol18.Checked && !restricted;
             // Hiding column 18 also hides the column 13 expand buttons that belong to it.
             if (!grid.Columns[18].Visible)
                 grid.Columns[13].Visible = false;
-            grid.Columns[19].Visible = cbCol19.Checked;
-            grid.Columns[20].Visible = cbCol20.Checked;
-            grid.Columns[21].Visible = cbCol21.Checked;
-            grid.Columns[23].Visible = cbCol23.Checked;
-            grid.Columns[24].Visible = cbCol24.Checked;
+            grid.Columns[19].Visible = cbCol19.Checked && !restricted;
+            grid.Columns[20].Visible = cbCol20.Checked && !restricted;
+            grid.Columns[21].Visible = cbCol21.Checked && !restricted;
+            grid.Columns[23].Visible = cbCol23.Checked && !restricted;
+            grid.Columns[24].Visible = cbCol24.Checked && !restricted;
             grid.Columns[25].Visible = cbCol25.Checked;
             // Column 26 follows the column 25 checkbox, because it has no checkbox of its own.
             grid.Columns[26].Visible = cbCol25.Checked;
