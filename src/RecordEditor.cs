@@ -921,9 +921,9 @@ public sealed class RecordEditor : UserControl
     /// </summary>
     private bool ConfirmNumberUnique()
     {
-        // The escaped and trimmed text is written back to the box, so the value that is saved is
-        // the one that was checked.
-        this.txtNumber.Text = AppHelpers.EscapeSql(this.txtNumber.Text.Trim());
+        // The trimmed text is written back to the box, so the value that is saved is the one that
+        // was checked.
+        this.txtNumber.Text = this.txtNumber.Text.Trim();
         int number = (int)AppHelpers.ParseNumber(this.txtNumber.Text);
         IDbConnection connection = DatabaseHelper.Connect();
         IDbCommand command = DatabaseHelper.CreateCommand(connection);
@@ -933,7 +933,7 @@ public sealed class RecordEditor : UserControl
         }
         else
         {
-            command.CommandText = StringDecoder.LookupString(-1692096303) + this.txtNumber.Text + StringDecoder.LookupString(-1692021648);
+            command.CommandText = StringDecoder.LookupString(-1692096303) + AppHelpers.EscapeSql(this.txtNumber.Text) + StringDecoder.LookupString(-1692021648);
         }
         if (command.ExecuteScalar() != null)
         {
@@ -1641,11 +1641,11 @@ public sealed class RecordEditor : UserControl
             {
                 continue;
             }
-            totalQuantity += AppHelpers.ParseNumber(string.Concat(this.grid[11, row].Value));
             if (!this.grid.Rows[row].Visible)
             {
                 continue;
             }
+            totalQuantity += AppHelpers.ParseNumber(string.Concat(this.grid[11, row].Value));
             int itemId = (int)AppHelpers.ParseNumber(string.Concat(this.grid[4, row].Value));
             if (itemId == 0)
             {
@@ -1698,6 +1698,7 @@ public sealed class RecordEditor : UserControl
             }
             else if (!this.ConfirmNumberUnique())
             {
+                AppHelpers.HideBusy(this, 1);
                 return false;
             }
         }
@@ -1711,6 +1712,7 @@ public sealed class RecordEditor : UserControl
                 {
                     break;
                 }
+                AppHelpers.HideBusy(this, 1);
                 MessageBox.Show(StringDecoder.LookupString(-1692096740));
                 return false;
             }
@@ -1724,6 +1726,7 @@ public sealed class RecordEditor : UserControl
             {
                 this.txtNumber.Text = StringDecoder.LookupString(-1692013545);
             }
+            AppHelpers.HideBusy(this, 1);
             MessageBox.Show(error);
             return false;
         }
@@ -2844,8 +2847,7 @@ public sealed class RecordEditor : UserControl
     private void ExportToText()
     {
         bool needsEncoding = false;
-        // The scan starts at the second row.
-        for (int row = 1; row < this.grid.RowCount && !needsEncoding; row++)
+        for (int row = 0; row < this.grid.RowCount && !needsEncoding; row++)
         {
             for (int column = 0; column < this.grid.ColumnCount && !needsEncoding; column++)
             {
@@ -3149,7 +3151,7 @@ public sealed class RecordEditor : UserControl
     }
 
     /// <summary>
-    /// Up and Down save the panel and move to the neighbouring unit cell; Up skips rows hidden by
+    /// Up and Down save the panel and move to the neighbouring unit cell, skipping rows hidden by
     /// deletion.
     /// </summary>
     private void unit_KeyDown(object sender, KeyEventArgs e)
@@ -3159,9 +3161,14 @@ public sealed class RecordEditor : UserControl
         if (e.KeyCode == Keys.Down)
         {
             this.unit_Leave(null, null);
-            if (row < this.grid.RowCount - 1)
+            while (row < this.grid.RowCount - 1)
             {
-                this.grid.CurrentCell = this.grid[10, row + 1];
+                row++;
+                if (this.grid[10, row].Visible)
+                {
+                    this.grid.CurrentCell = this.grid[10, row];
+                    return;
+                }
             }
         }
         else if (e.KeyCode == Keys.Up)
