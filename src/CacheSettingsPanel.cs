@@ -176,7 +176,11 @@ public sealed class CacheSettingsPanel : UserControl
 
     public bool HasPendingChanges()
     {
-        return false;
+        return mainNumberChanged || secondNumberChanged || thirdNumberChanged || fourthNumberChanged || mainOptionChanged ||
+            secondOptionChanged || thirdOptionChanged || fourthOptionChanged || companyChanged || footerChanged || noteChanged ||
+            headerChanged || contactChanged || firstRateChanged || logoChanged || secondRateChanged || currenciesChanged ||
+            permissionsChanged || mainFlagChanged || mainExtraChanged || secondExtraChanged || thirdExtraChanged ||
+            thirdFlagChanged || outputModeChanged || decimalsChanged || displayChanged || intervalChanged;
     }
 
     private void SaveButton_Click(object sender, EventArgs e)
@@ -256,6 +260,7 @@ public sealed class CacheSettingsPanel : UserControl
                     secondNumberTextBox.Text = secondNumber.ToString().PadLeft(4, '0');
                     // Unlike the main series, a refused entry in this series ends the save before
                     // the database is touched.
+                    AppHelpers.HideBusy(this, 1);
                     return;
                 }
 
@@ -285,6 +290,7 @@ public sealed class CacheSettingsPanel : UserControl
                 }
 
                 thirdNumberTextBox.Text = thirdNumber.ToString().PadLeft(4, '0');
+                AppHelpers.HideBusy(this, 1);
                 return;
             }
 
@@ -293,9 +299,7 @@ public sealed class CacheSettingsPanel : UserControl
 
         if (fourthNumberChanged)
         {
-            // This branch depends on mainSeriesCheckBox, and that box is set Checked in
-            // LoadProfile.
-            if (mainSeriesCheckBox.Checked)
+            if (fourthSeriesCheckBox.Checked)
             {
                 fourthNumber = AppHelpers.GetNextPlanNumber();
                 parsed = -1;
@@ -449,9 +453,10 @@ public sealed class CacheSettingsPanel : UserControl
             {
                 command.CommandText = StringDecoder.Lookup(-1692137369);
                 command.ExecuteNonQuery();
-                // A hidden option is saved as off even if it is still checked. LoadProfile hides
-                // and unchecks all options unless both of its conditions hold.
-                if (mainOptionCheckBox.Visible && mainOptionCheckBox.Checked)
+                // An option that is not shown is saved as off even if it is still checked: the box
+                // shows under the conditions of LoadProfile and of its series box, tested here
+                // rather than Visible, which is false while the box's tab is not selected.
+                if (AppHelpers.cwa && AppHelpers.cxk && mainOptionCheckBox.Checked)
                 {
                     command.CommandText = StringDecoder.Lookup(-1692137433);
                     command.ExecuteNonQuery();
@@ -467,7 +472,7 @@ public sealed class CacheSettingsPanel : UserControl
             {
                 command.CommandText = StringDecoder.Lookup(-1692137221);
                 command.ExecuteNonQuery();
-                if (secondOptionCheckBox.Visible && secondOptionCheckBox.Checked)
+                if (secondSeriesCheckBox.Checked && AppHelpers.cxk && secondOptionCheckBox.Checked)
                 {
                     command.CommandText = StringDecoder.Lookup(-1692137285);
                     command.ExecuteNonQuery();
@@ -483,7 +488,7 @@ public sealed class CacheSettingsPanel : UserControl
             {
                 command.CommandText = StringDecoder.Lookup(-1692137201);
                 command.ExecuteNonQuery();
-                if (thirdOptionCheckBox.Visible && thirdOptionCheckBox.Checked)
+                if (thirdSeriesCheckBox.Checked && AppHelpers.cxk && thirdOptionCheckBox.Checked)
                 {
                     command.CommandText = StringDecoder.Lookup(-1692137010);
                     command.ExecuteNonQuery();
@@ -499,7 +504,7 @@ public sealed class CacheSettingsPanel : UserControl
             {
                 command.CommandText = StringDecoder.Lookup(-1692137059);
                 command.ExecuteNonQuery();
-                if (fourthOptionCheckBox.Visible && fourthOptionCheckBox.Checked)
+                if (fourthSeriesCheckBox.Checked && AppHelpers.cxk && fourthOptionCheckBox.Checked)
                 {
                     command.CommandText = StringDecoder.Lookup(-1692135844);
                     command.ExecuteNonQuery();
@@ -892,6 +897,11 @@ public sealed class CacheSettingsPanel : UserControl
         outputModeChanged = false;
         mainFlagChanged = false;
         displayChanged = false;
+        mainOptionChanged = false;
+        secondOptionChanged = false;
+        thirdOptionChanged = false;
+        fourthOptionChanged = false;
+        intervalChanged = false;
         saveButton.Visible = false;
     }
 
@@ -1132,7 +1142,7 @@ public sealed class CacheSettingsPanel : UserControl
                 }
                 catch
                 {
-                    displayComboBox.Text = StringDecoder.Lookup(-1692124575);
+                    intervalComboBox.Text = StringDecoder.Lookup(-1692124575);
                 }
             }
             else if (key == StringDecoder.Lookup(-1692124189))
@@ -1374,8 +1384,7 @@ public sealed class CacheSettingsPanel : UserControl
 
         secondNumberLabel.Visible = secondSeriesCheckBox.Checked;
         secondNumberTextBox.Visible = secondSeriesCheckBox.Checked;
-        // Hiding the option here also means SaveButton_Click stores it as off, because it tests
-        // Visible.
+        // Hiding the option here also means SaveButton_Click stores it as off.
         secondOptionCheckBox.Visible = secondSeriesCheckBox.Checked && AppHelpers.cxk;
         saveButton.Visible = true;
     }
