@@ -1,0 +1,80 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+public class MainWindowTests
+{
+    private static List<int> Modules()
+    {
+        var table = (IDictionary)typeof(MainForm).GetField("ModuleTable", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        var modules = new List<int>();
+        foreach (int module in table.Keys)
+        {
+            modules.Add(module);
+        }
+        return modules;
+    }
+
+    /// <summary>A new main window whose first category button has been clicked, as a user starts.</summary>
+    private static MainForm NewMainWindow()
+    {
+        Db.Use();
+        var form = new MainForm();
+        var sidebar = Ui.Field<SidebarControl>(form, "sidebar");
+        Ui.Call(sidebar, "MenuButton_Click", Ui.Field<Button>(sidebar, "menuButton1"), System.EventArgs.Empty);
+        return form;
+    }
+
+    [Fact]
+    public void EveryModuleOpensItsScreenUnderACaptionBar()
+    {
+        using (var form = NewMainWindow())
+        {
+            foreach (int module in Modules())
+            {
+                int before = form.CaptionBars.Count;
+                Ui.AnsweringDialogs(() => form.ShowPage(module));
+                Assert.True(form.CaptionBars.Count >= before, "module " + module);
+                CaptionBar bar = form.CaptionBars[form.CaptionBars.Count - 1];
+                Assert.True(bar.GetActive(), "module " + module);
+                Assert.False(bar.TargetControl.IsDisposed, "module " + module);
+            }
+        }
+    }
+
+    [Fact]
+    public void BarsActivateCloseAndReorder()
+    {
+        using (var form = NewMainWindow())
+        {
+            // The licence dialog that the shown window opens is answered too.
+            Ui.AnsweringDialogs(() => { form.Show(); form.ShowPage(40); form.ShowPage(41); form.ShowPage(44); });
+            var first = form.CaptionBars[0];
+            var second = form.CaptionBars[1];
+            var third = form.CaptionBars[2];
+
+            form.ActivateCaption(first);
+            Assert.True(first.GetActive());
+            Assert.False(second.GetActive() || third.GetActive());
+            Assert.True(first.TargetControl.Visible);
+            Assert.False(second.TargetControl.Visible);
+
+            // A module already open is activated, not opened twice.
+            form.ShowPage(41);
+            Assert.Equal(3, form.CaptionBars.Count);
+            Assert.True(second.GetActive());
+
+            Control closed = second.TargetControl;
+            form.CloseCaption(second);
+            Assert.Equal(new[] { first, third }, form.CaptionBars);
+            Assert.Null(closed.Parent);
+
+            Cursor.Position = third.Parent.PointToScreen(new Point(2, 2));
+            form.HandleCaptionDrag(third, DragPhase.Dropped);
+            Assert.Equal(new[] { third, first }, form.CaptionBars);
+        }
+    }
+}
