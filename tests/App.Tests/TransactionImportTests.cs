@@ -15,6 +15,7 @@ public class TransactionImportTests : IDisposable
     private string pickPath;
     private int pickFilter;
     private Timer answerer;
+    private Form host;
 
     [Fact]
     public void NewRowsAreInsertedAndLinkedUnderTheContainer()
@@ -93,6 +94,7 @@ public class TransactionImportTests : IDisposable
     public void Dispose()
     {
         answerer?.Stop();
+        host?.Dispose();
     }
 
     private CsvImportPanel Open(int itemId, out ItemEditor editor)
@@ -102,7 +104,7 @@ public class TransactionImportTests : IDisposable
         {
             new MainForm();
         }
-        Form host = new Form();
+        host = new Form();
         editor = new ItemEditor(itemId, 0);
         host.Controls.Add(editor);
         answerer = new Timer { Interval = 50 };
