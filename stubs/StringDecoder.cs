@@ -10,7 +10,7 @@ public static class StringDecoder
         return LookupString(id);
     }
 
-    private static readonly int[] FilterIds = { -1692044895 };
+    private static readonly int[] FilterIds = { -1692044895, -1692124917, -1691887639 };
     private static readonly int[] AppendedFilterIds = { -1692115348 };
 
     public static string LookupString(int id)
