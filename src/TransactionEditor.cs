@@ -241,6 +241,7 @@ public sealed class TransactionEditor : UserControl
 		this.btnSave.TabIndex = 119;
 		this.btnSave.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 		this.btnSave.UseVisualStyleBackColor = false;
+		this.btnSave.Click += new System.EventHandler(this.BtnSaveClick);
 		// 
 		// txtQtyUser
 		// 
@@ -757,6 +758,15 @@ public sealed class TransactionEditor : UserControl
 			// A caller can open the panel directly in move mode.
 			radChecked.Checked = true;
 		}
+	}
+	// The location button opens the location choice outside move mode; BtnFromClick or BtnToClick
+	// closes it again.
+	void BtnSaveClick(object sender, EventArgs e)
+	{
+		panLocate.Left = radAdd.Left;
+		panLocate.Visible = true;
+		panLocate.BringToFront();
+		btnOK.Enabled = false;
 	}
 	void BtnFromClick(object sender, EventArgs e)
 	{

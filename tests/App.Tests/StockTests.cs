@@ -77,7 +77,11 @@ public class StockTests
     {
         if (before != null) Db.Execute("insert into inv_item_in_stocks (Reference, itemindex, qty) values (" + item + ", " + Yard + ", " + before + ")");
         var editor = Open(item, false);
+        // The location button opens the location choice, and its OK takes the picked one.
+        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Button>(editor, "btnSave"), new object[] { EventArgs.Empty });
+        Assert.True(Get<Panel>(editor, "panLocate").Visible);
         Pick(Get<ComboPicker>(editor, "cmbFrom"), Yard);
+        Call(editor, "BtnFromClick");
         Get<RadioButton>(editor, mode).Checked = true;
         Get<TextBox>(editor, "txtValue").Text = input;
         Get<TextBox>(editor, "txtDescr").Text = "count";
