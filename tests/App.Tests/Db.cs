@@ -20,23 +20,15 @@ public static class Db
 
     public static int Execute(string sql)
     {
-        Use();
-        IDbConnection connection = DatabaseHelper.Connect();
-        try
-        {
-            using (IDbCommand command = DatabaseHelper.CreateCommand(connection))
-            {
-                command.CommandText = sql;
-                return command.ExecuteNonQuery();
-            }
-        }
-        finally
-        {
-            DatabaseHelper.CloseConnection(connection);
-        }
+        return Run(sql, command => command.ExecuteNonQuery());
     }
 
     public static object Scalar(string sql)
+    {
+        return Run(sql, command => command.ExecuteScalar());
+    }
+
+    private static T Run<T>(string sql, Func<IDbCommand, T> run)
     {
         Use();
         IDbConnection connection = DatabaseHelper.Connect();
@@ -45,7 +37,7 @@ public static class Db
             using (IDbCommand command = DatabaseHelper.CreateCommand(connection))
             {
                 command.CommandText = sql;
-                return command.ExecuteScalar();
+                return run(command);
             }
         }
         finally

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,37 +9,20 @@ using Xunit;
 /// </summary>
 public class ItemsTests
 {
-    private static object Call(object target, string method, params object[] args)
-    {
-        try
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-        }
-        catch (TargetInvocationException ex)
-        {
-            throw ex.InnerException;
-        }
-    }
-
-    private static T Field<T>(object target, string name)
-    {
-        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-    }
-
     [Fact]
     public void ItemListFirstLoadStopsAtTheDatabaseError()
     {
         Db.Use();
         var items = new newMRP.Items(false);
-        Assert.ThrowsAny<System.Data.Common.DbException>(() => Call(items, "timerInit_Tick", null, EventArgs.Empty));
+        Assert.ThrowsAny<System.Data.Common.DbException>(() => Ui.Call(items, "timerInit_Tick", null, EventArgs.Empty));
     }
 
     [Fact]
     public void ItemListSortsByTheChosenColumnAsNumbersWithinColumn4()
     {
         var items = new newMRP.Items(false);
-        Call(items, "SetupGrid");
-        DataGridView grid = Field<DataGridView>(items, "grid");
+        Ui.Call(items, "SetupGrid");
+        DataGridView grid = Ui.Field<DataGridView>(items, "grid");
         grid.RowCount = 3;
         object[,] rows = { { "A", 2d }, { "B", 1d }, { "A", 10d } };
         for (int i = 0; i < 3; i++)
@@ -48,7 +30,7 @@ public class ItemsTests
             grid[4, i].Value = rows[i, 0];
             grid[18, i].Value = rows[i, 1];
         }
-        Call(items, "SortByColumn", 18, SortOrder.Descending);
+        Ui.Call(items, "SortByColumn", 18, SortOrder.Descending);
         Assert.Equal(new object[] { "A", 10d, "A", 2d, "B", 1d },
             new object[] { grid[4, 0].Value, grid[18, 0].Value, grid[4, 1].Value, grid[18, 1].Value, grid[4, 2].Value, grid[18, 2].Value });
     }
@@ -61,11 +43,11 @@ public class ItemsTests
         try
         {
             var items = new newMRP.Items(false);
-            Call(items, "SetupGrid");
-            Field<CheckBox>(items, "cbCol18").Checked = true;
-            Field<CheckBox>(items, "cbCol6").Checked = true;
-            Call(items, "btnFilterApply_Click", null, EventArgs.Empty);
-            DataGridView grid = Field<DataGridView>(items, "grid");
+            Ui.Call(items, "SetupGrid");
+            Ui.Field<CheckBox>(items, "cbCol18").Checked = true;
+            Ui.Field<CheckBox>(items, "cbCol6").Checked = true;
+            Ui.Call(items, "btnFilterApply_Click", null, EventArgs.Empty);
+            DataGridView grid = Ui.Field<DataGridView>(items, "grid");
             Assert.False(grid.Columns[18].Visible);
             Assert.True(grid.Columns[6].Visible);
         }
@@ -79,7 +61,7 @@ public class ItemsTests
     public void CostSummarySumsEachPartAndKeepsTheProductTotal()
     {
         var panel = new OrderEntryPanel(0);
-        DataGridView grid = Field<DataGridView>(panel, "dataGridView1");
+        DataGridView grid = Ui.Field<DataGridView>(panel, "dataGridView1");
         grid.ColumnCount = 35;
         // Row 0 is the product (id 50, above its parts' ids), then the part rows: id, quantity, price.
         // (The summed quantity in column 27 takes a hidden format; the cost in column 33 does not.)
@@ -93,7 +75,7 @@ public class ItemsTests
             grid[32, i].Value = rows[i, 2];
         }
         grid[33, 0].Value = "16";
-        Call(panel, "ShowSummary");
+        Ui.Call(panel, "ShowSummary");
         for (int i = 0; i < 4; i++)
         {
             if ((int)grid[0, i].Value == 50)
@@ -108,20 +90,20 @@ public class ItemsTests
     {
         Db.Use();
         var bom = new RecordGridPanel2(5, 0);
-        Assert.ThrowsAny<System.Data.Common.DbException>(() => Call(bom, "a_setTreeData"));
+        Assert.ThrowsAny<System.Data.Common.DbException>(() => Ui.Call(bom, "a_setTreeData"));
         Range range = default(Range);
         range.Source = EditorKind.Warehouse;
         var search = new SearchPanel(range);
         bom.Controls.Add(search);
-        DataGridView grid = Field<DataGridView>(search, "grid");
+        DataGridView grid = Ui.Field<DataGridView>(search, "grid");
         grid.ColumnCount = 20;
         grid.RowCount = 1;
         grid[2, 0].Value = "詳";
         grid[3, 0].Value = 12;
         grid[4, 0].Value = "D-100";
         grid[19, 0].Value = 42;
-        Call(search, "grid_CellClick", null, new DataGridViewCellEventArgs(2, 0));
-        DataGridView detail = Field<DataGridView>(bom, "dgvDetail");
+        Ui.Call(search, "grid_CellClick", null, new DataGridViewCellEventArgs(2, 0));
+        DataGridView detail = Ui.Field<DataGridView>(bom, "dgvDetail");
         Assert.Equal(1, detail.RowCount);
         Assert.Equal(42, detail[1, 0].Value);
         Assert.Equal("D-100", detail[5, 0].Value);
@@ -132,24 +114,24 @@ public class ItemsTests
     {
         Db.Use();
         var view = new CsvImportView();
-        Assert.ThrowsAny<System.Data.Common.DbException>(() => Call(view, "CsvImportView_Load", null, EventArgs.Empty));
+        Assert.ThrowsAny<System.Data.Common.DbException>(() => Ui.Call(view, "CsvImportView_Load", null, EventArgs.Empty));
         File.WriteAllText(Path.GetTempPath() + StringDecoder.Lookup(-1692021978), "code\tname\tprice\nA-1\tBolt\t1.5\n\"B-2\"\tNut\t0.25\n");
-        view.GetType().GetField("delim", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, "\t");
-        view.GetType().GetField("tempFile", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, Path.GetTempPath() + StringDecoder.Lookup(-1692021978));
-        foreach (ComboBox box in (ComboBox[])Call(view, "mappingBoxes"))
+        Ui.SetField(view, "delim", "\t");
+        Ui.SetField(view, "tempFile", Path.GetTempPath() + StringDecoder.Lookup(-1692021978));
+        foreach (ComboBox box in (ComboBox[])Ui.Call(view, "mappingBoxes"))
         {
             box.Items.AddRange(new object[] { string.Empty, "1", "2", "3" });
             box.SelectedIndex = 0;
         }
-        Field<ComboBox>(view, "cboItemID").SelectedIndex = 1;
-        Field<ComboBox>(view, "cboItemName").SelectedIndex = 2;
-        Field<ComboBox>(view, "cboPrice").SelectedIndex = 3;
-        Field<CheckBox>(view, "chkHasHeader").Checked = true;
-        Call(view, "importData", null, EventArgs.Empty);
-        DataGridView grid = Field<DataGridView>(view, "dgvTextFile");
+        Ui.Field<ComboBox>(view, "cboItemID").SelectedIndex = 1;
+        Ui.Field<ComboBox>(view, "cboItemName").SelectedIndex = 2;
+        Ui.Field<ComboBox>(view, "cboPrice").SelectedIndex = 3;
+        Ui.Field<CheckBox>(view, "chkHasHeader").Checked = true;
+        Ui.Call(view, "importData", null, EventArgs.Empty);
+        DataGridView grid = Ui.Field<DataGridView>(view, "dgvTextFile");
         Assert.Equal(2, grid.RowCount);
         Assert.Equal(new object[] { "B-2", "Nut", "0.25" }, new object[] { grid[0, 1].Value, grid[2, 1].Value, grid[7, 1].Value });
         Assert.False(grid.Columns[3].Visible);
-        Assert.Equal(StringDecoder.Lookup(-1692044274), Field<Button>(view, "btnImport").Text);
+        Assert.Equal(StringDecoder.Lookup(-1692044274), Ui.Field<Button>(view, "btnImport").Text);
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,54 +7,7 @@ public class JobsTests
     public JobsTests()
     {
         // The saves tell the main window of the records they make.
-        if (AppHelpers.MainForm == null)
-        {
-            new MainForm();
-        }
-    }
-
-    private static object Call(object target, string method, params object[] args)
-    {
-        try
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-        }
-        catch (TargetInvocationException e)
-        {
-            throw e.InnerException;
-        }
-    }
-
-    private static T Field<T>(object target, string name)
-    {
-        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-    }
-
-    private static void SetField(object target, string name, object value)
-    {
-        target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
-    }
-
-    // A failed save shows a message box that would wait for a click; it is closed after a while so the test
-    // goes on to fail on the data.
-    private static System.Threading.Timer CloseDialogs()
-    {
-        return new System.Threading.Timer(_ =>
-        {
-            try
-            {
-                foreach (Form form in Application.OpenForms)
-                {
-                    if (form.Modal)
-                    {
-                        form.BeginInvoke((Action)form.Close);
-                    }
-                }
-            }
-            catch (InvalidOperationException)
-            {
-            }
-        }, null, 3000, 1000);
+        Ui.EnsureMainWindow();
     }
 
     private static string Text(string sql)
@@ -69,8 +21,8 @@ public class JobsTests
     {
         DisplayPanel panel = new DisplayPanel(4);
         panel.SetRecordId(po);
-        Call(panel, "ConfigureGridColumns");
-        DataGridView grid = Field<DataGridView>(panel, "itemsGrid");
+        Ui.Call(panel, "ConfigureGridColumns");
+        DataGridView grid = Ui.Field<DataGridView>(panel, "itemsGrid");
         foreach (double[] line in lines)
         {
             int row = grid.Rows.Add();
@@ -84,7 +36,7 @@ public class JobsTests
             grid[13, row].Value = line[4].ToString();
             grid[14, row].Value = "2031-05-20";
         }
-        Field<TextBox>(panel, "amountBox").Text = po.ToString().PadLeft(4, '0') + "-003";
+        Ui.Field<TextBox>(panel, "amountBox").Text = po.ToString().PadLeft(4, '0') + "-003";
         return panel;
     }
 
@@ -97,10 +49,8 @@ public class JobsTests
         // Line 9011 is delivered in full (10 of 10), line 9012 in part (3 of 8, 1 received before).
         DisplayPanel panel = Receipt(901, new double[] { 9011, 501, 10, 0, 10, 2.5 }, new double[] { 9012, 502, 8, 1, 3, 4 });
 
-        using (CloseDialogs())
-        {
-            Assert.True((bool)Call(panel, "SaveEntry"));
-        }
+        // A failed save shows a message box; it is closed so the test goes on to fail on the data.
+        Ui.AnsweringDialogs(() => Assert.True((bool)Ui.Call(panel, "SaveEntry")));
 
         int receipt = panel.GetSourceId();
         Assert.True(receipt > 0);
@@ -123,14 +73,11 @@ public class JobsTests
         Db.Execute("INSERT INTO _dr (d_unidad, d_insumo, d_cantidad) VALUES (9203, 601, 1), (9203, 602, 1)");
         DisplayPanel panel = Receipt(902, new double[] { 9021, 601, 5, 0, 2, 1 });
         panel.SetSourceId(9203);
-        SetField(panel, "editMode", true);
-        Field<TextBox>(panel, "nameBox").Text = "7";
-        Field<TextBox>(panel, "categoryNoteBox").Text = "N-5";
+        Ui.SetField(panel, "editMode", true);
+        Ui.Field<TextBox>(panel, "nameBox").Text = "7";
+        Ui.Field<TextBox>(panel, "categoryNoteBox").Text = "N-5";
 
-        using (CloseDialogs())
-        {
-            Assert.True((bool)Call(panel, "SaveEntry"));
-        }
+        Ui.AnsweringDialogs(() => Assert.True((bool)Ui.Call(panel, "SaveEntry")));
 
         Assert.Equal("N-5", Text("SELECT hr_orden FROM _hr WHERE hr_id = 9203"));
         Assert.Equal("other", Text("SELECT hr_orden FROM _hr WHERE hr_id = 902"));
@@ -141,17 +88,17 @@ public class JobsTests
     public void LineTotalsFollowQuantityInJobsAndDeliveryInReceipts()
     {
         DisplayPanel job = new DisplayPanel(2);
-        Call(job, "ConfigureGridColumns");
-        DataGridView grid = Field<DataGridView>(job, "itemsGrid");
+        Ui.Call(job, "ConfigureGridColumns");
+        DataGridView grid = Ui.Field<DataGridView>(job, "itemsGrid");
         grid.Rows.Add();
         grid[10, 0].Value = "2.5";
         grid[11, 0].Value = "3";
         Assert.Equal(AppHelpers.FormatNumber(7.5, AppHelpers.NumberFormat), grid[15, 0].Value);
-        Field<TextBox>(job, "amountBox3").Text = "10";
-        Assert.NotEqual(string.Empty, Field<TextBox>(job, "subtotalBox").Text);
+        Ui.Field<TextBox>(job, "amountBox3").Text = "10";
+        Assert.NotEqual(string.Empty, Ui.Field<TextBox>(job, "subtotalBox").Text);
 
         DisplayPanel receipt = Receipt(903, new double[] { 9031, 701, 8, 0, 0, 2.5 });
-        grid = Field<DataGridView>(receipt, "itemsGrid");
+        grid = Ui.Field<DataGridView>(receipt, "itemsGrid");
         grid[13, 0].Value = "4";
         Assert.Equal(AppHelpers.FormatNumber(10.0, AppHelpers.NumberFormat), grid[15, 0].Value);
     }
@@ -165,14 +112,14 @@ public class JobsTests
         Form host = new Form();
         host.Controls.Add(view);
         // The first page's SQL is hidden and fails here; its columns are laid out before the query.
-        Assert.ThrowsAny<Exception>(() => Call(view, "startTimer_Tick", null, EventArgs.Empty));
+        Assert.ThrowsAny<Exception>(() => Ui.Call(view, "startTimer_Tick", null, EventArgs.Empty));
         view.QueueAdd(8801);
         view.QueueAdd(8802);
         CaptionBar bar = new CaptionBar();
         bar.TargetControl = view;
         bar.SetActive(true);
 
-        DataGridView grid = Field<DataGridView>(view, "dataGrid");
+        DataGridView grid = Ui.Field<DataGridView>(view, "dataGrid");
         Assert.Equal(2, grid.RowCount);
         Assert.Equal("8801 0042 ann", grid[2, 0].Value + " " + grid[3, 0].Value + " " + grid[11, 0].Value);
         Assert.Equal("8802 L-2 bob", grid[2, 1].Value + " " + grid[3, 1].Value + " " + grid[11, 1].Value);
@@ -182,9 +129,9 @@ public class JobsTests
     public void WorkOrderRefreshGoesBackToTheDefaultLocation()
     {
         RecordGridPanel3 panel = new RecordGridPanel3(null, 13);
-        SetField(panel, "filterId", AppHelpers.cwx + 5);
+        Ui.SetField(panel, "filterId", AppHelpers.cwx + 5);
         // The list's SQL is hidden and fails here, after the filter has been reset.
-        Assert.ThrowsAny<Exception>(() => Call(panel, "RefreshButton_Click", null, EventArgs.Empty));
-        Assert.Equal(AppHelpers.cwx, Field<int>(panel, "filterId"));
+        Assert.ThrowsAny<Exception>(() => Ui.Call(panel, "RefreshButton_Click", null, EventArgs.Empty));
+        Assert.Equal(AppHelpers.cwx, Ui.Field<int>(panel, "filterId"));
     }
 }

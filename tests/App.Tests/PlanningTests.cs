@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,55 +10,14 @@ public class PlanningTests
     static PlanningTests()
     {
         Db.Use();
-        if (AppHelpers.MainForm == null)
-        {
-            new MainForm();
-        }
-    }
-
-    static T Get<T>(object target, string name)
-    {
-        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-    }
-
-    static void Call(object target, string name, object sender = null)
-    {
-        MethodInfo method = target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic);
-        object[] args = method.GetParameters().Length == 0 ? new object[0] : new object[] { sender, EventArgs.Empty };
-        method.Invoke(target, args);
-    }
-
-    /// <summary>Runs action, answering every modal dialog it opens; gives the texts the dialogs showed.</summary>
-    static List<string> Answering(DialogResult answer, Action action)
-    {
-        List<string> texts = new List<string>();
-        Timer timer = new Timer { Interval = 100 };
-        timer.Tick += delegate
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-            {
-                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                texts.Add(text == null ? form.Text : (string)text.GetValue(form));
-                form.DialogResult = answer;
-            }
-        };
-        timer.Start();
-        try
-        {
-            action();
-        }
-        finally
-        {
-            timer.Dispose();
-        }
-        return texts;
+        Ui.EnsureMainWindow();
     }
 
     /// <summary>An OrderLinesControl of the item with the given om02 lines in its grid, as LoadLines lays them out.</summary>
     static OrderLinesControl Lines(int itemId, params object[][] lines)
     {
         OrderLinesControl control = new OrderLinesControl(itemId, 1);
-        DataGridView grid = Get<DataGridView>(control, "grid");
+        DataGridView grid = Ui.Field<DataGridView>(control, "grid");
         grid.ColumnCount = 14;
         foreach (object[] line in lines)
         {
@@ -76,7 +34,7 @@ public class PlanningTests
 
     static void Select(OrderLinesControl control, int row)
     {
-        DataGridView grid = Get<DataGridView>(control, "grid");
+        DataGridView grid = Ui.Field<DataGridView>(control, "grid");
         grid.CurrentCell = grid[1, row];
     }
 
@@ -89,11 +47,11 @@ public class PlanningTests
         OrderLinesControl control = Lines(80,
             new object[] { 801, "4711", request, request.AddDays(4), 3, 1 },
             new object[] { 802, "PO-B", null, null, 7, 0 });
-        DataGridView grid = Get<DataGridView>(control, "grid");
+        DataGridView grid = Ui.Field<DataGridView>(control, "grid");
         grid[13, 0].Value = "new";
         grid[13, 1].Value = "new";
 
-        List<string> dialogs = Answering(DialogResult.OK, () => Call(control, "OkButton_Click"));
+        List<string> dialogs = Ui.AnsweringDialogs(DialogResult.OK, () => Ui.Call(control, "OkButton_Click", null, EventArgs.Empty));
 
         Assert.Empty(dialogs);
         Assert.Equal(request, Convert.ToDateTime(Db.Scalar("select requestdate from om02 where id = 801")));
@@ -111,15 +69,15 @@ public class PlanningTests
         Form form = new Form();
         form.Controls.Add(control);
         form.Show();
-        Get<Timer>(control, "startupTimer").Enabled = false;
-        Call(control, "AddButton_Click");
-        Get<TextBox>(control, "partNumberBox").Text = "P-81";
-        Get<TextBox>(control, "quantityBox").Text = "5";
-        DateTimePicker purchase = Get<DateTimePicker>(control, "purchaseDatePicker");
+        Ui.Field<Timer>(control, "startupTimer").Enabled = false;
+        Ui.Call(control, "AddButton_Click", null, EventArgs.Empty);
+        Ui.Field<TextBox>(control, "partNumberBox").Text = "P-81";
+        Ui.Field<TextBox>(control, "quantityBox").Text = "5";
+        DateTimePicker purchase = Ui.Field<DateTimePicker>(control, "purchaseDatePicker");
         purchase.Value = DateTime.Today.AddDays(12);
-        Call(control, "DatePicker_DropDown", purchase);
+        Ui.Call(control, "DatePicker_DropDown", purchase, EventArgs.Empty);
 
-        List<string> dialogs = Answering(DialogResult.OK, () => Call(control, "SaveButton_Click"));
+        List<string> dialogs = Ui.AnsweringDialogs(DialogResult.OK, () => Ui.Call(control, "SaveButton_Click", null, EventArgs.Empty));
         form.Dispose();
 
         // The insert's table and columns are hidden, so it fails here; its error shows the values it was given.
@@ -140,7 +98,7 @@ public class PlanningTests
             OrderLinesControl control = Lines(82, line);
             Select(control, 0);
             // After the change LoadLines clears and reloads the grid; its select is hidden, so it ends in an error here.
-            return Answering(answer, () => { try { Call(control, "DeleteMenuItem_Click"); } catch (TargetInvocationException) { } }).Count;
+            return Ui.AnsweringDialogs(answer, () => { try { Ui.Call(control, "DeleteMenuItem_Click", null, EventArgs.Empty); } catch (Exception) { } }).Count;
         };
 
         Assert.Equal(1, delete(new object[] { 821, "", null, null, 4, 1 }, DialogResult.No));
@@ -160,7 +118,7 @@ public class PlanningTests
         host.Controls.Add(control);
         Select(control, 0);
 
-        Call(control, "NewPoMenuItem_Click");
+        Ui.Call(control, "NewPoMenuItem_Click", null, EventArgs.Empty);
 
         OrderEntryPanel entry = host.Controls.OfType<OrderEntryPanel>().Single();
         Assert.Equal(9, entry.GetQuantity());
@@ -173,11 +131,11 @@ public class PlanningTests
     static DetailEditor Commitments(bool showNewOrders)
     {
         DetailEditor editor = new DetailEditor(0, 7);
-        DataGridView grid = Get<DataGridView>(editor, "grid");
+        DataGridView grid = Ui.Field<DataGridView>(editor, "grid");
         grid.ColumnCount = 22;
-        Get<ToolStripMenuItem>(editor, "showNewOrdersMenuItem").Checked = showNewOrders;
-        Get<List<int>>(editor, "itemIds").AddRange(new[] { 5, 6 });
-        Get<List<double>>(editor, "itemBalances").AddRange(new[] { 10.0, 1.0 });
+        Ui.Field<ToolStripMenuItem>(editor, "showNewOrdersMenuItem").Checked = showNewOrders;
+        Ui.Field<List<int>>(editor, "itemIds").AddRange(new[] { 5, 6 });
+        Ui.Field<List<double>>(editor, "itemBalances").AddRange(new[] { 10.0, 1.0 });
         // item, customer, out (11), in (12), delivery, red days
         object[][] rows =
         {
@@ -209,9 +167,9 @@ public class PlanningTests
     public void BalancesRunPerItemAndTheFirstShortageIsFlagged()
     {
         DetailEditor editor = Commitments(true);
-        DataGridView grid = Get<DataGridView>(editor, "grid");
+        DataGridView grid = Ui.Field<DataGridView>(editor, "grid");
 
-        Call(editor, "ComputeBalances");
+        Ui.Call(editor, "ComputeBalances");
 
         // Spacer and header (starting stock) above each item, then the running balance per row.
         Assert.Equal("|10|6|-2|3||1|0", Column(grid, 13));
@@ -224,9 +182,9 @@ public class PlanningTests
     public void WithoutNewOrdersOnlyItemsWithAShortageStay()
     {
         DetailEditor editor = Commitments(false);
-        DataGridView grid = Get<DataGridView>(editor, "grid");
+        DataGridView grid = Ui.Field<DataGridView>(editor, "grid");
 
-        Call(editor, "ComputeBalances");
+        Ui.Call(editor, "ComputeBalances");
 
         Assert.Equal("|10|6|-2|3", Column(grid, 13));
     }
@@ -235,10 +193,10 @@ public class PlanningTests
     public void PrintSendsTheOverviewToThePrinter()
     {
         DetailEditor editor = Commitments(true);
-        Call(editor, "ComputeBalances");
+        Ui.Call(editor, "ComputeBalances");
         int before = PrintedJobs();
 
-        List<string> dialogs = Answering(DialogResult.OK, () => Call(editor, "PreviewButton_Click", Get<Button>(editor, "previewButton")));
+        List<string> dialogs = Ui.AnsweringDialogs(DialogResult.OK, () => Ui.Call(editor, "PreviewButton_Click", Ui.Field<Button>(editor, "previewButton"), EventArgs.Empty));
 
         Assert.Single(dialogs);
         Assert.Equal(before + 1, PrintedJobs());
@@ -261,10 +219,10 @@ public class PlanningTests
         Db.Execute("insert into Werken (ProductieorderID, AdministratieID, Hoeveelheid) values (9051, 7, 5), (9052, 1, 5)");
         AppHelpers.cwx = 1;
         DetailEditor editor = Commitments(true);
-        Call(editor, "ComputeBalances");
-        Get<DataGridView>(editor, "grid")[18, 3].Value = "Vastgezet";
+        Ui.Call(editor, "ComputeBalances");
+        Ui.Field<DataGridView>(editor, "grid")[18, 3].Value = "Vastgezet";
 
-        Call(editor, "SaveButton_Click");
+        Ui.Call(editor, "SaveButton_Click", null, EventArgs.Empty);
 
         Assert.Equal("9051 1|9052 0", Db.Scalar("select group_concat(OrderRegelID, ' ', Vastgezet order by OrderRegelID separator '|') from OrderRegels where OrderID = 5"));
         Assert.Equal("7 0|1 5", Db.Scalar("select group_concat(AdministratieID, ' ', Hoeveelheid order by ProductieorderID separator '|') from Werken where ProductieorderID in (9051, 9052)"));

@@ -3,30 +3,12 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
 /// <summary>The purchase-order list and its document, the lookup popup and the links popup on MariaDB.</summary>
 public class PurchaseOrderTests
 {
-    static object Call(object target, string method, params object[] args)
-    {
-        try
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-        }
-        catch (TargetInvocationException ex)
-        {
-            throw ex.InnerException;
-        }
-    }
-
-    static T Get<T>(object target, string field)
-    {
-        return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-    }
-
     static Form Host(Control control)
     {
         Form form = new Form();
@@ -36,33 +18,17 @@ public class PurchaseOrderTests
         return form;
     }
 
-    /// <summary>Runs a handler that asks Yes/No first, answering Yes from a timer that ticks in the message box's loop.</summary>
-    static void AnswerYes(Action action)
-    {
-        Timer timer = new Timer();
-        timer.Interval = 200;
-        timer.Tick += delegate
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-            {
-                form.DialogResult = DialogResult.Yes;
-            }
-        };
-        timer.Start();
-        try { action(); } finally { timer.Dispose(); }
-    }
-
     static RecordListControl OpenPoList(out Form form)
     {
         RecordListControl list = new RecordListControl();
         form = Host(list);
-        Call(list, "refreshTmr_Tick", null, EventArgs.Empty);
+        Ui.Call(list, "refreshTmr_Tick", null, EventArgs.Empty);
         return list;
     }
 
     static DataGridView Dgv(RecordListControl list)
     {
-        return Get<DataGridView>(list, "dgv");
+        return Ui.Field<DataGridView>(list, "dgv");
     }
 
     static List<int> Ids(RecordListControl list)
@@ -84,12 +50,12 @@ public class PurchaseOrderTests
             + "(5,'P5','2026-07-01',1,1,1),(6,'P6','2026-01-15',1,1,1),(7,'P7','2026-04-01',1,1,1)");
         Form form;
         RecordListControl list = new RecordListControl();
-        list.GetType().GetField("cNumFloor", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(list, 3);
+        Ui.SetField(list, "cNumFloor", 3);
         form = Host(list);
-        Call(list, "refreshTmr_Tick", null, EventArgs.Empty);
+        Ui.Call(list, "refreshTmr_Tick", null, EventArgs.Empty);
         Assert.Equal(3, Dgv(list).RowCount);
-        Call(list, "xx_Click", Get<Button>(list, "xx"), EventArgs.Empty);
-        Call(list, "xx_Click", Get<Button>(list, "xx"), EventArgs.Empty);
+        Ui.Call(list, "xx_Click", Ui.Field<Button>(list, "xx"), EventArgs.Empty);
+        Ui.Call(list, "xx_Click", Ui.Field<Button>(list, "xx"), EventArgs.Empty);
         Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7 }, Ids(list).OrderBy(i => i));
         form.Dispose();
     }
@@ -100,16 +66,16 @@ public class PurchaseOrderTests
         Orders("(1,'P1','2026-01-01',1,1,1),(2,'P2','2026-01-02',0,1,1),(3,'P3','2026-01-03',0,2,1)");
         Form form;
         RecordListControl list = OpenPoList(out form);
-        Assert.True(Get<RadioButton>(list, "cbCloseOrders").Checked);
+        Assert.True(Ui.Field<RadioButton>(list, "cbCloseOrders").Checked);
         Assert.Equal(new[] { 1 }, Ids(list));
-        Assert.False(Get<ToolStripMenuItem>(list, "cmAddComment").Available);
+        Assert.False(Ui.Field<ToolStripMenuItem>(list, "cmAddComment").Available);
 
-        Get<RadioButton>(list, "cbAllOrders").Checked = true;
+        Ui.Field<RadioButton>(list, "cbAllOrders").Checked = true;
         Assert.Equal(new[] { 2, 3 }, Ids(list).OrderBy(i => i));
-        Assert.True(Get<ToolStripMenuItem>(list, "cmAddComment").Available);
+        Assert.True(Ui.Field<ToolStripMenuItem>(list, "cmAddComment").Available);
 
-        Get<ComboPicker>(list, "cbCategoryFilter").subSetSelectIndex(1);
-        Call(list, "btnFilter4Ok_Click", null, EventArgs.Empty);
+        Ui.Field<ComboPicker>(list, "cbCategoryFilter").subSetSelectIndex(1);
+        Ui.Call(list, "btnFilter4Ok_Click", null, EventArgs.Empty);
         Assert.Equal(new[] { 3 }, Ids(list));
         form.Dispose();
     }
@@ -121,15 +87,15 @@ public class PurchaseOrderTests
         Db.Execute("insert into poitems (poid) values (1), (2), (2)");
         Form form;
         RecordListControl list = OpenPoList(out form);
-        Get<RadioButton>(list, "cbAllOrders").Checked = true;
+        Ui.Field<RadioButton>(list, "cbAllOrders").Checked = true;
 
         Dgv(list).CurrentCell = Dgv(list)[2, Ids(list).IndexOf(1)];
-        AnswerYes(() => Call(list, "cmAddComment_Click", null, EventArgs.Empty));
+        Ui.AnsweringDialogs(DialogResult.Yes, () => Ui.Call(list, "cmAddComment_Click", null, EventArgs.Empty));
         Assert.Equal("1", Db.Scalar("select isapproved from po where id = 1").ToString());
         Assert.Equal(new[] { 2 }, Ids(list));
 
         Dgv(list).CurrentCell = Dgv(list)[2, 0];
-        AnswerYes(() => Call(list, "cmSplit_Click", null, EventArgs.Empty));
+        Ui.AnsweringDialogs(DialogResult.Yes, () => Ui.Call(list, "cmSplit_Click", null, EventArgs.Empty));
         Assert.Equal("0", Db.Scalar("select count(*) from po where id = 2").ToString());
         Assert.Equal("0", Db.Scalar("select count(*) from poitems where poid = 2").ToString());
         Assert.Equal("1", Db.Scalar("select count(*) from poitems").ToString());
@@ -144,12 +110,12 @@ public class PurchaseOrderTests
         Form form;
         RecordListControl list = OpenPoList(out form);
         Dgv(list).CurrentCell = Dgv(list)[2, 0];
-        Call(list, "cmDocument_Click", null, EventArgs.Empty);
+        Ui.Call(list, "cmDocument_Click", null, EventArgs.Empty);
         EditPanel panel = Assert.IsType<EditPanel>(list.Controls[0]);
         Assert.Contains("z_po_P1", AppHelpers.RecordLocks);
 
-        Button close = Get<Button>(panel, "closeButton");
-        Assert.True(Get<Panel>(panel, "titlePanel").ClientRectangle.Contains(close.Bounds));
+        Button close = Ui.Field<Button>(panel, "closeButton");
+        Assert.True(Ui.Field<Panel>(panel, "titlePanel").ClientRectangle.Contains(close.Bounds));
         close.PerformClick();
         Assert.DoesNotContain("z_po_P1", AppHelpers.RecordLocks);
         Assert.False(list.Controls.Contains(panel));
@@ -161,13 +127,13 @@ public class PurchaseOrderTests
         LookupPanel panel = new LookupPanel(id, orderId, "t", mode);
         form = Host(panel);
         // Order lines and planned production end in a birlesik query with a hidden fragment, which can't run here.
-        Record.Exception(() => Call(panel, "timer1_Tick", null, EventArgs.Empty));
+        Record.Exception(() => Ui.Call(panel, "timer1_Tick", null, EventArgs.Empty));
         return panel;
     }
 
     static DataGridView Grid(LookupPanel panel)
     {
-        return Get<DataGridView>(panel, "grid");
+        return Ui.Field<DataGridView>(panel, "grid");
     }
 
     static void LookupRows()
@@ -209,10 +175,10 @@ public class PurchaseOrderTests
         using (Bitmap bitmap = new Bitmap(600, 200))
         using (Graphics graphics = Graphics.FromImage(bitmap))
         {
-            Call(panel, "grid_RowPostPaint", grid, new DataGridViewRowPostPaintEventArgs(grid, graphics, new Rectangle(0, 0, 600, 200),
+            Ui.Call(panel, "grid_RowPostPaint", grid, new DataGridViewRowPostPaintEventArgs(grid, graphics, new Rectangle(0, 0, 600, 200),
                 new Rectangle(0, 0, 600, 22), 0, DataGridViewElementStates.Visible, string.Empty, grid.DefaultCellStyle, true, true));
         }
-        Call(panel, "grid_CellClick", grid, new DataGridViewCellEventArgs(column, 0));
+        Ui.Call(panel, "grid_CellClick", grid, new DataGridViewCellEventArgs(column, 0));
     }
 
     [Fact]
@@ -241,14 +207,14 @@ public class PurchaseOrderTests
         Db.Execute("delete from adjuntas; insert into adjuntas (fkhistorial, adjunta, fecha) values (31, 'a.txt', '2026-01-02 03:04:05')");
         RecentPathPanel links = new RecentPathPanel(31, false);
         Form form = Host(links);
-        DataGridView grid = Get<DataGridView>(links, "linksGrid");
+        DataGridView grid = Ui.Field<DataGridView>(links, "linksGrid");
         Assert.Equal("2026-01-02 03:04:05", grid[2, 0].Value);
 
-        Call(links, "AddButton_Click", null, EventArgs.Empty);
-        Get<TextBox>(links, "pathTextBox").Text = "b.txt";
-        Button ok = Get<Button>(links, "acceptButton");
+        Ui.Call(links, "AddButton_Click", null, EventArgs.Empty);
+        Ui.Field<TextBox>(links, "pathTextBox").Text = "b.txt";
+        Button ok = Ui.Field<Button>(links, "acceptButton");
         Assert.True(ok.Visible);
-        Call(links, "AcceptButton_Click", null, EventArgs.Empty);
+        Ui.Call(links, "AcceptButton_Click", null, EventArgs.Empty);
         Assert.False(ok.Visible);
         Assert.True(links.HasChanges());
 
@@ -260,7 +226,7 @@ public class PurchaseOrderTests
 
         links = new RecentPathPanel(31, false);
         form = Host(links);
-        grid = Get<DataGridView>(links, "linksGrid");
+        grid = Ui.Field<DataGridView>(links, "linksGrid");
         Assert.Equal(new[] { "a.txt", "b.txt" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + ""));
         Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"), grid[2, 1].Value + "");
         form.Dispose();

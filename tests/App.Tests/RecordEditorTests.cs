@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -13,23 +12,6 @@ using Xunit;
 /// </summary>
 public class RecordEditorTests
 {
-    private static object Call(object target, string method, params object[] args)
-    {
-        try
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-        }
-        catch (TargetInvocationException ex)
-        {
-            throw ex.InnerException;
-        }
-    }
-
-    private static T Field<T>(object target, string name)
-    {
-        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-    }
-
     /// <summary>A new order; its first tick sets up the grid and then stops at the hidden supplier query.</summary>
     private static RecordEditor NewOrder(out DataGridView grid)
     {
@@ -37,8 +19,8 @@ public class RecordEditorTests
         RecordEditor editor = new RecordEditor(0, 1);
         Form host = new Form();
         host.Controls.Add(editor);
-        Assert.ThrowsAny<Exception>(() => Call(editor, "timer_Tick", null, null));
-        grid = Field<DataGridView>(editor, "grid");
+        Assert.ThrowsAny<Exception>(() => Ui.Call(editor, "timer_Tick", null, null));
+        grid = Ui.Field<DataGridView>(editor, "grid");
         return editor;
     }
 
@@ -54,44 +36,11 @@ public class RecordEditorTests
         search[13, 0].Value = quantity;
         search[19, 0].Value = 7;
         editor.AddRowFromTemplate(search.Rows[0]);
-        DataGridView grid = Field<DataGridView>(editor, "grid");
+        DataGridView grid = Ui.Field<DataGridView>(editor, "grid");
         // Mono inserts a replaced cell (the row button, column 3) instead of replacing it, which
         // shifts the cells written before it; the name is written again where the grid shows it.
         grid[5, grid.RowCount - 1].Value = name;
         return grid.RowCount - 1;
-    }
-
-    /// <summary>Answers the modal dialogs that a call opens, from a timer that ticks inside their loop.</summary>
-    private static List<string> Answering(Action call, Func<Form, bool> answer)
-    {
-        List<string> messages = new List<string>();
-        Timer timer = new Timer { Interval = 100 };
-        timer.Tick += delegate
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-            {
-                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                if (text != null)
-                {
-                    messages.Add((string)text.GetValue(form));
-                    form.DialogResult = DialogResult.Yes;
-                }
-                else if (!answer(form))
-                {
-                    form.DialogResult = DialogResult.Cancel;
-                }
-            }
-        };
-        timer.Start();
-        try
-        {
-            call();
-        }
-        finally
-        {
-            timer.Dispose();
-        }
-        return messages;
     }
 
     private static IEnumerable<Control> All(Control parent)
@@ -116,12 +65,12 @@ public class RecordEditorTests
     {
         DataGridView grid;
         RecordEditor editor = NewOrder(out grid);
-        TextBox charge = Field<TextBox>(editor, "txtCharge1");
+        TextBox charge = Ui.Field<TextBox>(editor, "txtCharge1");
         Func<string, char, char> press = (text, key) =>
         {
             charge.Text = text;
             KeyPressEventArgs args = new KeyPressEventArgs(key);
-            Call(editor, "amount_KeyPress", charge, args);
+            Ui.Call(editor, "amount_KeyPress", charge, args);
             return args.KeyChar;
         };
         char separator = AppHelpers.DecimalSeparator;
@@ -146,24 +95,24 @@ public class RecordEditorTests
         AppHelpers.ExportEncoding = 0;
         string path = Path.Combine(Path.GetTempPath(), "order-export-" + Guid.NewGuid().ToString("N") + ".csv");
         List<string> shown = new List<string>();
-        Answering(() => Call(editor, "btnExport_Click", null, EventArgs.Empty), form =>
+        Ui.AnsweringDialogs(() => Ui.Call(editor, "btnExport_Click", null, EventArgs.Empty), form =>
         {
             shown.Add(form.GetType().Name);
             if (form is EncodingDialog)
             {
                 All(form).OfType<ListBox>().Single().SelectedIndex = 1;
                 form.DialogResult = DialogResult.OK;
-                return true;
+                return;
             }
             ComboBox fileName = All(form).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
             Button save = All(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", string.Empty) == "Save");
             if (fileName == null || save == null)
             {
-                return false;
+                form.DialogResult = DialogResult.Cancel;
+                return;
             }
             fileName.Text = path;
             save.PerformClick();
-            return true;
         });
         // The only non-ASCII text is in row 0, so the encoding is asked for only if the scan reads it.
         Assert.Equal("EncodingDialog", shown.First());
@@ -182,12 +131,12 @@ public class RecordEditorTests
     {
         DataGridView grid;
         RecordEditor editor = NewOrder(out grid);
-        Field<TextBox>(editor, "txtNumber").Text = "0042";
+        Ui.Field<TextBox>(editor, "txtNumber").Text = "0042";
         int kept = AddLine(editor, "Bolt", "2", "1");
         grid[11, kept].Value = "0";
         int deleted = AddLine(editor, "Nut", "1", "5");
         grid.Rows[deleted].Visible = false;
-        List<string> messages = Answering(() => Assert.False((bool)Call(editor, "Save")), form => false);
+        List<string> messages = Ui.AnsweringDialogs(DialogResult.Yes, () => Assert.False((bool)Ui.Call(editor, "Save")));
         Assert.StartsWith("s-1692097024", messages.Single());
     }
 
@@ -196,9 +145,9 @@ public class RecordEditorTests
     {
         DataGridView grid;
         RecordEditor editor = NewOrder(out grid);
-        TextBox number = Field<TextBox>(editor, "txtNumber");
+        TextBox number = Ui.Field<TextBox>(editor, "txtNumber");
         number.Text = " O'Brien 7 ";
-        Assert.ThrowsAny<Exception>(() => Call(editor, "ConfirmNumberUnique"));
+        Assert.ThrowsAny<Exception>(() => Ui.Call(editor, "ConfirmNumberUnique"));
         Assert.Equal("O'Brien 7", number.Text);
     }
 
@@ -208,13 +157,13 @@ public class RecordEditorTests
         Db.Use();
         CacheSettingsPanel settings = new CacheSettingsPanel();
         Assert.False(AppHelpers.cwa);
-        TabControl tabs = Field<TabControl>(settings, "tabControl");
-        Assert.ThrowsAny<Exception>(() => Call(settings, "LoadTimer_Tick", null, EventArgs.Empty));
-        Assert.DoesNotContain(Field<TabPage>(settings, "currenciesTab"), tabs.TabPages.Cast<TabPage>());
-        Assert.DoesNotContain(Field<TabPage>(settings, "permissionsTab"), tabs.TabPages.Cast<TabPage>());
-        Call(settings, "ResetChangeFlags");
+        TabControl tabs = Ui.Field<TabControl>(settings, "tabControl");
+        Assert.ThrowsAny<Exception>(() => Ui.Call(settings, "LoadTimer_Tick", null, EventArgs.Empty));
+        Assert.DoesNotContain(Ui.Field<TabPage>(settings, "currenciesTab"), tabs.TabPages.Cast<TabPage>());
+        Assert.DoesNotContain(Ui.Field<TabPage>(settings, "permissionsTab"), tabs.TabPages.Cast<TabPage>());
+        Ui.Call(settings, "ResetChangeFlags");
         Assert.False(settings.HasPendingChanges());
-        Field<TextBox>(settings, "companyNameTextBox").Text = "Acme";
+        Ui.Field<TextBox>(settings, "companyNameTextBox").Text = "Acme";
         Assert.True(settings.HasPendingChanges());
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,35 +14,23 @@ public class StockDefinitionTests
         "yknTextBox", "dhlTextBox", "stockCodeTextBox", "marginTextBox", "manufacturerCodeComboBox", "detailedDescriptionTextBox",
     };
 
-    private static object Call(object target, string method, params object[] args)
-    {
-        return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-    }
-
-    private static Control Field(RecordEditor2 editor, string name)
-    {
-        return (Control)typeof(RecordEditor2).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
-    }
-
     /// <summary>The editor as RecordGridPanel opens it (id -1: its New button), loaded as its first timer tick loads it.</summary>
     private static RecordEditor2 Open(int kind, int id)
     {
         Db.Use();
         RecordGridPanel panel = new RecordGridPanel(kind);
-        if (id < 0) Call(panel, "NewButton_Click", null, EventArgs.Empty);
-        else Call(panel, "OpenEditor", id);
+        if (id < 0) Ui.Call(panel, "NewButton_Click", null, EventArgs.Empty);
+        else Ui.Call(panel, "OpenEditor", id);
         RecordEditor2 editor = panel.Controls.OfType<RecordEditor2>().Last();
-        Call(editor, "LoadTimer_Tick", null, EventArgs.Empty);
+        Ui.Call(editor, "LoadTimer_Tick", null, EventArgs.Empty);
         return editor;
     }
 
-    /// <summary>Clicks save; a failed save shows a message box, which would block, so it runs aside and must end.</summary>
+    /// <summary>Clicks save; a failed save shows a message box, which is answered, and the test fails on it.</summary>
     private static void Save(RecordEditor2 editor)
     {
-        Thread thread = new Thread(() => Call(editor, "SaveButton_Click", null, EventArgs.Empty)) { IsBackground = true };
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
-        Assert.True(thread.Join(30000), "the save showed an error message");
+        List<string> messages = Ui.AnsweringDialogs(() => Ui.Call(editor, "SaveButton_Click", null, EventArgs.Empty));
+        Assert.False(messages.Count > 0, "the save showed an error message");
     }
 
     private static string Value(string field, string tag)
@@ -59,12 +46,12 @@ public class StockDefinitionTests
     {
         string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
         RecordEditor2 editor = Open(kind, -1);
-        foreach (string field in Fields) Field(editor, field).Text = Value(field, tag);
+        foreach (string field in Fields) Ui.Field<Control>(editor, field).Text = Value(field, tag);
         Save(editor);
         Assert.True(editor.recordId > 0);
 
         RecordEditor2 loaded = Open(listedAs, editor.recordId);
-        foreach (string field in Fields) Assert.Equal(Value(field, tag), Field(loaded, field).Text);
+        foreach (string field in Fields) Assert.Equal(Value(field, tag), Ui.Field<Control>(loaded, field).Text);
     }
 
     [Fact]
@@ -72,20 +59,20 @@ public class StockDefinitionTests
     {
         string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
         RecordEditor2 editor = Open(2, -1);
-        foreach (string field in Fields) Field(editor, field).Text = Value(field, tag);
+        foreach (string field in Fields) Ui.Field<Control>(editor, field).Text = Value(field, tag);
         Save(editor);
 
         RecordEditor2 edited = Open(2, editor.recordId);
-        Field(edited, "kmTextBox").Text = "km2" + tag;
-        Field(edited, "marginTextBox").Text = "20";
-        Field(edited, "manufacturerCodeComboBox").Text = "XYZ";
+        Ui.Field<Control>(edited, "kmTextBox").Text = "km2" + tag;
+        Ui.Field<Control>(edited, "marginTextBox").Text = "20";
+        Ui.Field<Control>(edited, "manufacturerCodeComboBox").Text = "XYZ";
         Save(edited);
 
         RecordEditor2 loaded = Open(2, editor.recordId);
         foreach (string field in Fields)
         {
             string expected = field == "kmTextBox" ? "km2" + tag : field == "marginTextBox" ? "20" : field == "manufacturerCodeComboBox" ? "XYZ" : Value(field, tag);
-            Assert.Equal(expected, Field(loaded, field).Text);
+            Assert.Equal(expected, Ui.Field<Control>(loaded, field).Text);
         }
         Assert.Equal(1L, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM cari_list WHERE aktif = 1 AND uretici_kodu = 'XYZ'")));
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -23,28 +22,15 @@ public class StockTests
     {
         var editor = new TransactionEditor(item, Hall, move);
         new Panel().Controls.Add(editor);
-        Call(editor, "T1Tick");
+        Ui.Call(editor, "T1Tick", null, EventArgs.Empty);
         return editor;
     }
 
-    static T Get<T>(TransactionEditor editor, string name)
-    {
-        return (T)typeof(TransactionEditor).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
-    }
-
-    static void Call(TransactionEditor editor, string name, params object[] args)
-    {
-        if (args.Length == 0) args = new object[] { null, EventArgs.Empty };
-        typeof(TransactionEditor).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, args);
-    }
-
-    // A failed save shows its message box; it is closed after a while, so the test fails instead of waiting.
+    // A failed save shows its message box; it is closed, so the test fails instead of waiting.
     static void Save(TransactionEditor editor)
     {
-        bool failed = false;
-        using (new System.Threading.Timer(_ => { foreach (Form f in Application.OpenForms) { failed = true; f.BeginInvoke(new Action(f.Close)); } }, null, 3000, -1))
-            Call(editor, "BtnOKClick");
-        Assert.False(failed, "the save showed its failure message");
+        var messages = Ui.AnsweringDialogs(() => Ui.Call(editor, "BtnOKClick", null, EventArgs.Empty));
+        Assert.False(messages.Count > 0, "the save showed its failure message");
     }
 
     static void Pick(ComboPicker picker, int locationId)
@@ -78,14 +64,14 @@ public class StockTests
         if (before != null) Db.Execute("insert into inv_item_in_stocks (Reference, itemindex, qty) values (" + item + ", " + Yard + ", " + before + ")");
         var editor = Open(item, false);
         // The location button opens the location choice, and its OK takes the picked one.
-        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Button>(editor, "btnSave"), new object[] { EventArgs.Empty });
-        Assert.True(Get<Panel>(editor, "panLocate").Visible);
-        Pick(Get<ComboPicker>(editor, "cmbFrom"), Yard);
-        Call(editor, "BtnFromClick");
-        Get<RadioButton>(editor, mode).Checked = true;
-        Get<TextBox>(editor, "txtValue").Text = input;
-        Get<TextBox>(editor, "txtDescr").Text = "count";
-        Get<TextBox>(editor, "txtQtyUser").Text = "box 3";
+        Ui.Call(Ui.Field<Button>(editor, "btnSave"), "OnClick", EventArgs.Empty);
+        Assert.True(Ui.Field<Panel>(editor, "panLocate").Visible);
+        Pick(Ui.Field<ComboPicker>(editor, "cmbFrom"), Yard);
+        Ui.Call(editor, "BtnFromClick", null, EventArgs.Empty);
+        Ui.Field<RadioButton>(editor, mode).Checked = true;
+        Ui.Field<TextBox>(editor, "txtValue").Text = input;
+        Ui.Field<TextBox>(editor, "txtDescr").Text = "count";
+        Ui.Field<TextBox>(editor, "txtQtyUser").Text = "box 3";
         Save(editor);
         Assert.Equal(after, Convert.ToDouble(Level(item, Yard)));
         Assert.Equal(move + "|count|box 3|7", Moves(item));
@@ -98,11 +84,11 @@ public class StockTests
         const int item = 4201;
         Db.Execute("insert into inv_item_in_stocks (Reference, itemindex, qty) values (" + item + ", " + Hall + ", 10)");
         var editor = Open(item, true);
-        Pick(Get<ComboPicker>(editor, "cmbTo"), Hall);
-        Pick(Get<ComboPicker>(editor, "cmbFrom"), Yard);
-        Call(editor, "BtnFromClick");
-        Assert.True(Get<Panel>(editor, "panDetail").Enabled);
-        Get<TextBox>(editor, "txtValue").Text = "6";
+        Pick(Ui.Field<ComboPicker>(editor, "cmbTo"), Hall);
+        Pick(Ui.Field<ComboPicker>(editor, "cmbFrom"), Yard);
+        Ui.Call(editor, "BtnFromClick", null, EventArgs.Empty);
+        Assert.True(Ui.Field<Panel>(editor, "panDetail").Enabled);
+        Ui.Field<TextBox>(editor, "txtValue").Text = "6";
         Save(editor);
         Assert.Equal(4d, Convert.ToDouble(Level(item, Hall)));
         Assert.Equal(6d, Convert.ToDouble(Level(item, Yard)));
@@ -114,15 +100,15 @@ public class StockTests
     public void QuantityBoxTakesDigitsAndOneDecimalSeparatorOnly()
     {
         var editor = Open(4301, false);
-        var box = Get<TextBox>(editor, "txtValue");
-        Func<char, char> press = c => { var e = new KeyPressEventArgs(c); Call(editor, "TxtValueKeyPress", box, e); return e.KeyChar; };
+        var box = Ui.Field<TextBox>(editor, "txtValue");
+        Func<char, char> press = c => { var e = new KeyPressEventArgs(c); Ui.Call(editor, "TxtValueKeyPress", box, e); return e.KeyChar; };
         Assert.Equal('\0', press('a'));
         Assert.Equal('\0', press('-'));
         Assert.Equal('4', press('4'));
         box.Text = "4" + AppHelpers.DecimalSeparator;
         Assert.Equal('\0', press(AppHelpers.DecimalSeparator));
         box.Text = "4" + AppHelpers.DecimalSeparator + "5";
-        Call(editor, "TxtValueLeave");
+        Ui.Call(editor, "TxtValueLeave", null, EventArgs.Empty);
         Assert.Equal("4.5", box.Text);
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,18 +23,14 @@ public class TransactionImportTests : IDisposable
         ItemEditor editor;
         CsvImportPanel panel = Open(container, out editor);
         Pick(panel, Csv("Bolt,1001,ACME,4\nNut,1002,ACME,2.5\n"), 1);
-        Combo(panel, "nameComboBox").SelectedIndex = 0;
-        Combo(panel, "orderIdComboBox").SelectedIndex = 1;
-        Combo(panel, "manufacturerComboBox").SelectedIndex = 2;
-        Combo(panel, "quantityComboBox").SelectedIndex = 3;
-        Click(panel, "importButton");
+        ImportNameOrderIdManufacturerAndQuantity(panel);
 
         Assert.Contains("Import done.", messages);
-        Assert.Equal("transaction name", Get<DataGridView>(panel, "importGrid").Columns[0].HeaderText);
+        Assert.Equal("transaction name", Ui.Field<DataGridView>(panel, "importGrid").Columns[0].HeaderText);
         Assert.Equal("1 6 ACME", Db.Scalar("SELECT CONCAT(COUNT(*), ' ', MIN(ITEMTYPE), ' ', MIN(MFR)) FROM MRPITEM WHERE NAME='Bolt' AND ORDERREF='1001'"));
         Assert.Equal("Bolt 4 1,Nut 2.5 2", Links(container));
         // The editor takes the recalculated unit price (0 here: the price columns are hidden SQL).
-        Assert.NotEqual(string.Empty, Get<TextBox>(editor, "tbAmount").Text);
+        Assert.NotEqual(string.Empty, Ui.Field<TextBox>(editor, "tbAmount").Text);
     }
 
     [Fact]
@@ -46,11 +41,7 @@ public class TransactionImportTests : IDisposable
         ItemEditor editor;
         CsvImportPanel panel = Open(container, out editor);
         Pick(panel, Csv("Washer,2001,ACME,3\n"), 1);
-        Combo(panel, "nameComboBox").SelectedIndex = 0;
-        Combo(panel, "orderIdComboBox").SelectedIndex = 1;
-        Combo(panel, "manufacturerComboBox").SelectedIndex = 2;
-        Combo(panel, "quantityComboBox").SelectedIndex = 3;
-        Click(panel, "importButton");
+        ImportNameOrderIdManufacturerAndQuantity(panel);
 
         Assert.DoesNotContain(messages, m => m.StartsWith("Matching transactions were not found"));
         Assert.Equal(1L, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM MRPITEM WHERE NAME='Washer'")));
@@ -64,10 +55,10 @@ public class TransactionImportTests : IDisposable
         ItemEditor editor;
         CsvImportPanel panel = Open(container, out editor);
         Pick(panel, Csv("Name;Level\nKit;0\nScrew;1\nPin;1\n"), 2);
-        Get<CheckBox>(panel, "headerRowCheckBox").Checked = true;
-        Combo(panel, "nameComboBox").SelectedIndex = 0;
-        Combo(panel, "relatedComboBox").SelectedIndex = 2;
-        Click(panel, "importButton");
+        Ui.Field<CheckBox>(panel, "headerRowCheckBox").Checked = true;
+        Ui.Field<ComboBox>(panel, "nameComboBox").SelectedIndex = 0;
+        Ui.Field<ComboBox>(panel, "relatedComboBox").SelectedIndex = 2;
+        Ui.Call(panel, "ImportButton_Click", null, EventArgs.Empty);
 
         Assert.Contains("Import done.", messages);
         Assert.Equal("Kit 0 1", Links(container));
@@ -85,10 +76,10 @@ public class TransactionImportTests : IDisposable
         Pick(panel, Csv("A;1\n\"B;2\nC;3\n"), 2);
         Assert.Contains("Error while parsing file. Line 2 cannot be parsed using the current Delimiters.", messages);
 
-        Click(panel, "clearButton");
+        Ui.Call(panel, "ClearButton_Click", null, EventArgs.Empty);
         Pick(panel, Csv("Bolt,1001,ACME,4\n"), 1);
-        Assert.Equal(4 + 3, Get<DataGridView>(panel, "importGrid").ColumnCount);
-        Assert.Equal("Bolt", Get<DataGridView>(panel, "importGrid")[0, 0].Value);
+        Assert.Equal(4 + 3, Ui.Field<DataGridView>(panel, "importGrid").ColumnCount);
+        Assert.Equal("Bolt", Ui.Field<DataGridView>(panel, "importGrid")[0, 0].Value);
     }
 
     public void Dispose()
@@ -100,10 +91,7 @@ public class TransactionImportTests : IDisposable
     private CsvImportPanel Open(int itemId, out ItemEditor editor)
     {
         Db.Use();
-        if (AppHelpers.MainForm == null)
-        {
-            new MainForm();
-        }
+        Ui.EnsureMainWindow();
         host = new Form();
         editor = new ItemEditor(itemId, 0);
         host.Controls.Add(editor);
@@ -111,14 +99,14 @@ public class TransactionImportTests : IDisposable
         answerer.Tick += Answer;
         answerer.Start();
         host.Show();
-        Click(editor, "btnImport");
+        Ui.Call(editor, "btnImport_Click", null, EventArgs.Empty);
         CsvImportPanel panel = null;
         foreach (Control c in editor.Controls)
         {
             panel = panel ?? c as CsvImportPanel;
         }
         Assert.NotNull(panel);
-        for (int i = 0; i < 20 && Get<TextBox>(panel, "itemNameTextBox").Text == string.Empty; i++)
+        for (int i = 0; i < 20 && Ui.Field<TextBox>(panel, "itemNameTextBox").Text == string.Empty; i++)
         {
             Application.DoEvents();
             System.Threading.Thread.Sleep(20);
@@ -134,18 +122,18 @@ public class TransactionImportTests : IDisposable
             string kind = form.GetType().Name;
             if (kind == "MessageBoxForm")
             {
-                messages.Add((string)Field(form, "msgbox_text"));
-                MessageBoxButtons buttons = (MessageBoxButtons)Field(form, "msgbox_buttons");
+                messages.Add(Ui.Field<string>(form, "msgbox_text"));
+                MessageBoxButtons buttons = Ui.Field<MessageBoxButtons>(form, "msgbox_buttons");
                 form.DialogResult = buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
                 return;
             }
             if (kind == "DialogForm" && pickPath != null)
             {
-                object dialog = Field(form, "owner");
-                ((ComboBox)Field(dialog, "fileTypeComboBox")).SelectedIndex = pickFilter - 1;
-                ((ComboBox)Field(dialog, "fileNameComboBox")).Text = pickPath;
+                object dialog = Ui.Field<object>(form, "owner");
+                Ui.Field<ComboBox>(dialog, "fileTypeComboBox").SelectedIndex = pickFilter - 1;
+                Ui.Field<ComboBox>(dialog, "fileNameComboBox").Text = pickPath;
                 pickPath = null;
-                ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                Ui.Field<Button>(dialog, "openSaveButton").PerformClick();
                 return;
             }
         }
@@ -156,7 +144,17 @@ public class TransactionImportTests : IDisposable
         messages.Clear();
         pickPath = path;
         pickFilter = filterIndex;
-        Click(panel, "startImportButton");
+        Ui.Call(panel, "StartImportButton_Click", null, EventArgs.Empty);
+    }
+
+    // Maps the four columns of the comma files (name, order id, manufacturer, quantity) and imports them.
+    private static void ImportNameOrderIdManufacturerAndQuantity(CsvImportPanel panel)
+    {
+        Ui.Field<ComboBox>(panel, "nameComboBox").SelectedIndex = 0;
+        Ui.Field<ComboBox>(panel, "orderIdComboBox").SelectedIndex = 1;
+        Ui.Field<ComboBox>(panel, "manufacturerComboBox").SelectedIndex = 2;
+        Ui.Field<ComboBox>(panel, "quantityComboBox").SelectedIndex = 3;
+        Ui.Call(panel, "ImportButton_Click", null, EventArgs.Empty);
     }
 
     private static int NewContainer()
@@ -178,36 +176,5 @@ public class TransactionImportTests : IDisposable
         string path = Path.GetTempFileName() + ".csv";
         File.WriteAllText(path, text);
         return path;
-    }
-
-    private static void Click(Control owner, string button)
-    {
-        string handler = char.ToUpper(button[0]) + button.Substring(1) + "_Click";
-        MethodInfo method = owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                            ?? owner.GetType().GetMethod(button + "_Click", BindingFlags.Instance | BindingFlags.NonPublic);
-        method.Invoke(owner, new object[] { null, EventArgs.Empty });
-    }
-
-    private static ComboBox Combo(Control owner, string name)
-    {
-        return Get<ComboBox>(owner, name);
-    }
-
-    private static T Get<T>(object owner, string name)
-    {
-        return (T)Field(owner, name);
-    }
-
-    private static object Field(object owner, string name)
-    {
-        for (Type t = owner.GetType(); t != null; t = t.BaseType)
-        {
-            FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            if (field != null)
-            {
-                return field.GetValue(owner);
-            }
-        }
-        throw new MissingFieldException(owner.GetType().Name, name);
     }
 }

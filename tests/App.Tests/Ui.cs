@@ -6,9 +6,15 @@ using System.Windows.Forms;
 /// <summary>Reaches a screen's private controls and handlers, and answers the message boxes a handler shows.</summary>
 public static class Ui
 {
+    /// <summary>A field of owner's class or of a class it derives from.</summary>
     public static T Field<T>(object owner, string name)
     {
-        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        return (T)FindField(owner, name).GetValue(owner);
+    }
+
+    public static void SetField(object owner, string name, object value)
+    {
+        FindField(owner, name).SetValue(owner, value);
     }
 
     public static object Call(object owner, string name, params object[] args)
@@ -23,11 +29,35 @@ public static class Ui
         }
     }
 
+    /// <summary>Makes the main window once: the screens tell it of the records they make.</summary>
+    public static void EnsureMainWindow()
+    {
+        if (AppHelpers.MainForm == null)
+        {
+            new MainForm();
+        }
+    }
+
     /// <summary>
     /// Runs the action; every message box or dialog it opens (other than the ones open before) is
-    /// answered with Enter's default and its text recorded.
+    /// closed and its text recorded.
     /// </summary>
     public static List<string> AnsweringDialogs(Action action)
+    {
+        return AnsweringDialogs(action, form => form.Close());
+    }
+
+    /// <summary>Runs the action, answering every message box or dialog it opens with answer; gives their texts.</summary>
+    public static List<string> AnsweringDialogs(DialogResult answer, Action action)
+    {
+        return AnsweringDialogs(action, form => form.DialogResult = answer);
+    }
+
+    /// <summary>
+    /// Runs the action; every message box or dialog it opens (other than the ones open before) has its
+    /// text recorded and is handed to answer, from a timer that ticks inside the dialog's loop.
+    /// </summary>
+    public static List<string> AnsweringDialogs(Action action, Action<Form> answer)
     {
         var before = new HashSet<Form>();
         foreach (Form form in Application.OpenForms)
@@ -42,8 +72,8 @@ public static class Ui
             {
                 if (!before.Contains(form) && form.Visible && form.Modal)
                 {
-                    texts.Add(AllText(form));
-                    form.Close();
+                    texts.Add(MessageText(form));
+                    answer(form);
                 }
             }
         };
@@ -59,6 +89,19 @@ public static class Ui
         return texts;
     }
 
+    private static FieldInfo FindField(object owner, string name)
+    {
+        for (Type type = owner.GetType(); type != null; type = type.BaseType)
+        {
+            FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (field != null)
+            {
+                return field;
+            }
+        }
+        throw new MissingFieldException(owner.GetType().Name, name);
+    }
+
     private static IEnumerable<Form> EnumerateForms()
     {
         foreach (Form form in Application.OpenForms)
@@ -67,19 +110,10 @@ public static class Ui
         }
     }
 
-    private static string AllText(Control control)
+    /// <summary>A message box's message (Mono's message box draws its text itself), or another dialog's caption.</summary>
+    private static string MessageText(Form form)
     {
-        string text = control.Text;
-        // Mono's message box draws its text itself.
-        FieldInfo message = control.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-        if (message != null)
-        {
-            text += "\n" + message.GetValue(control);
-        }
-        foreach (Control child in control.Controls)
-        {
-            text += "\n" + AllText(child);
-        }
-        return text;
+        FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+        return message == null ? form.Text : (string)message.GetValue(form);
     }
 }
