@@ -77,4 +77,14 @@ public class MainWindowTests
             Assert.Equal(new[] { third, first }, form.CaptionBars);
         }
     }
+
+    [Fact]
+    public void ClosingTheMainWindowWritesTheSettings()
+    {
+        System.IO.File.Delete(AppHelpers.UserConfigPath);
+        var form = NewMainWindow();
+        SettingsStore.SetValue("closing", "kept");
+        Ui.AnsweringDialogs(() => { form.Show(); form.Close(); });
+        Assert.Contains("closing = kept", System.IO.File.ReadAllText(AppHelpers.UserConfigPath));
+    }
 }
