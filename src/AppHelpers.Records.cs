@@ -304,16 +304,15 @@ public static partial class AppHelpers
     // Caches rebuilt after saves
     // ---------------------------------------------------------------------------------------
 
-    private static readonly List<Quote> currencyCache = new List<Quote>();
     private static DataTable stockDefinitionCache = new DataTable();
 
     /// <summary>
-    /// Rebuilds the cached currencies (code, name, rate) from the currency table, with the query
-    /// and columns the settings screen lists them with.
+    /// Reloads the currency rates (myConvFactors: currency id -> rate) from the currency table,
+    /// with the query and columns the settings screen lists the currencies with.
     /// </summary>
     public static void ebp()
     {
-        List<Quote> quotes = new List<Quote>();
+        Dictionary<int, double> rates = new Dictionary<int, double>();
         IDbConnection connection = DatabaseHelper.Connect();
         try
         {
@@ -322,11 +321,7 @@ public static partial class AppHelpers
             IDataReader reader = command.ExecuteReader();
             while (reader.Read())
             {
-                Quote quote;
-                quote.Code = string.Concat(reader[StringDecoder.Lookup(-1692011491)]);
-                quote.Symbol = string.Concat(reader[StringDecoder.Lookup(-1692126483)]);
-                quote.Amount = ParseNumber(string.Concat(reader[StringDecoder.Lookup(-1692126468)]));
-                quotes.Add(quote);
+                rates[(int)ParseNumber(string.Concat(reader[StringDecoder.Lookup(-1692126498)]))] = ParseNumber(string.Concat(reader[StringDecoder.Lookup(-1692126468)]));
             }
 
             reader.Close();
@@ -338,11 +333,7 @@ public static partial class AppHelpers
         }
 
         DatabaseHelper.CloseConnection(connection);
-        lock (currencyCache)
-        {
-            currencyCache.Clear();
-            currencyCache.AddRange(quotes);
-        }
+        myConvFactors = rates;
     }
 
     /// <summary>

@@ -83,6 +83,8 @@ public class MainForm : Form
     {
         AppHelpers.MainForm = this;
         AppHelpers.LoadLicenseState();
+        // The currency rates the cost calculations convert with.
+        AppHelpers.ebp();
         this.InitializeComponent();
     }
 
