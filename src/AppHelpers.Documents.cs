@@ -28,18 +28,6 @@ public static partial class AppHelpers
     public sealed class ChangeNotices
     {
         /// <summary>
-        /// An item's stock or reservation changed: every open item list queues it for a refresh
-        /// (done when the list comes to the front).
-        /// </summary>
-        public void ItemChanged(int itemId)
-        {
-            foreach (newMRP.Items items in OpenScreens<newMRP.Items>())
-            {
-                items.ItemChanged = itemId;
-            }
-        }
-
-        /// <summary>
         /// A saved job changed: every open work-order list queues its row for a reload.
         /// </summary>
         public void RecordChanged(int recordId)

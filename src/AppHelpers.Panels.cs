@@ -331,7 +331,7 @@ public static partial class AppHelpers
             }
             levels[itemId] = byLocation;
             totals[itemId] = total;
-            Changes.ItemChanged(itemId);
+            MainForm.ItemChanged(itemId);
         }
 
         internal void SetTotal(int itemId, double total)

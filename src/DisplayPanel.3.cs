@@ -355,7 +355,7 @@ public sealed partial class DisplayPanel : UserControl
             itemNumber = (int) AppHelpers.ParseNumber($"{itemsGrid[2, row].Value}");
 
             AppHelpers.UpdateItemStock(connection, itemNumber);
-            AppHelpers.Changes.ItemChanged(itemNumber);
+            AppHelpers.MainForm.ItemChanged(itemNumber);
         }
 
         DatabaseHelper.CloseConnection(connection);
@@ -805,7 +805,7 @@ public sealed partial class DisplayPanel : UserControl
                     reader.Close();
                 }
 
-                AppHelpers.Changes.ItemChanged(itemNumber);
+                AppHelpers.MainForm.ItemChanged(itemNumber);
             }
 
             // This statement runs only after every row has been processed. It is committed

@@ -10,6 +10,7 @@ public class StockTests
     public StockTests()
     {
         Db.Use();
+        Ui.EnsureMainWindow();
         AppHelpers.WorkingID = 7;
         Db.Execute("insert into pr_locations (code, name, p_locationto, p_description, p_master, p_do) select 'H', 'Hall', 901, '', 0, 1"
                    + " from dual where not exists (select 1 from pr_locations where p_locationto = 901)");
