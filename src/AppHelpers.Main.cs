@@ -191,7 +191,17 @@ public static partial class AppHelpers
 	/// </summary>
 	public static string GetDatabaseVersion()
 	{
-		IDbConnection connection = DatabaseHelper.Connect();
+		IDbConnection connection;
+		try
+		{
+			connection = DatabaseHelper.Connect();
+		}
+		catch (Exception ex)
+		{
+			// A provider that can't even be created (Jet under Mono) fails like a closed database.
+			DatabaseHelper.LastError = ex.Message;
+			connection = null;
+		}
 		if (connection == null)
 		{
 			DatabaseError = true;
