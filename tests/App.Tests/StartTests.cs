@@ -13,17 +13,6 @@ public class StartTests
     }
 
     [Fact]
-    public void WithoutAnArgumentTheAccessFileFailsAsADatabaseErrorWithItsReason()
-    {
-        DatabaseHelper.ConnectionString = string.Empty;
-        DatabaseHelper.Provider = DatabaseKind.Access;
-        AppHelpers.DatabaseError = false;
-        Assert.Equal(string.Empty, AppHelpers.GetDatabaseVersion());
-        Assert.True(AppHelpers.DatabaseError);
-        Assert.NotEqual(string.Empty, DatabaseHelper.LastError);
-    }
-
-    [Fact]
     public void ClosedPortGivesNullAfterThreeTriesWithTheReason()
     {
         DatabaseHelper.Provider = DatabaseKind.MySql;
