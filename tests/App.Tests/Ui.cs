@@ -34,6 +34,7 @@ public static class Ui
     {
         if (AppHelpers.MainForm == null)
         {
+            Db.Use();
             new MainForm();
         }
     }
