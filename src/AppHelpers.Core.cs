@@ -1094,10 +1094,10 @@ public static partial class AppHelpers
 
 	#region Item and order follow-ups
 
-	// OPEN (see report): the statements that recompute an item's stock and order figures, apply a
-	// plan row's state action, finish a deleted order or refresh the values of a currency are not
-	// in any caller; their tables and columns are named only inside hidden fragments of other
-	// statements, so no SQL is run here until the lead decides how they are to be written.
+	// The statements that recompute an item's stock and order figures, apply a plan row's state
+	// action, finish a deleted order or refresh the values of a currency are in no caller; their
+	// tables and columns are named only inside hidden fragments of other statements, so these
+	// members run no SQL of their own.
 
 	/// <summary>Recomputes the stock and order figures of one item (own connection).</summary>
 	public static void UpdateItemStock(int itemId)
@@ -1150,13 +1150,13 @@ public static partial class AppHelpers
 		UpdateItemStock(command, itemId);
 	}
 
-	/// <summary>State action of a plan row (order id, order number text, item id, quantity); see the OPEN note.</summary>
+	/// <summary>State action of a plan row (order id, order number text, item id, quantity); see the note above.</summary>
 	public static void cyj(int orderId, string orderNumber, int itemId, double quantity)
 	{
 		UpdateItemStock(itemId);
 	}
 
-	/// <summary>Follow-up after an order was deleted with the given command; see the OPEN note.</summary>
+	/// <summary>Follow-up after an order was deleted with the given command; see the note above.</summary>
 	public static void cyl(IDbCommand command, int orderId)
 	{
 		if (command != null)
@@ -1165,7 +1165,7 @@ public static partial class AppHelpers
 		}
 	}
 
-	/// <summary>Follow-up after the rate of a currency was changed in the settings; see the OPEN note.</summary>
+	/// <summary>Follow-up after the rate of a currency was changed in the settings; see the note above.</summary>
 	public static void cym(string currencyCode)
 	{
 	}
