@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Drawing.Printing;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -802,8 +801,9 @@ public static partial class AppHelpers
 	#region Printing a grid
 
 	/// <summary>
-	/// Prints the visible rows and columns of a grid as a plain list, after a print preview.
-	/// Title and subtitle head the first page when given; columns are scaled to the page width.
+	/// Shows the print preview of the visible rows and columns of a grid as a plain list (see
+	/// PrintPreviewForm), title and subtitle on top, columns scaled to the page width; the list is
+	/// printed from the preview.
 	/// </summary>
 	public static void PrintGrid(DataGridView grid, string title, string subtitle)
 	{
@@ -811,100 +811,13 @@ public static partial class AppHelpers
 		{
 			return;
 		}
-		List<DataGridViewColumn> columns = grid.Columns.Cast<DataGridViewColumn>()
-			.Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
-		List<DataGridViewRow> rows = grid.Rows.Cast<DataGridViewRow>()
-			.Where(r => r.Visible && !r.IsNewRow).ToList();
-		if (columns.Count == 0)
+		PrintPreviewForm preview = new PrintPreviewForm();
+		preview.Visible = false;
+		if (grid.Parent != null)
 		{
-			return;
+			grid.Parent.Controls.Add(preview);
 		}
-		int nextRow = 0;
-		int page = 0;
-		using (PrintDocument document = new PrintDocument())
-		using (Font textFont = new Font(ThemeFontFamily(), 8f))
-		using (Font headFont = new Font(ThemeFontFamily(), 8f, FontStyle.Bold))
-		using (Font titleFont = new Font(ThemeFontFamily(), 12f, FontStyle.Bold))
-		{
-			document.DocumentName = string.IsNullOrEmpty(title) ? grid.Name : title;
-			document.BeginPrint += delegate { nextRow = 0; page = 0; };
-			document.PrintPage += delegate(object sender, PrintPageEventArgs e)
-			{
-				page++;
-				Rectangle area = e.MarginBounds;
-				Graphics g = e.Graphics;
-				float y = area.Top;
-				if (page == 1)
-				{
-					if (!string.IsNullOrEmpty(title))
-					{
-						g.DrawString(title, titleFont, Brushes.Black, area.Left, y);
-						y += titleFont.GetHeight(g) + 2;
-					}
-					if (!string.IsNullOrEmpty(subtitle))
-					{
-						g.DrawString(subtitle, textFont, Brushes.Black, area.Left, y);
-						y += textFont.GetHeight(g) + 6;
-					}
-				}
-				float total = columns.Sum(c => (float)c.Width);
-				float scale = total > area.Width ? area.Width / total : 1f;
-				float lineHeight = textFont.GetHeight(g) + 4;
-				StringFormat cellFormat = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter, LineAlignment = StringAlignment.Center };
-				// Column headers on every page.
-				float x = area.Left;
-				foreach (DataGridViewColumn column in columns)
-				{
-					RectangleF cell = new RectangleF(x, y, column.Width * scale, lineHeight);
-					g.FillRectangle(Brushes.Gainsboro, cell);
-					g.DrawString(column.HeaderText, headFont, Brushes.Black, cell, cellFormat);
-					x += cell.Width;
-				}
-				y += lineHeight;
-				g.DrawLine(Pens.Black, area.Left, y, area.Left + total * scale, y);
-				while (nextRow < rows.Count && y + lineHeight <= area.Bottom)
-				{
-					DataGridViewRow row = rows[nextRow];
-					x = area.Left;
-					foreach (DataGridViewColumn column in columns)
-					{
-						RectangleF cell = new RectangleF(x, y, column.Width * scale, lineHeight);
-						DataGridViewCell value = row.Cells[column.Index];
-						string text = value.FormattedValue is string ? (string)value.FormattedValue : Convert.ToString(value.Value);
-						StringFormat format = (StringFormat)cellFormat.Clone();
-						DataGridViewContentAlignment alignment = column.DefaultCellStyle.Alignment;
-						if (alignment == DataGridViewContentAlignment.MiddleRight || alignment == DataGridViewContentAlignment.TopRight || alignment == DataGridViewContentAlignment.BottomRight)
-						{
-							format.Alignment = StringAlignment.Far;
-						}
-						g.DrawString(text ?? string.Empty, textFont, Brushes.Black, cell, format);
-						x += cell.Width;
-					}
-					y += lineHeight;
-					nextRow++;
-				}
-				g.DrawString(page.ToString(CultureInfo.InvariantCulture), textFont, Brushes.Black, area.Right - 30, area.Bottom + 4);
-				e.HasMorePages = nextRow < rows.Count;
-			};
-			using (PrintPreviewDialog preview = new PrintPreviewDialog())
-			{
-				preview.Document = document;
-				preview.UseAntiAlias = true;
-				if (grid.FindForm() != null)
-				{
-					preview.Icon = grid.FindForm().Icon;
-				}
-				try
-				{
-					preview.ShowDialog(grid.FindForm());
-				}
-				catch (InvalidPrinterException ex)
-				{
-					// No printer installed: the preview can't lay out pages.
-					MessageBox.Show(ex.Message);
-				}
-			}
-		}
+		preview.bcf(grid, title, subtitle, true, true);
 	}
 
 	#endregion
