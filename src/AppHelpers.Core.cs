@@ -235,6 +235,15 @@ public static partial class AppHelpers
 		return escaped;
 	}
 
+	/// <summary>Adds a value parameter to the command; null is sent as DBNull.</summary>
+	public static void AddParameter(IDbCommand command, string name, object value)
+	{
+		IDbDataParameter parameter = command.CreateParameter();
+		parameter.ParameterName = name;
+		parameter.Value = value ?? DBNull.Value;
+		command.Parameters.Add(parameter);
+	}
+
 	/// <summary>
 	/// Escapes a value for a DataView.RowFilter LIKE pattern: quotes are doubled and the
 	/// wildcard and bracket characters are taken literally.

@@ -160,10 +160,7 @@ public static partial class AppHelpers
     /// </summary>
     private static string AddImportParameter(IDbCommand command, string name, object value)
     {
-        IDbDataParameter parameter = command.CreateParameter();
-        parameter.ParameterName = "@" + name;
-        parameter.Value = value;
-        command.Parameters.Add(parameter);
+        AddParameter(command, "@" + name, value);
         return DatabaseHelper.Provider == DatabaseKind.Access ? "?" : "@" + name;
     }
 }

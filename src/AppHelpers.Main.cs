@@ -333,10 +333,7 @@ public static partial class AppHelpers
 					// The file is written by the server, in its own default backup folder.
 					string file = connection.Database + "_" + stamp + ".bak";
 					command.CommandText = "BACKUP DATABASE [" + connection.Database.Replace("]", "]]") + "] TO DISK = @path";
-					IDbDataParameter parameter = command.CreateParameter();
-					parameter.ParameterName = "@path";
-					parameter.Value = file;
-					command.Parameters.Add(parameter);
+					AddParameter(command, "@path", file);
 					command.CommandTimeout = 0;
 					command.ExecuteNonQuery();
 					return "Backup: " + file;

@@ -163,7 +163,7 @@ public static partial class AppHelpers
         {
             IDbCommand command = DatabaseHelper.CreateCommand(connection);
             command.CommandText = "select name, p_description from pr_locations where p_locationto = @id";
-            PanelsSql.AddParam(command, "@id", locationId);
+            AddParameter(command, "@id", locationId);
             IDataReader reader = command.ExecuteReader();
             if (reader.Read())
             {
@@ -270,7 +270,7 @@ public static partial class AppHelpers
     {
         command.Parameters.Clear();
         command.CommandText = "select count(*), sum(qty) from inv_item_in_stocks where Reference = @item";
-        PanelsSql.AddParam(command, "@item", itemId);
+        AddParameter(command, "@item", itemId);
         int rows = 0;
         double total = 0;
         IDataReader reader = command.ExecuteReader();
@@ -312,7 +312,7 @@ public static partial class AppHelpers
             {
                 IDbCommand command = DatabaseHelper.CreateCommand(connection);
                 command.CommandText = "select itemindex, qty from inv_item_in_stocks where Reference = @item";
-                PanelsSql.AddParam(command, "@item", itemId);
+                AddParameter(command, "@item", itemId);
                 IDataReader reader = command.ExecuteReader();
                 while (reader.Read())
                 {
@@ -360,25 +360,14 @@ public static partial class AppHelpers
     public static void DeletePurchaseOrder(int lineNo)
     {
         int itemId = PanelsSql.LineItem(lineNo);
-        IDbConnection connection = DatabaseHelper.Connect();
-        IDbCommand command = DatabaseHelper.CreateCommand(connection);
-        command.Transaction = connection.BeginTransaction();
-        try
+        PanelsSql.InTransaction(delegate(IDbCommand command)
         {
             command.CommandText = "delete from om02 where intorderid = @id and id <> @id";
-            PanelsSql.AddParam(command, "@id", lineNo);
+            AddParameter(command, "@id", lineNo);
             command.ExecuteNonQuery();
             command.CommandText = "delete from om02 where id = @id";
             command.ExecuteNonQuery();
-            command.Transaction.Commit();
-        }
-        catch
-        {
-            command.Transaction.Rollback();
-            DatabaseHelper.CloseConnection(connection);
-            throw;
-        }
-        DatabaseHelper.CloseConnection(connection);
+        });
         if (itemId > 0)
         {
             UpdateItemStock(itemId);
@@ -392,17 +381,14 @@ public static partial class AppHelpers
     /// </summary>
     public static void DeleteLinkedOrders(int lineNo, string poNumber, int itemId, double outstanding)
     {
-        IDbConnection connection = DatabaseHelper.Connect();
-        IDbCommand command = DatabaseHelper.CreateCommand(connection);
-        command.Transaction = connection.BeginTransaction();
-        try
+        PanelsSql.InTransaction(delegate(IDbCommand command)
         {
             List<int> ids = new List<int>();
             List<double> quantities = new List<double>();
             command.CommandText = "select id, qty from om02 where om03b_0 = @item and (id = @id or intorderid = @id or om02_1 = @po) order by id desc";
-            PanelsSql.AddParam(command, "@item", itemId);
-            PanelsSql.AddParam(command, "@id", lineNo);
-            PanelsSql.AddParam(command, "@po", (poNumber ?? string.Empty).Trim());
+            AddParameter(command, "@item", itemId);
+            AddParameter(command, "@id", lineNo);
+            AddParameter(command, "@po", (poNumber ?? string.Empty).Trim());
             IDataReader reader = command.ExecuteReader();
             while (reader.Read())
             {
@@ -418,26 +404,18 @@ public static partial class AppHelpers
                 if (quantities[i] - take <= 0)
                 {
                     command.CommandText = "delete from om02 where id = @id";
-                    PanelsSql.AddParam(command, "@id", ids[i]);
+                    AddParameter(command, "@id", ids[i]);
                 }
                 else
                 {
                     command.CommandText = "update om02 set qty = @qty where id = @id";
-                    PanelsSql.AddParam(command, "@qty", quantities[i] - take);
-                    PanelsSql.AddParam(command, "@id", ids[i]);
+                    AddParameter(command, "@qty", quantities[i] - take);
+                    AddParameter(command, "@id", ids[i]);
                 }
                 command.ExecuteNonQuery();
                 left -= take;
             }
-            command.Transaction.Commit();
-        }
-        catch
-        {
-            command.Transaction.Rollback();
-            DatabaseHelper.CloseConnection(connection);
-            throw;
-        }
-        DatabaseHelper.CloseConnection(connection);
+        });
         UpdateItemStock(itemId);
     }
 
@@ -450,8 +428,8 @@ public static partial class AppHelpers
         {
             IDbCommand command = DatabaseHelper.CreateCommand(connection);
             command.CommandText = "update om02 set poorderid = 0, om02_1 = @empty where id = @id";
-            PanelsSql.AddParam(command, "@empty", string.Empty);
-            PanelsSql.AddParam(command, "@id", lineNo);
+            AddParameter(command, "@empty", string.Empty);
+            AddParameter(command, "@id", lineNo);
             command.ExecuteNonQuery();
         }
         finally
@@ -490,14 +468,6 @@ public static partial class AppHelpers
 
     private static class PanelsSql
     {
-        public static void AddParam(IDbCommand command, string name, object value)
-        {
-            IDbDataParameter parameter = command.CreateParameter();
-            parameter.ParameterName = name;
-            parameter.Value = value ?? DBNull.Value;
-            command.Parameters.Add(parameter);
-        }
-
         public static void Execute(string sql, string name, object value)
         {
             IDbConnection connection = DatabaseHelper.Connect();
@@ -505,8 +475,33 @@ public static partial class AppHelpers
             {
                 IDbCommand command = DatabaseHelper.CreateCommand(connection);
                 command.CommandText = sql;
-                AddParam(command, name, value);
+                AddParameter(command, name, value);
                 command.ExecuteNonQuery();
+            }
+            finally
+            {
+                DatabaseHelper.CloseConnection(connection);
+            }
+        }
+
+        /// <summary>Runs work with a command in one transaction: committed when it ends, rolled back when it throws.</summary>
+        public static void InTransaction(Action<IDbCommand> work)
+        {
+            IDbConnection connection = DatabaseHelper.Connect();
+            try
+            {
+                IDbCommand command = DatabaseHelper.CreateCommand(connection);
+                command.Transaction = connection.BeginTransaction();
+                try
+                {
+                    work(command);
+                    command.Transaction.Commit();
+                }
+                catch
+                {
+                    command.Transaction.Rollback();
+                    throw;
+                }
             }
             finally
             {
@@ -522,7 +517,7 @@ public static partial class AppHelpers
             {
                 IDbCommand command = DatabaseHelper.CreateCommand(connection);
                 command.CommandText = "select om03b_0 from om02 where id = @id";
-                AddParam(command, "@id", lineNo);
+                AddParameter(command, "@id", lineNo);
                 return (int)ParseNumber(command.ExecuteScalar() + string.Empty);
             }
             finally

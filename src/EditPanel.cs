@@ -221,7 +221,7 @@ public class EditPanel : UserControl
         {
             IDbCommand command = DatabaseHelper.CreateCommand(connection);
             command.CommandText = "select a.ponumber, a.poDate, a.expDate, a.summary, b.cname from po a left join supplier b on a.supid = b.id where a.id = @id";
-            AddParam(command, "@id", documentId);
+            AppHelpers.AddParameter(command, "@id", documentId);
             IDataReader reader = command.ExecuteReader();
             if (reader.Read())
             {
@@ -250,7 +250,7 @@ public class EditPanel : UserControl
 
             command.Parameters.Clear();
             command.CommandText = "select * from poitems where poid = @id";
-            AddParam(command, "@id", documentId);
+            AppHelpers.AddParameter(command, "@id", documentId);
             DataTable lines = new DataTable();
             lines.Load(command.ExecuteReader());
             itemsGrid.DataSource = lines;
@@ -287,9 +287,9 @@ public class EditPanel : UserControl
         {
             IDbCommand command = DatabaseHelper.CreateCommand(connection);
             command.CommandText = "update po set summary = @summary, expDate = @expDate where id = @id";
-            AddParam(command, "@summary", summaryBox.Text);
-            AddParam(command, "@expDate", expDatePicker.Checked ? (object)expDatePicker.Value.Date : DBNull.Value);
-            AddParam(command, "@id", documentId);
+            AppHelpers.AddParameter(command, "@summary", summaryBox.Text);
+            AppHelpers.AddParameter(command, "@expDate", expDatePicker.Checked ? (object)expDatePicker.Value.Date : DBNull.Value);
+            AppHelpers.AddParameter(command, "@id", documentId);
             command.ExecuteNonQuery();
             saveButton.Enabled = false;
         }
@@ -314,13 +314,5 @@ public class EditPanel : UserControl
             Parent.Controls.Remove(this);
         }
         Dispose();
-    }
-
-    private static void AddParam(IDbCommand command, string name, object value)
-    {
-        IDbDataParameter parameter = command.CreateParameter();
-        parameter.ParameterName = name;
-        parameter.Value = value ?? DBNull.Value;
-        command.Parameters.Add(parameter);
     }
 }
