@@ -45,7 +45,7 @@ public sealed class UserRights
 }
 
 /// <summary>
-/// Start-up, main window, database version and licence state (G1).
+/// Start-up, main window, database version and licence state.
 /// </summary>
 public static partial class AppHelpers
 {
@@ -81,7 +81,7 @@ public static partial class AppHelpers
 	/// <summary>Background of the active caption bar.</summary>
 	public static Color ActiveCaptionColor = Color.White;
 
-	/// <summary>The table and column that hold the version the database records (db/schema.sql).</summary>
+	/// <summary>The table and column that hold the version the database records (db/schema/00-core.sql).</summary>
 	public const string VersionQuery = "SELECT Version FROM DbVersion";
 
 	private const string ConfigFileName = "settings.cfg";
@@ -411,7 +411,7 @@ public static partial class AppHelpers
 		}
 		if (value is DateTime)
 		{
-			return "'" + ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
+			return "'" + ToSqlDate((DateTime)value) + "'";
 		}
 		if (value is byte[])
 		{
@@ -422,7 +422,7 @@ public static partial class AppHelpers
 		{
 			return ((IFormattable)value).ToString(null, CultureInfo.InvariantCulture);
 		}
-		return "'" + Convert.ToString(value, CultureInfo.InvariantCulture).Replace("\\", "\\\\").Replace("'", "\\'") + "'";
+		return "'" + EscapeSql(Convert.ToString(value, CultureInfo.InvariantCulture)) + "'";
 	}
 
 	// ---- caption bars ---------------------------------------------------------------------

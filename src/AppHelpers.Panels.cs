@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 
-// AppHelpers members of the smaller panels (G8): RecordListControl, TransactionEditor,
+// AppHelpers members of the smaller panels: RecordListControl, TransactionEditor,
 // OrderLinesControl, LookupPanel, SearchPanel, RecentPathPanel.
 public static partial class AppHelpers
 {
