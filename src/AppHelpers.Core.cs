@@ -922,9 +922,6 @@ public static partial class AppHelpers
 	/// <summary>Main series flag: document numbers are taken from the existing records (code box read only).</summary>
 	public static bool cxi;
 
-	/// <summary>Several administrations/locations are in use: show the location buttons and filters.</summary>
-	public static bool cxk;
-
 	/// <summary>Id of the current administration/location.</summary>
 	public static int cwx = 1;
 

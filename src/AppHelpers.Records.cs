@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// G3 part of AppHelpers: purchase order / quote editor (RecordEditor), stock-definition editor
+/// AppHelpers for the purchase order / quote editor (RecordEditor), stock-definition editor
 /// (RecordEditor2) and the settings screen (CacheSettingsPanel).
 /// </summary>
 public static partial class AppHelpers
@@ -14,7 +14,10 @@ public static partial class AppHelpers
     // Settings globals written by CacheSettingsPanel after a save and read by the screens.
     // ---------------------------------------------------------------------------------------
 
-    /// <summary>Several companies (locations) are kept; shows the company button and prefix.</summary>
+    /// <summary>
+    /// Several companies (administrations, locations) are in use: the location buttons and filters,
+    /// the company button and the series' prefix options are shown.
+    /// </summary>
     public static bool MultiCompany { get; set; }
 
     /// <summary>The company the user works in; new documents are stored under it.</summary>

@@ -456,7 +456,7 @@ public sealed class CacheSettingsPanel : UserControl
                 // An option that is not shown is saved as off even if it is still checked: the box
                 // shows under the conditions of LoadProfile and of its series box, tested here
                 // rather than Visible, which is false while the box's tab is not selected.
-                if (AppHelpers.cwa && AppHelpers.cxk && mainOptionCheckBox.Checked)
+                if (AppHelpers.cwa && AppHelpers.MultiCompany && mainOptionCheckBox.Checked)
                 {
                     command.CommandText = StringDecoder.Lookup(-1692137433);
                     command.ExecuteNonQuery();
@@ -472,7 +472,7 @@ public sealed class CacheSettingsPanel : UserControl
             {
                 command.CommandText = StringDecoder.Lookup(-1692137221);
                 command.ExecuteNonQuery();
-                if (secondSeriesCheckBox.Checked && AppHelpers.cxk && secondOptionCheckBox.Checked)
+                if (secondSeriesCheckBox.Checked && AppHelpers.MultiCompany && secondOptionCheckBox.Checked)
                 {
                     command.CommandText = StringDecoder.Lookup(-1692137285);
                     command.ExecuteNonQuery();
@@ -488,7 +488,7 @@ public sealed class CacheSettingsPanel : UserControl
             {
                 command.CommandText = StringDecoder.Lookup(-1692137201);
                 command.ExecuteNonQuery();
-                if (thirdSeriesCheckBox.Checked && AppHelpers.cxk && thirdOptionCheckBox.Checked)
+                if (thirdSeriesCheckBox.Checked && AppHelpers.MultiCompany && thirdOptionCheckBox.Checked)
                 {
                     command.CommandText = StringDecoder.Lookup(-1692137010);
                     command.ExecuteNonQuery();
@@ -504,7 +504,7 @@ public sealed class CacheSettingsPanel : UserControl
             {
                 command.CommandText = StringDecoder.Lookup(-1692137059);
                 command.ExecuteNonQuery();
-                if (fourthSeriesCheckBox.Checked && AppHelpers.cxk && fourthOptionCheckBox.Checked)
+                if (fourthSeriesCheckBox.Checked && AppHelpers.MultiCompany && fourthOptionCheckBox.Checked)
                 {
                     command.CommandText = StringDecoder.Lookup(-1692135844);
                     command.ExecuteNonQuery();
@@ -1248,7 +1248,7 @@ public sealed class CacheSettingsPanel : UserControl
         thirdNumberLabel.Visible = false;
         fourthNumberTextBox.Visible = false;
         fourthNumberLabel.Visible = false;
-        if (AppHelpers.cwa && AppHelpers.cxk)
+        if (AppHelpers.cwa && AppHelpers.MultiCompany)
         {
             mainOptionCheckBox.Visible = true;
             mainOptionCheckBox.Checked = AppHelpers.cxa;
@@ -1364,7 +1364,7 @@ public sealed class CacheSettingsPanel : UserControl
 
     /// <summary>
     /// Checking a series fills its box with the larger of the sequence's next number and the
-    /// profile value. The option box is shown only while the series is on and AppHelpers.cxk is
+    /// profile value. The option box is shown only while the series is on and AppHelpers.MultiCompany is
     /// true.
     /// </summary>
     private void SecondSeriesCheckBox_CheckedChanged(object sender, EventArgs e)
@@ -1385,7 +1385,7 @@ public sealed class CacheSettingsPanel : UserControl
         secondNumberLabel.Visible = secondSeriesCheckBox.Checked;
         secondNumberTextBox.Visible = secondSeriesCheckBox.Checked;
         // Hiding the option here also means SaveButton_Click stores it as off.
-        secondOptionCheckBox.Visible = secondSeriesCheckBox.Checked && AppHelpers.cxk;
+        secondOptionCheckBox.Visible = secondSeriesCheckBox.Checked && AppHelpers.MultiCompany;
         saveButton.Visible = true;
     }
 
@@ -1406,7 +1406,7 @@ public sealed class CacheSettingsPanel : UserControl
 
         thirdNumberLabel.Visible = thirdSeriesCheckBox.Checked;
         thirdNumberTextBox.Visible = thirdSeriesCheckBox.Checked;
-        thirdOptionCheckBox.Visible = thirdSeriesCheckBox.Checked && AppHelpers.cxk;
+        thirdOptionCheckBox.Visible = thirdSeriesCheckBox.Checked && AppHelpers.MultiCompany;
         saveButton.Visible = true;
     }
 
@@ -1427,7 +1427,7 @@ public sealed class CacheSettingsPanel : UserControl
 
         fourthNumberLabel.Visible = fourthSeriesCheckBox.Checked;
         fourthNumberTextBox.Visible = fourthSeriesCheckBox.Checked;
-        fourthOptionCheckBox.Visible = fourthSeriesCheckBox.Checked && AppHelpers.cxk;
+        fourthOptionCheckBox.Visible = fourthSeriesCheckBox.Checked && AppHelpers.MultiCompany;
         saveButton.Visible = true;
     }
 

@@ -969,7 +969,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
         {
             this.startTimer.Enabled = false;
             this.LoadItemDetails();
-            if (AppHelpers.cxk)
+            if (AppHelpers.MultiCompany)
             {
                 AppHelpers.SetStatusButton(this.statusButton, AppHelpers.cwy);
                 this.statusButton.Visible = true;

@@ -1560,7 +1560,7 @@ public sealed class CsvImportView : UserControl
         }
         cboFileEncoding.SelectedIndex = 0;
         cboFileEncoding.Visible = true;
-        if (AppHelpers.cxk)
+        if (AppHelpers.MultiCompany)
         {
             AppHelpers.SetStatusButton(btnInfo, StringDecoder.Lookup(-1691891158) + AppHelpers.cwy);
             btnInfo.Visible = true;

@@ -870,7 +870,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
             {
                 ShowSelectPanel();
             }
-            if (AppHelpers.cxk)
+            if (AppHelpers.MultiCompany)
             {
                 AppHelpers.ShowCompany(btnLocation, locationId);
                 btnLocation.Visible = true;

@@ -787,7 +787,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			filterCombo.SendToBack();
 			filterCombo.Visible = false;
 			
-			if (AppHelpers.cxk) {
+			if (AppHelpers.MultiCompany) {
 				filterButton.Visible = true;
 			} else {
 				filterButton.Visible = false;

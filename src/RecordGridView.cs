@@ -626,7 +626,7 @@ public sealed class RecordGridView : UserControl
 		IDbCommand objCmd = DatabaseHelper.CreateCommand(objCn);
 		string locationFilter = StringDecoder.LookupString(-1692060082) + locationCode;
 		// Without the location option the location filter is dropped, so every location is listed.
-		if (!AppHelpers.cxk) {
+		if (!AppHelpers.MultiCompany) {
 			locationFilter = string.Empty;
 		}
 
@@ -780,7 +780,7 @@ public sealed class RecordGridView : UserControl
 
 		DataGridViewExtensions.SetBufferedDrawing(dataGrid, true);
 		locationButton.Visible = false;
-		if (AppHelpers.cxk) {
+		if (AppHelpers.MultiCompany) {
 			AppHelpers.SetStatusButton(locationButton, AppHelpers.cwy);
 			locationButton.Visible = true;
 		}
