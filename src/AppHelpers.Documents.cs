@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Windows.Forms;
 
 // Helpers used by the job/receipt document panel (DisplayPanel).
 public static partial class AppHelpers
@@ -32,7 +30,11 @@ public static partial class AppHelpers
         /// </summary>
         public void RecordChanged(int recordId)
         {
-            foreach (RecordGridPanel3 list in OpenScreens<RecordGridPanel3>())
+            if (MainForm == null)
+            {
+                return;
+            }
+            foreach (RecordGridPanel3 list in MainForm.OpenScreens<RecordGridPanel3>())
             {
                 list.QueuePendingId(recordId);
             }
@@ -46,31 +48,6 @@ public static partial class AppHelpers
         public void RecordAdded(int recordId)
         {
             this.RecordChanged(recordId);
-        }
-
-        // Every control of type T inside the program's open windows.
-        private static List<T> OpenScreens<T>() where T : Control
-        {
-            List<T> found = new List<T>();
-            Stack<Control> pending = new Stack<Control>();
-            foreach (Form form in Application.OpenForms)
-            {
-                pending.Push(form);
-            }
-            while (pending.Count > 0)
-            {
-                Control control = pending.Pop();
-                T match = control as T;
-                if (match != null)
-                {
-                    found.Add(match);
-                }
-                foreach (Control child in control.Controls)
-                {
-                    pending.Push(child);
-                }
-            }
-            return found;
         }
     }
 }

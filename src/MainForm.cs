@@ -381,7 +381,8 @@ public class MainForm : Form
         }
     }
 
-    private IEnumerable<T> OpenScreens<T>() where T : Control
+    /// <summary>The open workspace screens of type T.</summary>
+    public IEnumerable<T> OpenScreens<T>() where T : Control
     {
         foreach (CaptionBar bar in this.captionBars.ToArray())
         {
