@@ -214,29 +214,12 @@ public static partial class AppHelpers
     // Numbers
     // ------------------------------------------------------------------------------------------
 
-    /// <summary>True when text is a number (with '.' or ',' as decimal separator, optional sign
-    /// and thousands separators); false for empty or other text.</summary>
+    /// <summary>True when text is a number (either decimal mark, optional sign and group marks);
+    /// false for empty or other text. The same reading as ParseNumber's strict part.</summary>
     public static bool IsNumeric(string text)
     {
-        if (text == null)
-        {
-            return false;
-        }
-        string s = text.Trim();
-        if (s == string.Empty)
-        {
-            return false;
-        }
         double value;
-        if (double.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out value))
-        {
-            return true;
-        }
-        if (double.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
-        {
-            return true;
-        }
-        return double.TryParse(s.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out value);
+        return TryParseNumber(text, out value);
     }
 
     /// <summary>
