@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 /// <summary>
@@ -31,7 +30,6 @@ public class ComboPicker : UserControl
     }
 
     private readonly ComboBox box;
-    private readonly List<PickerItem> items = new List<PickerItem>();
     private SelectHandler selectHandlers;
     private bool allowFreeText;
     private bool allowSelect = true;
@@ -65,7 +63,7 @@ public class ComboPicker : UserControl
             allowFreeText = value;
             box.DropDownStyle = value ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
             ApplyAutoComplete();
-            if (value && items.Count > 0)
+            if (value && box.Items.Count > 0)
             {
                 Visible = true;
                 BringToFront();
@@ -96,7 +94,6 @@ public class ComboPicker : UserControl
     /// <summary>Removes every item and the selection.</summary>
     public void subClearItems()
     {
-        items.Clear();
         box.Items.Clear();
         box.SelectedIndex = -1;
         box.Text = string.Empty;
@@ -105,21 +102,19 @@ public class ComboPicker : UserControl
     /// <summary>Appends an item with its display text and id.</summary>
     public void subAddItem(string text, int id)
     {
-        PickerItem item = new PickerItem(text, id);
-        items.Add(item);
-        box.Items.Add(item);
+        box.Items.Add(new PickerItem(text, id));
     }
 
     /// <summary>Number of items in the list.</summary>
     public int itemCount()
     {
-        return items.Count;
+        return box.Items.Count;
     }
 
     /// <summary>Selects the item at index; -1 (or an index outside the list) clears the selection.</summary>
     public void subSetSelectIndex(int index)
     {
-        if (index < 0 || index >= items.Count)
+        if (index < 0 || index >= box.Items.Count)
         {
             box.SelectedIndex = -1;
             if (box.DropDownStyle != ComboBoxStyle.DropDownList)
@@ -145,7 +140,7 @@ public class ComboPicker : UserControl
         {
             return -1;
         }
-        return items[index].Id;
+        return ((PickerItem)box.Items[index]).Id;
     }
 
     /// <summary>Adds a subscriber that is told the new index whenever the user picks an item.</summary>
@@ -168,9 +163,9 @@ public class ComboPicker : UserControl
         {
             // A typed text that equals an item's text counts as choosing that item.
             string typed = box.Text.Trim();
-            for (int i = 0; i < items.Count; i++)
+            for (int i = 0; i < box.Items.Count; i++)
             {
-                if (string.Equals(items[i].Text.Trim(), typed, StringComparison.CurrentCultureIgnoreCase))
+                if (string.Equals(box.Items[i].ToString().Trim(), typed, StringComparison.CurrentCultureIgnoreCase))
                 {
                     return i;
                 }
