@@ -535,9 +535,9 @@ public sealed class SidebarControl : UserControl
 			}
 			maxScroll = 1;
 			break;
-		// Here all buttons stack from the top and menuPanel8 opens below menuButton8. When
-		// menuButton8's own Name is selected, no panel is shown and maxScroll keeps its previous
-		// value.
+		// Here all buttons stack from the top. menuPanel8 opens below menuButton8 only when
+		// menuButton8's own Name is selected; otherwise no panel is shown and maxScroll keeps its
+		// previous value.
 		default:
 			menuButton2.Top = menuButton1.Top + buttonStep;
 			menuButton3.Top = menuButton2.Top + buttonStep;
@@ -546,7 +546,7 @@ public sealed class SidebarControl : UserControl
 			menuButton6.Top = menuButton5.Top + buttonStep;
 			menuButton7.Top = menuButton6.Top + buttonStep;
 			menuButton8.Top = menuButton7.Top + buttonStep;
-			if (selectedButtonName != StringDecoder.LookupString(-1691916715))
+			if (selectedButtonName == StringDecoder.LookupString(-1691916715))
 			{
 				menuPanel8.Visible = true;
 				menuPanel8.Top = menuButton8.Top + buttonStep;

@@ -79,6 +79,21 @@ public class MainWindowTests
     }
 
     [Fact]
+    public void TheSettingsCategoryShowsItsPanelAfterAnotherOne()
+    {
+        using (var form = NewMainWindow())
+        {
+            var sidebar = Ui.Field<SidebarControl>(form, "sidebar");
+            Ui.AnsweringDialogs(() => form.Show());
+            Ui.Call(sidebar, "MenuButton_Click", Ui.Field<Button>(sidebar, "menuButton8"), System.EventArgs.Empty);
+            Assert.True(Ui.Field<Panel>(sidebar, "menuPanel8").Visible);
+
+            Ui.AnsweringDialogs(() => Ui.Call(sidebar, "panel8Button1_Click", null, System.EventArgs.Empty));
+            Assert.IsType<CacheSettingsPanel>(Assert.Single(form.CaptionBars).TargetControl);
+        }
+    }
+
+    [Fact]
     public void ClosingTheMainWindowWritesTheSettings()
     {
         System.IO.File.Delete(AppHelpers.UserConfigPath);
