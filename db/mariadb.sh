@@ -20,7 +20,7 @@ if ! mariadb-admin --protocol=tcp -h127.0.0.1 -P"$DB_PORT" -u"$DB_USER" -p"$DB_P
   mariadbd --no-defaults --user="$(id -un)" --datadir="$DB_DIR/data" --socket="$sock" --pid-file="$DB_DIR/mysqld.pid" \
     --port="$DB_PORT" --bind-address=127.0.0.1 --skip-name-resolve --log-error="$DB_DIR/error.log" >/dev/null 2>&1 &
   for _ in $(seq 1 60); do client -e 'select 1' >/dev/null 2>&1 && break; sleep 0.5; done
-  client -e "CREATE DATABASE IF NOT EXISTS \`$DB_NAME\`;
+  client -e "CREATE DATABASE IF NOT EXISTS \`$DB_NAME\` CHARACTER SET utf8mb4;
     CREATE USER IF NOT EXISTS '$DB_USER'@'127.0.0.1' IDENTIFIED BY '$DB_PASS';
     CREATE USER IF NOT EXISTS '$DB_USER'@'localhost' IDENTIFIED BY '$DB_PASS';
     GRANT ALL ON *.* TO '$DB_USER'@'127.0.0.1'; GRANT ALL ON *.* TO '$DB_USER'@'localhost';"

@@ -106,13 +106,18 @@ public class PurchaseOrderTests
     [Fact]
     public void OpenedPoIsLockedUntilItsEditPanelCloses()
     {
-        Orders("(1,'P1','2026-01-01',1,1,1)");
+        Orders("(1,'P1','2026-01-01',0,1,1)");
         Form form;
         RecordListControl list = OpenPoList(out form);
+        Ui.Field<RadioButton>(list, "cbAllOrders").Checked = true;
         Dgv(list).CurrentCell = Dgv(list)[2, 0];
         Ui.Call(list, "cmDocument_Click", null, EventArgs.Empty);
         EditPanel panel = Assert.IsType<EditPanel>(list.Controls[0]);
         Assert.Contains("z_po_P1", AppHelpers.RecordLocks);
+
+        Ui.Field<TextBox>(panel, "summaryBox").Text = "Şahin Çelik 伝票";
+        Assert.Empty(Ui.AnsweringDialogs(() => Ui.Call(panel, "SaveButton_Click", null, EventArgs.Empty)));
+        Assert.Equal("Şahin Çelik 伝票", Db.Scalar("select summary from po where id = 1"));
 
         Button close = Ui.Field<Button>(panel, "closeButton");
         Assert.True(Ui.Field<Panel>(panel, "titlePanel").ClientRectangle.Contains(close.Bounds));
