@@ -209,7 +209,9 @@ public sealed partial class CaptionBar : System.Windows.Forms.UserControl {
     }
     private void CloseButton_Click(object a, System.EventArgs e)
     {
-        AppHelpers.MainForm.CloseCaption(this);
+        if (AppHelpers.MainForm.MayClose(this)) {
+            AppHelpers.MainForm.CloseCaption(this);
+        }
     }
     private void CaptionLabel_MouseDown(object a, System.Windows.Forms.MouseEventArgs e)
     {

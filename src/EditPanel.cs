@@ -6,8 +6,9 @@ using System.Windows.Forms;
 /// <summary>
 /// The purchase-order document (po, supplier, poitems) that RecordListControl lays over itself.
 /// It shows the order's header and its item lines; an order that is not approved can have its
-/// expected date and summary changed and saved. Closing removes the panel from its host, which
-/// also releases the document lock registered with AppHelpers.subAddConcurrenceControl.
+/// expected date and summary changed and saved. Closing gives the host back the caption it had
+/// and removes the panel from it, which also releases the document lock registered with
+/// AppHelpers.subAddConcurrenceControl.
 /// </summary>
 public class EditPanel : UserControl
 {
@@ -32,6 +33,8 @@ public class EditPanel : UserControl
     private Button saveButton;
     private DataGridView itemsGrid;
     private bool loading;
+    // The caption of the screen the panel was laid over, given back when the panel closes.
+    private string hostCaption;
 
     /// <param name="isApproved">1 when the order is approved (it is then shown read-only).</param>
     /// <param name="documentId">po.id of the order.</param>
@@ -182,6 +185,7 @@ public class EditPanel : UserControl
         Name = StringDecoder.LookupString(-1692055224);
         Size = new Size(735, 442);
         Load += new EventHandler(EditPanel_Load);
+        ParentChanged += new EventHandler(EditPanel_ParentChanged);
 
         ((System.ComponentModel.ISupportInitialize)itemsGrid).EndInit();
         titlePanel.ResumeLayout(false);
@@ -207,6 +211,14 @@ public class EditPanel : UserControl
     {
         itemsGrid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
         LoadDocument();
+    }
+
+    private void EditPanel_ParentChanged(object sender, EventArgs e)
+    {
+        if (Parent != null && hostCaption == null)
+        {
+            hostCaption = AppHelpers.GetCaption(Parent);
+        }
     }
 
     private void LoadDocument()
@@ -311,6 +323,10 @@ public class EditPanel : UserControl
         }
         if (Parent != null)
         {
+            if (hostCaption != string.Empty)
+            {
+                AppHelpers.SetCaption(Parent, hostCaption);
+            }
             Parent.Controls.Remove(this);
         }
         Dispose();

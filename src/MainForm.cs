@@ -101,6 +101,7 @@ public class MainForm : Form
         this.captionStrip.Dock = DockStyle.Top;
         this.captionStrip.Height = 28;
         this.captionStrip.Name = "captionStrip";
+        this.captionStrip.Resize += delegate { LayoutBars(); };
         this.sidebar.Dock = DockStyle.Left;
         this.Controls.Add(this.workspace);
         this.Controls.Add(this.captionStrip);
@@ -112,6 +113,7 @@ public class MainForm : Form
         this.StartPosition = FormStartPosition.CenterScreen;
         this.WindowState = FormWindowState.Maximized;
         this.Shown += new EventHandler(this.MainForm_Shown);
+        this.FormClosing += new FormClosingEventHandler(this.MainForm_FormClosing);
         this.FormClosed += new FormClosedEventHandler(this.MainForm_FormClosed);
         this.ResumeLayout(false);
     }
@@ -254,6 +256,20 @@ public class MainForm : Form
         }
     }
 
+    /// <summary>
+    /// Whether the bar's screen may be closed: a screen that says closing it would lose changes
+    /// asks first.
+    /// </summary>
+    public bool MayClose(CaptionBar bar)
+    {
+        Control screen = bar.TargetControl;
+        bool unsaved = (screen is CacheSettingsPanel && ((CacheSettingsPanel)screen).HasPendingChanges())
+            || (screen is RecordGridPanel2 && ((RecordGridPanel2)screen).HasPendingChanges())
+            || (screen is RecordGridPanel && ((RecordGridPanel)screen).IsEditorOpen());
+        return !unsaved || MessageBox.Show(this, "\"" + bar.Text + "\" has unsaved changes. Close it without saving?", string.Empty,
+            MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+    }
+
     /// <summary>Drag of a caption bar: the bar follows the pointer and is dropped into a new place.</summary>
     public void HandleCaptionDrag(CaptionBar bar, DragPhase phase)
     {
@@ -269,19 +285,32 @@ public class MainForm : Form
             bar.Left = Math.Max(0, Math.Min(point.X - bar.Width / 2, this.captionStrip.Width - bar.Width));
             return;
         }
-        int slot = Math.Max(0, Math.Min(point.X / SlotWidth, this.captionBars.Count - 1));
+        int slot = Math.Max(0, Math.Min(point.X / BarSlotWidth(), this.captionBars.Count - 1));
         this.captionBars.RemoveAt(index);
         this.captionBars.Insert(slot, bar);
         LayoutBars();
     }
 
+    /// <summary>The width of a bar's slot: SlotWidth, or a share of the strip when the bars don't fit.</summary>
+    private int BarSlotWidth()
+    {
+        return Math.Max(1, Math.Min(SlotWidth, this.captionStrip.ClientSize.Width / Math.Max(1, this.captionBars.Count)));
+    }
+
     private void LayoutBars()
     {
+        int slotWidth = BarSlotWidth();
         for (int i = 0; i < this.captionBars.Count; i++)
         {
             CaptionBar bar = this.captionBars[i];
             bar.SlotIndex = i;
-            bar.Location = new Point(i * SlotWidth, 1);
+            bar.Location = new Point(i * slotWidth, 1);
+            if (bar.Width != slotWidth - 2)
+            {
+                bar.Width = slotWidth - 2;
+                // The label is shortened again to the new width.
+                bar.SetCaption(bar.GetCaption());
+            }
         }
     }
 
@@ -564,6 +593,20 @@ public class MainForm : Form
                 form.ResizeKeyDisplay(true);
             }
             form.ShowDialog(this);
+        }
+    }
+
+    /// <summary>Each open screen with unsaved changes asks; one No keeps the window open.</summary>
+    private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+    {
+        foreach (CaptionBar bar in this.captionBars.ToArray())
+        {
+            if (!MayClose(bar))
+            {
+                ActivateCaption(bar);
+                e.Cancel = true;
+                return;
+            }
         }
     }
 

@@ -94,6 +94,60 @@ public class MainWindowTests
     }
 
     [Fact]
+    public void ASettingsScreenWithAChangeIsClosedOnlyOnYes()
+    {
+        using (var form = NewMainWindow())
+        {
+            Ui.AnsweringDialogs(() => { form.Show(); form.ShowPage(62); });
+            CaptionBar bar = form.CaptionBars[0];
+            // Its load (hidden SQL) fails here; the timer is stopped before it runs into the questions.
+            Record.Exception(() => Ui.Call(bar.TargetControl, "LoadTimer_Tick", null, System.EventArgs.Empty));
+            Ui.Field<TextBox>(bar.TargetControl, "companyNameTextBox").Text = "changed";
+
+            Assert.Single(Ui.AnsweringDialogs(DialogResult.No, () => Ui.Call(bar, "CloseButton_Click", null, System.EventArgs.Empty)));
+            Assert.Equal(new[] { bar }, form.CaptionBars);
+            Ui.AnsweringDialogs(DialogResult.No, () => form.Close());
+            Assert.True(form.Visible);
+
+            Ui.AnsweringDialogs(DialogResult.Yes, () => Ui.Call(bar, "CloseButton_Click", null, System.EventArgs.Empty));
+            Assert.Empty(form.CaptionBars);
+        }
+    }
+
+    [Fact]
+    public void BarsShareTheStripWhenTheyDontFit()
+    {
+        using (var form = NewMainWindow())
+        {
+            Ui.AnsweringDialogs(() => { form.Show(); for (int i = 0; i < 10; i++) form.ShowItem(0, i, i.ToString(), string.Empty, false); });
+            Panel strip = Ui.Field<Panel>(form, "captionStrip");
+            Assert.True(form.CaptionBars.Count * 152 > strip.ClientSize.Width);
+            foreach (CaptionBar bar in form.CaptionBars)
+            {
+                Assert.True(bar.Left >= 0 && bar.Right <= strip.ClientSize.Width, bar.Bounds + " in " + strip.ClientSize.Width);
+            }
+        }
+    }
+
+    [Fact]
+    public void AClosedSlipDocumentGivesTheListItsCaptionBack()
+    {
+        using (var form = NewMainWindow())
+        {
+            Ui.AnsweringDialogs(() => { form.Show(); form.ShowPage(31); });
+            CaptionBar bar = form.CaptionBars[0];
+            string caption = bar.Text;
+            var panel = new EditPanel(7, 0, false);
+            bar.TargetControl.Controls.Add(panel);
+            AppHelpers.SetCaption(bar.TargetControl, "伝票No：7");
+            Assert.Equal(0, form.FindOpenItem("伝票No：7"));
+
+            Ui.AnsweringDialogs(() => Ui.Call(panel, "CloseButton_Click", null, System.EventArgs.Empty));
+            Assert.Equal(caption, bar.Text);
+        }
+    }
+
+    [Fact]
     public void ClosingTheMainWindowWritesTheSettings()
     {
         System.IO.File.Delete(AppHelpers.UserConfigPath);
