@@ -597,6 +597,7 @@ public sealed partial class DisplayPanel : UserControl
 				itemsGrid[3,itemCount].ReadOnly = false;
 				itemsGrid[3,itemCount].Style.BackColor = System.Drawing.Color.Khaki;
 				
+				mrpChg = false;
 				if (Convert.ToString(reader[StringDecoder.LookupString(-1692017206)]) == StringDecoder.LookupString(-1692017371))
 				{
 					mrpChg = true;
@@ -717,8 +718,8 @@ public sealed partial class DisplayPanel : UserControl
 			}
 			else
 			{
-				upCtrlTop = firstRowBox.Top;
-				downCtrlTop = amountBox2.Top;
+				upCtrlTop = amountBox2.Top;
+				downCtrlTop = firstRowBox.Top;
 			}
 		}
 		else
