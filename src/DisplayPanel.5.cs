@@ -603,7 +603,7 @@ public sealed partial class DisplayPanel : UserControl
             
             if ((AppHelpers.ParseNumber(balanceBox.Text) != 0)) {
                 e.Graphics.DrawString(currencyBox.Text, headerFont, Brushes.Black, extraCurrencyRect, format);
-                e.Graphics.DrawString(balanceBox.Text, headerFont, Brushes.Black, extraValueRect, format);
+                if ((AppHelpers.ParseNumber(balanceBox.Text) < 0)) e.Graphics.DrawString(balanceBox.Text, headerFont, Brushes.Black, extraValueRect, format);
             }
             
             subtotalLabelRect.Inflate(-5, 0);
