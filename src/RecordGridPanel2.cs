@@ -155,8 +155,8 @@ public sealed class RecordGridPanel2 : UserControl {
 		timerControl.Enabled = false;
 		dgvDetail.Height = dgvList.Height;
 		a_InitList();
-		myJobId = myId;
 		jobList_CellClick(null, null);
+		myJobId = myId;
 		isEdit = false;
 		if (dgvDetail.RowCount > 0)
 			arrowList.Visible = false;
@@ -983,7 +983,10 @@ public sealed class RecordGridPanel2 : UserControl {
 			panelSaveAs.Visible = false;
 			AppHelpers.SetCaption(this, StringDecoder.LookupString(-1692013805) + txtNewCode.Text);
 		} catch (Exception ex) {
-			dbcmd.Transaction.Rollback();
+			try {
+				dbcmd.Transaction.Rollback();
+			} catch {
+			}
 			DatabaseHelper.CloseConnection(dbcon);
 			MessageBox.Show(StringDecoder.LookupString(-1692092166) + "\r\n\r\n" + ex.Message);
 		}
