@@ -239,6 +239,9 @@ public sealed class SearchPanel : UserControl
     }
 
     IDbConnection connection = DatabaseHelper.Connect();
+    IDataReader reader = null;
+    try
+    {
     IDbCommand command = DatabaseHelper.CreateCommand(connection);
     string matchPrefix = string.Empty;
     string where = " where (b.Name like 'MR_%' or b.Name like 'MP_%' or b.Name like 'BR_%' or b.Name like 'BP_%') ";
@@ -258,7 +261,6 @@ public sealed class SearchPanel : UserControl
         where += " and h1.tnby = " + AppHelpers.WorkingID;
       }
     }
-    IDataReader reader;
 
     if (keyword != string.Empty)
     {
@@ -471,10 +473,23 @@ public sealed class SearchPanel : UserControl
 
       k++;
     }
-    AppHelpers.LockTabs(false);
-    DatabaseHelper.CloseConnection(connection);
-    this.Enabled = true;
-    grid.ScrollBars = ScrollBars.Both;
+    }
+    catch
+    {
+      AppHelpers.SetWaitCursor(false);
+      throw;
+    }
+    finally
+    {
+      if (reader != null)
+      {
+        reader.Close();
+      }
+      AppHelpers.LockTabs(false);
+      DatabaseHelper.CloseConnection(connection);
+      this.Enabled = true;
+      grid.ScrollBars = ScrollBars.Both;
+    }
 
     if (outsourcedRadio.Checked)
     {
@@ -707,13 +722,13 @@ public sealed class SearchPanel : UserControl
     if (context.Source == EditorKind.Sales)
     {
       // In Sales, up to two leading rows whose column 3 reads below 1 are removed before
-      // filtering. This needs at least one row, because grid[3, 0] is read.
-      if ((int)AppHelpers.ParseNumber(grid[3, 0].Value + "") < 1)
+      // filtering. Each check reads grid[3, 0] only while a row remains.
+      if (grid.RowCount > 0 && (int)AppHelpers.ParseNumber(grid[3, 0].Value + "") < 1)
       {
         grid.Rows.RemoveAt(0);
       }
 
-      if ((int)AppHelpers.ParseNumber(grid[3, 0].Value + "") < 1)
+      if (grid.RowCount > 0 && (int)AppHelpers.ParseNumber(grid[3, 0].Value + "") < 1)
       {
         grid.Rows.RemoveAt(0);
       }
