@@ -56,6 +56,8 @@ public static class SettingsStore
     /// </summary>
     public static bool SetValue(string key, string value)
     {
+        if (keys.Count < 1)
+            Load();
         bool found = false;
         for(int index = 0;index < keys.Count;index++)
         {
@@ -108,9 +110,9 @@ public static class SettingsStore
             // Check all lines to set current configuration
             foreach (string line in lines)
             {
-                // Lines containing more than one '=' split into three or more parts and are
-                // skipped, so values cannot contain '='.
-                parts = line.Split(new char[] { '=' });
+                // Only the first '=' separates the key from the value, so values may
+                // contain '='.
+                parts = line.Split(new char[] { '=' }, 2);
 
                 // Ignore wrong configuration lines
                 if (parts.Length == 2 && parts[0].Trim() != string.Empty)

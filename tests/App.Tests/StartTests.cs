@@ -34,5 +34,9 @@ public class StartTests
         SettingsStore.Load();
         Assert.Equal("120", SettingsStore.GetValue("width"));
         Assert.Contains("width = 120", File.ReadAllText(AppHelpers.UserConfigPath));
+        SettingsStore.SetValue("filter", "code=A-1");
+        SettingsStore.Save();
+        SettingsStore.Load();
+        Assert.Equal("code=A-1", SettingsStore.GetValue("filter"));
     }
 }
