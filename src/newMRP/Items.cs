@@ -123,6 +123,7 @@ namespace newMRP
         public bool modeAsNewWorksOrder;
         private LookupPanel lookupPanel;
         private RecentPathPanel recentPathPanel;
+        private ThreadExceptionRelay threadRelay;
         private int iDataBaseIndex = AppHelpers.DatabaseIndex;
         private string cellOldValue = string.Empty;
         private string cellNewValue = string.Empty;
@@ -148,17 +149,21 @@ namespace newMRP
 
             mainReloadButton = AppHelpers.MainButton;
 
-            // Application.ThreadException is static, so the relay, and through it this control,
-            // stays referenced after the control is disposed.
-            ThreadExceptionRelay relay = new ThreadExceptionRelay(this);
-            Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(relay.OnThreadException);
+            // Application.ThreadException is static, so the relay's handler is removed again in
+            // Dispose.
+            threadRelay = new ThreadExceptionRelay(this);
+            Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(threadRelay.OnThreadException);
         }
 
         protected override void Dispose(bool disposing)
         {
             if (disposing)
+            {
+                if (threadRelay != null)
+                    Application.ThreadException -= new System.Threading.ThreadExceptionEventHandler(threadRelay.OnThreadException);
                 if (components != null)
                     components.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -2956,7 +2961,7 @@ namespace newMRP
                 else if (e.ColumnIndex == 16 || e.ColumnIndex == 17)
                 {
                     // Both price columns are written together, whichever of the two was edited.
-                    cmd.CommandText = StringDecoder.LookupString(-1691912575) + AppHelpers.ParseNumber(string.Concat(grid[16, rowindex].Value)) + StringDecoder.LookupString(-1691912520) + AppHelpers.ParseNumber(string.Concat(grid[17, rowindex].Value)) +
+                    cmd.CommandText = StringDecoder.LookupString(-1691912575) + AppHelpers.ToSqlNumber(AppHelpers.ParseNumber(string.Concat(grid[16, rowindex].Value))) + StringDecoder.LookupString(-1691912520) + AppHelpers.ToSqlNumber(AppHelpers.ParseNumber(string.Concat(grid[17, rowindex].Value))) +
                                       StringDecoder.LookupString(-1692039005) + id;
                     cmd.ExecuteNonQuery();
                 }
@@ -2969,7 +2974,11 @@ namespace newMRP
                     cmd.ExecuteNonQuery();
                 }
             }
-            catch { }
+            catch (Exception exc)
+            {
+                grid[e.ColumnIndex, rowindex].Value = cellOldValue;
+                MessageBox.Show(exc.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
             DatabaseHelper.CloseConnection(conn);
             #endregion
         }
@@ -3467,7 +3476,11 @@ namespace newMRP
 
             // The list drops down only when there is more than one database to choose from.
             if (cbDatabase.Items.Count > 1)
+            {
+                cbDatabase.Visible = true;
+                cbDatabase.BringToFront();
                 cbDatabase.DroppedDown = true;
+            }
         }
 
         private void cbDatabase_SelectionChangeCommitted(object sender, EventArgs e)

@@ -22,6 +22,7 @@ public class MainWindowTests
     private static MainForm NewMainWindow()
     {
         Db.Use();
+        Ui.JoinErrorHandler();
         var form = new MainForm();
         var sidebar = Ui.Field<SidebarControl>(form, "sidebar");
         Ui.Call(sidebar, "MenuButton_Click", Ui.Field<Button>(sidebar, "menuButton1"), System.EventArgs.Empty);

@@ -35,7 +35,25 @@ public static class Ui
         if (AppHelpers.MainForm == null)
         {
             Db.Use();
+            JoinErrorHandler();
             new MainForm();
+        }
+    }
+
+    private static bool errorHandlerJoined;
+
+    /// <summary>
+    /// Errors on the window thread go to the program's own handler, which shows them, as Program.Main
+    /// joins it before the main window runs.
+    /// </summary>
+    public static void JoinErrorHandler()
+    {
+        if (!errorHandlerJoined)
+        {
+            errorHandlerJoined = true;
+            object handler = Activator.CreateInstance(typeof(MainForm).Assembly.GetType("Program+UnhandledExceptionHandler"), true);
+            Application.ThreadException += (System.Threading.ThreadExceptionEventHandler)Delegate.CreateDelegate(
+                typeof(System.Threading.ThreadExceptionEventHandler), handler, "HandleThreadException");
         }
     }
 
