@@ -15,6 +15,17 @@ public class ItemsTests
         Db.Use();
         var items = new newMRP.Items(false);
         Assert.ThrowsAny<System.Data.Common.DbException>(() => Ui.Call(items, "timerInit_Tick", null, EventArgs.Empty));
+
+        // A typed price that the database refuses is told and gives the cell its old value back.
+        Ui.Call(items, "SetupGrid");
+        DataGridView grid = Ui.Field<DataGridView>(items, "grid");
+        grid.RowCount = 1;
+        grid[16, 0].Value = "2.5";
+        Ui.Call(items, "grid_CellBeginEdit", null, new DataGridViewCellCancelEventArgs(16, 0));
+        grid[16, 0].Value = "3.75";
+        Ui.SetField(items, "cellEdited", true);
+        Assert.Single(Ui.AnsweringDialogs(() => Ui.Call(items, "grid_CellEndEdit", null, new DataGridViewCellEventArgs(16, 0))));
+        Assert.Equal("2.5", grid[16, 0].Value);
     }
 
     [Fact]
@@ -107,6 +118,17 @@ public class ItemsTests
         Assert.Equal(1, detail.RowCount);
         Assert.Equal(42, detail[1, 0].Value);
         Assert.Equal("D-100", detail[5, 0].Value);
+
+        // In Sales a filter removes the leading marker row first, and goes on with the grid left empty.
+        range.Source = EditorKind.Sales;
+        var sales = new SearchPanel(range);
+        DataGridView salesGrid = Ui.Field<DataGridView>(sales, "grid");
+        salesGrid.ColumnCount = 20;
+        salesGrid.RowCount = 1;
+        salesGrid[3, 0].Value = 0;
+        Ui.Field<TextBox>(sales, "filterTextBox").Text = "D";
+        Ui.Call(sales, "filterGoButton_Click", null, EventArgs.Empty);
+        Assert.Equal(0, salesGrid.RowCount);
     }
 
     [Fact]
