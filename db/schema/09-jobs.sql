@@ -1,4 +1,4 @@
--- Goods receipts against purchase orders (DisplayPanel.4's visible SQL) and the kanban slips (RecordGridView).
+-- Goods receipts against purchase orders (the visible SQL of DisplayPanel.GoodsReceipt.cs) and the kanban slips (RecordGridView).
 CREATE TABLE IF NOT EXISTS _hr (
   hr_id INT AUTO_INCREMENT PRIMARY KEY,
   hr_fecha DATETIME,
