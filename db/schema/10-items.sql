@@ -1,4 +1,4 @@
--- Issue 10: the tables and columns of SearchPanel's visible SQL (the material/blank lookup that the bill of
+-- The tables and columns of SearchPanel's visible SQL (the material/blank lookup that the bill of
 -- materials opens). Items, RecordGridPanel2, OrderEntryPanel and CsvImportView keep all their SQL hidden.
 CREATE TABLE IF NOT EXISTS z1 (
   Nt INT, MAT_NT INT, DemandQty DOUBLE, StoreQty DOUBLE,
