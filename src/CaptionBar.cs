@@ -106,49 +106,49 @@ public sealed partial class CaptionBar : System.Windows.Forms.UserControl {
                     // InvalidCastException when the screen is activated.
                     switch (targetIndex) {
                         case 0:
-                            ((newMRP.Items)(object)TargetControl).ComeTofront();
+                            ((newMRP.Items)TargetControl).ComeTofront();
                             return;
                         case 1:
-                            ((RecordGridPanel3)(object)TargetControl).CommitAndRefresh();
+                            ((RecordGridPanel3)TargetControl).CommitAndRefresh();
                             return;
                         case 2:
-                            ((CsvImportView)(object)TargetControl).ShowInParent();
+                            ((CsvImportView)TargetControl).ShowInParent();
                             return;
                         case 3:
-                            ((CustomerHost)(object)TargetControl).BringHostToFront();
+                            ((CustomerHost)TargetControl).BringHostToFront();
                             return;
                         case 4:
-                            ((RecordEditor)(object)TargetControl).ActivateTab();
+                            ((RecordEditor)TargetControl).ActivateTab();
                             return;
                         case 5:
-                            ((RecordGridPanel2)(object)TargetControl).ActivateAndPressDefault();
+                            ((RecordGridPanel2)TargetControl).ActivateAndPressDefault();
                             return;
                         case 6:
-                            ((RecordGridView)(object)TargetControl).FinishHost();
+                            ((RecordGridView)TargetControl).FinishHost();
                             return;
                         case 7:
-                            ((ContainerView)(object)TargetControl).ActivateView();
+                            ((ContainerView)TargetControl).ActivateView();
                             return;
                         case 8:
-                            ((ItemEditor)(object)TargetControl).ActivateAndOpen();
+                            ((ItemEditor)TargetControl).ActivateAndOpen();
                             return;
                         case 9:
-                            ((OrderEntryPanel)(object)TargetControl).ActivateAndClickDefault();
+                            ((OrderEntryPanel)TargetControl).ActivateAndClickDefault();
                             return;
                         case 10:
-                            ((EditPanel)(object)TargetControl).ActivatePanel();
+                            ((EditPanel)TargetControl).ActivatePanel();
                             return;
                         case 11:
-                            ((DisplayPanel)(object)TargetControl).BringToFrontAndClick();
+                            ((DisplayPanel)TargetControl).BringToFrontAndClick();
                             return;
                         case 12:
-                            ((RecordGridPanel)(object)TargetControl).ActivateDefault();
+                            ((RecordGridPanel)TargetControl).ActivateDefault();
                             return;
                         case 13:
-                            ((RecordEditor2)(object)TargetControl).FocusAndClickDefault();
+                            ((RecordEditor2)TargetControl).FocusAndClickDefault();
                             return;
                         case 14:
-                            ((CsvImportPanel)(object)TargetControl).BringToFrontAndRun();
+                            ((CsvImportPanel)TargetControl).BringToFrontAndRun();
                             return;
                     }
                 }

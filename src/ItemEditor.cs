@@ -260,7 +260,7 @@ public class ItemEditor : UserControl
         if (!(Parent is newMRP.Items))
         {
             // Opened straight in the workspace: the main window closes it with its caption bar.
-            AppHelpers.MainForm.CloseChild((Control)this);
+            AppHelpers.MainForm.CloseChild(this);
             return;
         }
         ((newMRP.Items)Parent).ComeTofront();

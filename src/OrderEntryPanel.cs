@@ -896,7 +896,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         // read T3.
         T3.Text = quantity.ToString();
         txtOrderQty.Text = T3.Text;
-        AppHelpers.ShowBusyIndicator((Control)this, (byte)10, btnAllocate.Location);
+        AppHelpers.ShowBusyIndicator(this, 10, btnAllocate.Location);
         AppHelpers.SetWaitCursor(true);
         AppHelpers.cvv = StringDecoder.Lookup(-1692069499);
         LoadTree(allLevels);
@@ -923,7 +923,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         }
         string setting = SettingsStore.GetValue(StringDecoder.Lookup(-1692069458));
         mnuPrintSetting.Checked = setting == StringDecoder.Lookup(-1692015809);
-        AppHelpers.HideBusy((Control)this, (byte)0);
+        AppHelpers.HideBusy(this, 0);
     }
 
     /// <summary>
@@ -1125,7 +1125,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         }
         else
         {
-            AppHelpers.MainForm.CloseChild((Control)this);
+            AppHelpers.MainForm.CloseChild(this);
             return;
         }
         AppHelpers.SetCaption(this, savedCaption);
@@ -1155,9 +1155,9 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
 
     private void btnExport_Click(object sender, EventArgs e)
     {
-        AppHelpers.ShowBusyIndicator((Control)this, (byte)1, btnExport.Location);
+        AppHelpers.ShowBusyIndicator(this, 1, btnExport.Location);
         AppHelpers.PrintGrid(dataGridView1, string.Empty, string.Empty);
-        AppHelpers.ShowBusyIndicator((Control)this, (byte)1, btnExport.Location);
+        AppHelpers.ShowBusyIndicator(this, 1, btnExport.Location);
     }
 
     /// <summary>
@@ -1276,7 +1276,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         // instead.
         if (AppHelpers.UserPermissions.dlh < 2)
         {
-            AppHelpers.ShowAccessDenied(btnAllocate.Parent, (byte)2, btnAllocate.Location);
+            AppHelpers.ShowAccessDenied(btnAllocate.Parent, 2, btnAllocate.Location);
             return;
         }
         // Summary mode is left first. The stock routines walk the grid row by row and need the
@@ -1350,7 +1350,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         Point location = pnlButtons.Location;
         location.X += btnAllocate.Left;
         location.Y += btnAllocate.Top;
-        AppHelpers.ShowBusyIndicator((Control)this, (byte)5, location);
+        AppHelpers.ShowBusyIndicator(this, 5, location);
         if (optReserve.Checked)
         {
             AppHelpers.SetWaitCursor(true);
@@ -1486,7 +1486,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
             AppHelpers.MainForm.ItemChanged(activeOrderId);
         }
         AppHelpers.SetWaitCursor(false);
-        AppHelpers.HideBusy((Control)this, (byte)1);
+        AppHelpers.HideBusy(this, 1);
     }
 
     /// <summary>

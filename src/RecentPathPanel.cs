@@ -247,7 +247,7 @@ public sealed class RecentPathPanel : UserControl {
         {
             try
             {
-                ((ItemEditor)(object)Parent.Parent.Parent).MarkChanged();
+                ((ItemEditor)Parent.Parent.Parent).MarkChanged();
             }
             catch { }
         }

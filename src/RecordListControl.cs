@@ -85,7 +85,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
         // category condition.
         string cName = string.Empty;
         cbCategoryFilter.subClearItems();
-        cbCategoryFilter.subAddItem((string)("(Show All)"), (int)0);
+        cbCategoryFilter.subAddItem("(Show All)", 0);
 
         IDbConnection conn = DatabaseHelper.Connect();
         IDbCommand dbc = DatabaseHelper.CreateCommand(conn);
@@ -95,11 +95,11 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
         IDataReader rd = dbc.ExecuteReader();
         while (rd.Read())
         {
-            cID = (int)AppHelpers.ParseNumber((string)(rd["id"] + string.Empty));
-            cName = ((string)(rd["name"] + string.Empty)).Trim();
-            if ((string)(cName) == string.Empty)
+            cID = (int)AppHelpers.ParseNumber(rd["id"] + string.Empty);
+            cName = (rd["name"] + string.Empty).Trim();
+            if (cName == string.Empty)
             {
-                cName = ((string)(rd["code"] + string.Empty)).Trim();
+                cName = (rd["code"] + string.Empty).Trim();
             }
             cbCategoryFilter.subAddItem(cName, cID);
             // The last category matching id 1 or the startup category wins, because later rows
@@ -107,20 +107,20 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
             if (cID == 1 ||
                 cID == refStartupLookFor)
             {
-                showItemIndex = (int)(cbCategoryFilter.itemCount() - 1);
+                showItemIndex = cbCategoryFilter.itemCount() - 1;
             }
         }
         DatabaseHelper.CloseConnection(conn);
         // If no category matched, the first item is selected and the picker is hidden.
         if (showItemIndex > -1)
         {
-            cbCategoryFilter.subSetSelectIndex((int)(showItemIndex));
+            cbCategoryFilter.subSetSelectIndex(showItemIndex);
         }
         else
         {
             if (cbCategoryFilter.itemCount() > 0)
             {
-                cbCategoryFilter.subSetSelectIndex((int)0);
+                cbCategoryFilter.subSetSelectIndex(0);
             }
 
             cbCategoryFilter.Visible = false;
@@ -130,7 +130,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
     //Load Current filter
     private void subLoadCurrentFilter()
     {
-        AppHelpers.SetStatusButton((Button)btnFilterShow, (string)cbCategoryFilter.Text);
+        AppHelpers.SetStatusButton(btnFilterShow, cbCategoryFilter.Text);
     }
 
     /// <summary>
@@ -151,34 +151,34 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
             this.dgv.ColumnCount = 12;
             this.dgv.ReadOnly = true;
             
-            this.dgv.Columns[0].HeaderText = (string)(string.Empty);
-            this.dgv.Columns[0].Width = (int)(25);
+            this.dgv.Columns[0].HeaderText = string.Empty;
+            this.dgv.Columns[0].Width = 25;
             this.dgv.Columns[1].Visible = false;
-            this.dgv.Columns[1].Width = (int)(30);
-            this.dgv.Columns[2].HeaderText = (string)(@"採購編號");
-            this.dgv.Columns[2].Width = (int)(120);
-            this.dgv.Columns[3].HeaderText = (string)(@"訂單號碼");
-            this.dgv.Columns[3].Width = (int)(120);
-            this.dgv.Columns[4].HeaderText = (string)(@"採購日期");
-            this.dgv.Columns[4].Width = (int)(100);
-            this.dgv.Columns[4].DefaultCellStyle.Format = (string)("yyyy-MM-dd");
-            this.dgv.Columns[5].HeaderText = (string)(@"預計日期");
-            this.dgv.Columns[5].Width = (int)(100);
-            this.dgv.Columns[5].DefaultCellStyle.Format = (string)("yyyy-MM-dd");
+            this.dgv.Columns[1].Width = 30;
+            this.dgv.Columns[2].HeaderText = @"採購編號";
+            this.dgv.Columns[2].Width = 120;
+            this.dgv.Columns[3].HeaderText = @"訂單號碼";
+            this.dgv.Columns[3].Width = 120;
+            this.dgv.Columns[4].HeaderText = @"採購日期";
+            this.dgv.Columns[4].Width = 100;
+            this.dgv.Columns[4].DefaultCellStyle.Format = "yyyy-MM-dd";
+            this.dgv.Columns[5].HeaderText = @"預計日期";
+            this.dgv.Columns[5].Width = 100;
+            this.dgv.Columns[5].DefaultCellStyle.Format = "yyyy-MM-dd";
             this.dgv.Columns[6].Visible = false;
-            this.dgv.Columns[6].Width = (int)(40);
-            this.dgv.Columns[7].HeaderText = (string)(@"廠商名稱");
-            this.dgv.Columns[7].Width = (int)(180);
-            this.dgv.Columns[8].HeaderText = (string)(@"備註");
-            this.dgv.Columns[8].Width = (int)(120);
+            this.dgv.Columns[6].Width = 40;
+            this.dgv.Columns[7].HeaderText = @"廠商名稱";
+            this.dgv.Columns[7].Width = 180;
+            this.dgv.Columns[8].HeaderText = @"備註";
+            this.dgv.Columns[8].Width = 120;
             this.dgv.Columns[9].Visible = false;
-            this.dgv.Columns[9].Width = (int)(30);
-            this.dgv.Columns[9].HeaderText = (string)(@"需要的");
+            this.dgv.Columns[9].Width = 30;
+            this.dgv.Columns[9].HeaderText = @"需要的";
             this.dgv.Columns[10].Visible = false;
-            this.dgv.Columns[10].Width = (int)(30);
-            this.dgv.Columns[10].HeaderText = (string)(@"orderID");
+            this.dgv.Columns[10].Width = 30;
+            this.dgv.Columns[10].HeaderText = @"orderID";
             this.dgv.Columns[11].Visible = false;
-            this.dgv.Columns[11].Width = (int)(60);
+            this.dgv.Columns[11].Width = 60;
         }
 
         IDbConnection conn = DatabaseHelper.Connect();
@@ -188,7 +188,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
         // A category id of 0 or less, such as "(Show All)", adds no category condition.
         if (filterCategoryId > 0)
         {
-            userWantType = (string)(" and category = " + filterCategoryId);
+            userWantType = " and category = " + filterCategoryId;
         }
 
         if (!AppHelpers.po_category_filter)
@@ -248,30 +248,30 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
             }
             cRecords++;
 
-            idTmp = (int)(AppHelpers.ParseNumber((string)(rd["id"] + string.Empty)));
+            idTmp = (int)(AppHelpers.ParseNumber(rd["id"] + string.Empty));
 
             // After the loop, idFloor holds the id of the last row read; the next page ("Go") asks
             // for ids below it.
             idFloor = idTmp;
             // The button cell goes in before any value: Mono inserts a replaced cell, shifting the cells after it.
             this.dgv.Rows[cIndex].Cells[0] = new System.Windows.Forms.DataGridViewButtonCell();
-            dgv[1, cIndex].Value = (int)(idTmp);
-            dgv[0, cIndex].Value = (object)AppHelpers.pubMenuTag;
+            dgv[1, cIndex].Value = idTmp;
+            dgv[0, cIndex].Value = AppHelpers.pubMenuTag;
 
-            dgv[2, cIndex].Value = (string)((string)(rd["ponumber"] + string.Empty) + AppHelpers.pubNbsp);
+            dgv[2, cIndex].Value = rd["ponumber"] + string.Empty + AppHelpers.pubNbsp;
 
-            tmpInt = (int)(AppHelpers.ParseNumber((string)(rd["orderid"] + string.Empty)));
+            tmpInt = (int)(AppHelpers.ParseNumber(rd["orderid"] + string.Empty));
             // When the order has an orderid, the PO number cell gets it appended as a four-digit
             // zero-padded value, e.g. 7 becomes "0007".
             if (tmpInt > 0) dgv[2, cIndex].Value += tmpInt.ToString().PadLeft(4, '0');
 
-            tmpInt = (int)(AppHelpers.ParseNumber((string)(rd["orderid"] + string.Empty)));
-            tmpStr = (string)(rd["ponumber"] + string.Empty);
+            tmpInt = (int)(AppHelpers.ParseNumber(rd["orderid"] + string.Empty));
+            tmpStr = rd["ponumber"] + string.Empty;
             if (tmpInt > 0) dgv[3, cIndex].Value = tmpInt.ToString().PadLeft(4, '0');
             else dgv[3, cIndex].Value = tmpStr;
 
             DateTime tmpDt;
-            if ((DateTime.TryParse((string)(rd["poDate"] + string.Empty), out tmpDt)))
+            if ((DateTime.TryParse(rd["poDate"] + string.Empty, out tmpDt)))
             {
                 // Only years 2001 through 2098 are shown; dates outside that range or unparsable
                 // dates leave the cell empty.
@@ -282,7 +282,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
                 }
             }
 
-            if ((DateTime.TryParse((string)(rd["expDate"] + string.Empty), out tmpDt)))
+            if ((DateTime.TryParse(rd["expDate"] + string.Empty, out tmpDt)))
             {
                 if (tmpDt.Year > 2000 &&
                     tmpDt.Year < 2099)
@@ -290,15 +290,15 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
                     dgv[5, cIndex].Value = tmpDt;
                 }
             }
-            dgv[6, cIndex].Value = (int)AppHelpers.ParseNumber((string)(rd["isapproved"] + string.Empty));
-            dgv[7, cIndex].Value = (string)(rd["cname"] + string.Empty);
-            dgv[8, cIndex].Value = (string)(rd["summary"] + string.Empty);
-            dgv[10, cIndex].Value = (int)AppHelpers.ParseNumber((string)(rd["category"] + string.Empty));
+            dgv[6, cIndex].Value = (int)AppHelpers.ParseNumber(rd["isapproved"] + string.Empty);
+            dgv[7, cIndex].Value = rd["cname"] + string.Empty;
+            dgv[8, cIndex].Value = rd["summary"] + string.Empty;
+            dgv[10, cIndex].Value = (int)AppHelpers.ParseNumber(rd["category"] + string.Empty);
 
             // Column 11 tags every row as a PO row.
             dgv[11, cIndex].Value = "PO";
 
-            dgv[9, cIndex].Value = (int)AppHelpers.ParseNumber((string)(rd["id"] + string.Empty));
+            dgv[9, cIndex].Value = (int)AppHelpers.ParseNumber(rd["id"] + string.Empty);
         }
         DatabaseHelper.CloseConnection(conn);
 
@@ -341,13 +341,13 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
 
     private void cmDocument_Click(object sender, EventArgs e)
     {
-        int tmpIsApproved = (int)(AppHelpers.ParseNumber((string)(this.dgv[6, dgv.CurrentRow.Index].Value + string.Empty)));
-        string tmpPOnumber = (string)(this.dgv[3, dgv.CurrentRow.Index].Value + string.Empty);
+        int tmpIsApproved = (int)(AppHelpers.ParseNumber(this.dgv[6, dgv.CurrentRow.Index].Value + string.Empty));
+        string tmpPOnumber = this.dgv[3, dgv.CurrentRow.Index].Value + string.Empty;
         // The "z_po_" key is the concurrency lock; the same document cannot be opened twice while
         // it is registered in pubUserProtectControl.
         string uCode = "z_po_" + tmpPOnumber;
-        int tmpId = (int)AppHelpers.ParseNumber((string)(this.dgv[1, dgv.CurrentRow.Index].Value + string.Empty));
-        string tmpOrderNumber = (string)(this.dgv[7, dgv.CurrentRow.Index].Value + string.Empty);
+        int tmpId = (int)AppHelpers.ParseNumber(this.dgv[1, dgv.CurrentRow.Index].Value + string.Empty);
+        string tmpOrderNumber = this.dgv[7, dgv.CurrentRow.Index].Value + string.Empty;
         if (AppHelpers.RecordLocks.IndexOf(uCode) > -1)
         {
             MessageBox.Show("Document " + uCode + " is in used.");
@@ -381,11 +381,11 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
     // DOUBLE CLICK ROW
     private void cmDoubleClick(object sender, DataGridViewCellEventArgs e)
     {
-        int tmpRow = (int)e.RowIndex;
-        int tmpHeader = (int)e.ColumnIndex;
+        int tmpRow = e.RowIndex;
+        int tmpHeader = e.ColumnIndex;
 
         //*** IGNORE
-        if ((int)(tmpRow) == -1)
+        if (tmpRow == -1)
         {
             return;
         }
@@ -394,7 +394,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
 
         // Only rows carrying the menu tag in column 0 open the document; the column clicked does
         // not matter.
-        if ((string)(this.dgv[0, tmpRow].Value + string.Empty) == AppHelpers.pubMenuTag)
+        if (this.dgv[0, tmpRow].Value + string.Empty == AppHelpers.pubMenuTag)
         {
             cmDocument_Click((System.Object)(null), (System.EventArgs)(null));
         }
@@ -402,17 +402,17 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
 
     private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
     {
-        int tmpRow = (int)e.RowIndex;
-        int tmpHeader = (int)e.ColumnIndex;
+        int tmpRow = e.RowIndex;
+        int tmpHeader = e.ColumnIndex;
 
         //*** IGNORE
-        if ((int)(tmpHeader) < 0 ||
-            (int)(tmpRow) < 0)
+        if (tmpHeader < 0 ||
+            tmpRow < 0)
         {
             return;
         }
 
-        if ((string)(this.dgv[tmpHeader, tmpRow].Value + string.Empty) == AppHelpers.pubMenuTag)
+        if (this.dgv[tmpHeader, tmpRow].Value + string.Empty == AppHelpers.pubMenuTag)
         {
             dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgv.Rows[tmpRow].Selected = true;
@@ -489,7 +489,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
     {
         // Cancel puts back the selection saved when the panel was opened, leaving the active
         // filter unchanged.
-        cbCategoryFilter.subSetSelectIndex((int)(lastFilterIndex));
+        cbCategoryFilter.subSetSelectIndex(lastFilterIndex);
         pnlCategoryFilter.Visible = false;
     }
 
@@ -511,7 +511,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
         {
             return;
         }
-        int tmpId = (int)AppHelpers.ParseNumber((string)(this.dgv[1, dgv.CurrentRow.Index].Value + string.Empty));
+        int tmpId = (int)AppHelpers.ParseNumber(this.dgv[1, dgv.CurrentRow.Index].Value + string.Empty);
         string errMsg = string.Empty;
         IDbConnection conn = DatabaseHelper.Connect();
         IDbCommand dbc = DatabaseHelper.CreateCommand(conn);
@@ -547,7 +547,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
         {
             return;
         }
-        int tmpId = (int)AppHelpers.ParseNumber((string)(this.dgv[1, dgv.CurrentRow.Index].Value + string.Empty));
+        int tmpId = (int)AppHelpers.ParseNumber(this.dgv[1, dgv.CurrentRow.Index].Value + string.Empty);
         string errMsg = string.Empty;
         IDbConnection conn = DatabaseHelper.Connect();
         IDbCommand dbc = DatabaseHelper.CreateCommand(conn);
