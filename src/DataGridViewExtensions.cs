@@ -16,9 +16,8 @@ public static class DataGridViewExtensions
         string propertyName = "DoubleBuffered";
         BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.SetProperty;
 
-        DataGridView target = grid;
         object[] args = new object[1];
         args[0] = enabled;
-        type.InvokeMember(propertyName, flags, null, target, args);
+        type.InvokeMember(propertyName, flags, null, grid, args);
     }
 }

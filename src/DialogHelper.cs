@@ -10,7 +10,6 @@ public static DialogResult ShowMessageAtCursor(string text, string caption, Mess
     dialog.Location = Cursor.Position;
     dialog.ShowDialog();
     // ShowDialog blocks until the box closes, so DialogResult holds the chosen button here.
-    DialogResult result = dialog.DialogResult;
-    return result;
+    return dialog.DialogResult;
 }
 }

@@ -617,21 +617,9 @@ public sealed partial class DisplayPanel : UserControl
 		dbCommand.Transaction = dbConnection.BeginTransaction();
 		try
 		{
-			IDbCommand dbCommand2 = dbCommand;
-			object[] array = new object[4];
-			array[0] = StringDecoder.LookupString(-1692027713);
-			array[1] = num;
-			array[2] = StringDecoder.LookupString(-1692027568);
-			array[3] = this.currentId;
-			dbCommand2.CommandText = string.Concat(array);
+			dbCommand.CommandText = StringDecoder.LookupString(-1692027713) + num + StringDecoder.LookupString(-1692027568) + this.currentId;
 			dbCommand.ExecuteNonQuery();
-			IDbCommand dbCommand3 = dbCommand;
-			object[] array2 = new object[4];
-			array2[0] = StringDecoder.LookupString(-1692027634);
-			array2[1] = num;
-			array2[2] = StringDecoder.LookupString(-1692027614);
-			array2[3] = this.currentId;
-			dbCommand3.CommandText = string.Concat(array2);
+			dbCommand.CommandText = StringDecoder.LookupString(-1692027634) + num + StringDecoder.LookupString(-1692027614) + this.currentId;
 			dbCommand.ExecuteNonQuery();
 			dbCommand.Transaction.Commit();
 			// The old id is handed to cnn before currentId is replaced, because afterwards the old

@@ -29,8 +29,7 @@ public sealed partial class DisplayPanel : UserControl
 			if (pending < 0.0)
 			{
 				MessageBox.Show("Error en registro " + (row + 1) + ".\r\nLas entregas de este registro superan a las órdenes."+ "" + "!!", "", MessageBoxButtons.OK);
-				bool result = false;
-				return result;
+				return false;
 			}
 			else if (delivered > 0.0)
 			{
@@ -347,8 +346,7 @@ public sealed partial class DisplayPanel : UserControl
 			command.Transaction.Rollback();
 			DatabaseHelper.CloseConnection(connection);
 			MessageBox.Show("No se pudieron actualizar los datos!!!"+ "" + "\r\nError: " + exc.Message + "\r\nConsulte con el área de sistemas!");
-			bool result = false;
-			return result;
+			return false;
 		}
 		DatabaseHelper.CloseConnection(connection);
 		this.confirmButton.Visible = true;

@@ -702,7 +702,6 @@ public sealed partial class DisplayPanel : UserControl
       itemsGrid.Columns[13].ReadOnly = true;
       itemsGrid.Columns[13].DefaultCellStyle.BackColor = Color.White;
       int i = 0;
-      i = 0;
       // Rows whose column 13 parses to 0 are hidden. They also stay out of the printout, because
       // printing checks row visibility.
       for (; (i < itemsGrid.RowCount); i++) {
@@ -751,7 +750,6 @@ public sealed partial class DisplayPanel : UserControl
       itemsGrid.Columns[13].DefaultCellStyle.BackColor = Color.Beige;
       itemsGrid.Columns[9].Visible = true;
       int i = 0;
-      i = 0;
       for (; (i < itemsGrid.RowCount); i++) {
         itemsGrid.Rows[i].Visible = true;
       }

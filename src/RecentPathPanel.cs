@@ -410,16 +410,7 @@ public sealed class RecentPathPanel : UserControl {
 			command.ExecuteNonQuery();
 			for (int row = 0; row < linksGrid.RowCount; row++) {
 				if (linksGrid.Rows[row].Visible) {
-					IDbCommand insert = command;
-					object[] parts = new object[7];
-					parts[0] = "insert into adjuntas (fkhistorial,adjunta,fecha) values('";
-					parts[1] = historyId;
-					parts[2] = "','";
-					parts[3] = AppHelpers.EscapeSql("" + linksGrid[1, row].Value);
-					parts[4] = "','";
-					parts[5] = AppHelpers.EscapeSql("" + linksGrid[2, row].Value);
-					parts[6] = "')";
-					insert.CommandText = string.Concat( parts);
+					command.CommandText = "insert into adjuntas (fkhistorial,adjunta,fecha) values('" + historyId + "','" + AppHelpers.EscapeSql("" + linksGrid[1, row].Value) + "','" + AppHelpers.EscapeSql("" + linksGrid[2, row].Value) + "')";
 					command.ExecuteNonQuery();
 				}
 			}
