@@ -844,7 +844,7 @@ public static partial class AppHelpers
 	}
 
 	/// <summary>
-	/// The current user's level, read from the rights of the logged-in user (cwm), so a change of
+	/// The current user's level, read from the rights of the logged-in user (UserPermissions), so a change of
 	/// rights is seen at once.
 	/// </summary>
 	public static UserAccess CurrentUser
@@ -905,48 +905,48 @@ public static partial class AppHelpers
 	#region Settings of the document series (set by the settings screen)
 
 	/// <summary>Caption of the extra document field; used as title and print heading.</summary>
-	public static string cwj = string.Empty;
+	public static string ContactCaption = string.Empty;
 
 	/// <summary>Whether the extra document field (items grid column 12) is shown and printed.</summary>
-	public static bool cwk;
+	public static bool ContactColumnVisible;
 
 	/// <summary>Second text of the extra document field: the header of items grid column 12.</summary>
-	public static string cwl = string.Empty;
+	public static string ContactColumnHeader = string.Empty;
 
 	/// <summary>Main series option: show and print the administration prefix of document numbers.</summary>
-	public static bool cxa;
+	public static bool MainSeriesCompanyPrefix;
 
 	/// <summary>Main series extra: print the date and time on the first page.</summary>
-	public static bool cxe;
+	public static bool MainSeriesPrintTimestamp;
 
 	/// <summary>Main series flag: document numbers are taken from the existing records (code box read only).</summary>
-	public static bool cxi;
+	public static bool MainSeriesNumberFromRecords;
 
 	/// <summary>Id of the current administration/location.</summary>
-	public static int cwx = 1;
+	public static int CurrentLocationId = 1;
 
 	/// <summary>Display text of the current administration/location.</summary>
-	public static string cwy
+	public static string CurrentLocationName
 	{
-		get { return cyj(cwx); }
+		get { return GetLocationName(CurrentLocationId); }
 	}
 
 	/// <summary>
-	/// Display text of an administration/location id, from the location lists (cwn ids, cwo
-	/// names); an unknown id gives an empty text.
+	/// Display text of an administration/location id, from the location lists (LocationIds and
+	/// LocationNames); an unknown id gives an empty text.
 	/// </summary>
-	public static string cyj(int locationId)
+	public static string GetLocationName(int locationId)
 	{
-		if (cwn == null || cwo == null)
+		if (LocationIds == null || LocationNames == null)
 		{
 			return string.Empty;
 		}
 		int index = 0;
-		foreach (int id in cwn)
+		foreach (int id in LocationIds)
 		{
 			if (id == locationId)
 			{
-				string name = cwo.ElementAtOrDefault(index);
+				string name = LocationNames.ElementAtOrDefault(index);
 				return name ?? string.Empty;
 			}
 			index++;
@@ -955,19 +955,19 @@ public static partial class AppHelpers
 	}
 
 	/// <summary>Fills a picker with the administrations/locations (text and id) and selects the current one.</summary>
-	public static void cyj(ComboPicker picker)
+	public static void FillLocationPicker(ComboPicker picker)
 	{
-		if (picker == null || cwn == null || cwo == null)
+		if (picker == null || LocationIds == null || LocationNames == null)
 		{
 			return;
 		}
 		picker.subClearItems();
 		int index = 0;
 		int selected = -1;
-		foreach (int id in cwn)
+		foreach (int id in LocationIds)
 		{
-			picker.subAddItem(cwo.ElementAtOrDefault(index) ?? string.Empty, id);
-			if (id == cwx)
+			picker.subAddItem(LocationNames.ElementAtOrDefault(index) ?? string.Empty, id);
+			if (id == CurrentLocationId)
 			{
 				selected = index;
 			}
@@ -983,7 +983,7 @@ public static partial class AppHelpers
 	/// A new partner code for a partner name that has none yet: the name's first letters and digits
 	/// in capitals (at most eight), with a running number added when that code is taken already.
 	/// </summary>
-	public static string cyj(string partnerName, List<string> existingCodes)
+	public static string NewPartnerCode(string partnerName, List<string> existingCodes)
 	{
 		StringBuilder builder = new StringBuilder();
 		foreach (char c in (partnerName ?? string.Empty).ToUpperInvariant())
@@ -1064,19 +1064,19 @@ public static partial class AppHelpers
 	}
 
 	/// <summary>Follow-up for an item whose supplier price changed in an import: its cost is recalculated.</summary>
-	public static void cyj(IDbCommand command, int itemId)
+	public static void AfterSupplierPriceChange(IDbCommand command, int itemId)
 	{
 		UpdateItemStock(command, itemId);
 	}
 
 	/// <summary>State action of a plan row (order id, order number text, item id, quantity); see the note above.</summary>
-	public static void cyj(int orderId, string orderNumber, int itemId, double quantity)
+	public static void ApplyPlanRowAction(int orderId, string orderNumber, int itemId, double quantity)
 	{
 		UpdateItemStock(itemId);
 	}
 
 	/// <summary>Follow-up after an order was deleted with the given command; see the note above.</summary>
-	public static void cyl(IDbCommand command, int orderId)
+	public static void AfterOrderDelete(IDbCommand command, int orderId)
 	{
 		if (command != null)
 		{
@@ -1085,7 +1085,7 @@ public static partial class AppHelpers
 	}
 
 	/// <summary>Follow-up after the rate of a currency was changed in the settings; see the note above.</summary>
-	public static void cym(string currencyCode)
+	public static void AfterCurrencyRateChange(string currencyCode)
 	{
 	}
 
@@ -1097,7 +1097,7 @@ public static partial class AppHelpers
 	/// True when an article (bar) code has the program's form "NN-NNNNN/NNN" (digits), the form of
 	/// the placeholder the entry box accepts without a check.
 	/// </summary>
-	public static bool cyn(string code)
+	public static bool IsArticleCode(string code)
 	{
 		if (code == null)
 		{

@@ -21,11 +21,11 @@ public static partial class AppHelpers
 	/// </summary>
 	public static Dictionary<int, double> myConvFactors = new Dictionary<int, double>();
 
-	/// <summary>Location names for the location filter, in the same order as cwn.</summary>
-	public static List<string> cwo = new List<string>();
+	/// <summary>Location names for the location filter, in the same order as LocationIds.</summary>
+	public static List<string> LocationNames = new List<string>();
 
-	/// <summary>Location ids, in the same order as the names in cwo.</summary>
-	public static List<int> cwn = new List<int>();
+	/// <summary>Location ids, in the same order as the names in LocationNames.</summary>
+	public static List<int> LocationIds = new List<int>();
 
 	/// <summary>
 	/// The current date and time (database server clock) as SQL literal text, for the

@@ -16,7 +16,7 @@ public static partial class AppHelpers
     /// <summary>
     /// Apply the loss percentage of each part when quantities are rolled up (OrderEntryPanel).
     /// </summary>
-    public static bool cwg = true;
+    public static bool ApplyLossPercent = true;
 
     /// <summary>
     /// The text encodings offered when a CSV/TXT file is opened. The system's default (ANSI)

@@ -39,16 +39,16 @@ public static partial class AppHelpers
     public static string PrintFontName { get; set; } = SystemFonts.DefaultFont.FontFamily.Name;
 
     /// <summary>Third series' "option" (location related), as saved on the settings screen.</summary>
-    public static bool cxb { get; set; }
+    public static bool ThirdSeriesCompanyPrefix { get; set; }
 
     /// <summary>Fourth series' "option" (location related), as saved on the settings screen.</summary>
-    public static bool cxc { get; set; }
+    public static bool FourthSeriesCompanyPrefix { get; set; }
 
     /// <summary>Third series' "extra" option.</summary>
-    public static bool cxf { get; set; }
+    public static bool ThirdSeriesPrintTimestamp { get; set; }
 
     /// <summary>Third series' flag. Stored inverted: no row means on, so it starts on.</summary>
-    public static bool cxh { get; set; } = true;
+    public static bool ThirdSeriesNumberFromRecords { get; set; } = true;
 
     /// <summary>The "display" setting (free combo text).</summary>
     public static string cxq { get; set; } = string.Empty;
@@ -57,7 +57,7 @@ public static partial class AppHelpers
     public static int cxr { get; set; } = 1000;
 
     /// <summary>The output mode (off, standard or alternative).</summary>
-    public static OutputMode cvr { get; set; }
+    public static OutputMode SelectedOutputMode { get; set; }
 
     /// <summary>
     /// Code page chosen in EncodingDialog for a text export: 0 = cancelled, 1200 = UTF-16.

@@ -431,20 +431,20 @@ public sealed class CacheSettingsPanel : UserControl
                 command.ExecuteNonQuery();
                 if (contactEnabledCheckBox.Checked)
                 {
-                    AppHelpers.cwk = true;
+                    AppHelpers.ContactColumnVisible = true;
                     contactFlag = 'Y';
                 }
                 else
                 {
-                    AppHelpers.cwk = false;
+                    AppHelpers.ContactColumnVisible = false;
                     contactFlag = 'N';
                 }
 
                 command.CommandText = StringDecoder.Lookup(-1692136556) + AppHelpers.EscapeSql(contactTextBox.Text) +
                     separator + contactFlag + separator + AppHelpers.EscapeSql(contactSecondTextBox.Text) + closing;
                 command.ExecuteNonQuery();
-                AppHelpers.cwj = AppHelpers.EscapeSql(contactTextBox.Text);
-                AppHelpers.cwl = AppHelpers.EscapeSql(contactSecondTextBox.Text);
+                AppHelpers.ContactCaption = AppHelpers.EscapeSql(contactTextBox.Text);
+                AppHelpers.ContactColumnHeader = AppHelpers.EscapeSql(contactSecondTextBox.Text);
             }
 
             // Each option is stored by deleting its row and inserting it again only when it is on.
@@ -460,11 +460,11 @@ public sealed class CacheSettingsPanel : UserControl
                 {
                     command.CommandText = StringDecoder.Lookup(-1692137433);
                     command.ExecuteNonQuery();
-                    AppHelpers.cxa = true;
+                    AppHelpers.MainSeriesCompanyPrefix = true;
                 }
                 else
                 {
-                    AppHelpers.cxa = false;
+                    AppHelpers.MainSeriesCompanyPrefix = false;
                 }
             }
 
@@ -492,11 +492,11 @@ public sealed class CacheSettingsPanel : UserControl
                 {
                     command.CommandText = StringDecoder.Lookup(-1692137010);
                     command.ExecuteNonQuery();
-                    AppHelpers.cxb = true;
+                    AppHelpers.ThirdSeriesCompanyPrefix = true;
                 }
                 else
                 {
-                    AppHelpers.cxb = false;
+                    AppHelpers.ThirdSeriesCompanyPrefix = false;
                 }
             }
 
@@ -508,11 +508,11 @@ public sealed class CacheSettingsPanel : UserControl
                 {
                     command.CommandText = StringDecoder.Lookup(-1692135844);
                     command.ExecuteNonQuery();
-                    AppHelpers.cxc = true;
+                    AppHelpers.FourthSeriesCompanyPrefix = true;
                 }
                 else
                 {
-                    AppHelpers.cxc = false;
+                    AppHelpers.FourthSeriesCompanyPrefix = false;
                 }
             }
 
@@ -625,7 +625,7 @@ public sealed class CacheSettingsPanel : UserControl
                     command.ExecuteNonQuery();
                 }
 
-                AppHelpers.cxe = mainExtraCheckBox.Checked;
+                AppHelpers.MainSeriesPrintTimestamp = mainExtraCheckBox.Checked;
             }
 
             if (mainFlagChanged)
@@ -640,7 +640,7 @@ public sealed class CacheSettingsPanel : UserControl
                     command.ExecuteNonQuery();
                 }
 
-                AppHelpers.cxi = mainFlagCheckBox.Checked;
+                AppHelpers.MainSeriesNumberFromRecords = mainFlagCheckBox.Checked;
             }
 
             if (thirdExtraChanged)
@@ -653,7 +653,7 @@ public sealed class CacheSettingsPanel : UserControl
                     command.ExecuteNonQuery();
                 }
 
-                AppHelpers.cxf = thirdExtraCheckBox.Checked;
+                AppHelpers.ThirdSeriesPrintTimestamp = thirdExtraCheckBox.Checked;
             }
 
             // Same inverted storage as mainFlag: a row exists only while the box is unchecked.
@@ -667,7 +667,7 @@ public sealed class CacheSettingsPanel : UserControl
                     command.ExecuteNonQuery();
                 }
 
-                AppHelpers.cxh = thirdFlagCheckBox.Checked;
+                AppHelpers.ThirdSeriesNumberFromRecords = thirdFlagCheckBox.Checked;
             }
 
             if (decimalsChanged)
@@ -822,7 +822,7 @@ public sealed class CacheSettingsPanel : UserControl
                     command.ExecuteNonQuery();
                 }
 
-                AppHelpers.cvr = mode;
+                AppHelpers.SelectedOutputMode = mode;
             }
 
             command.Transaction.Commit();
@@ -859,7 +859,7 @@ public sealed class CacheSettingsPanel : UserControl
             AppHelpers.SetWaitCursor(true);
             foreach (string code in changedCurrencies)
             {
-                AppHelpers.cym(code);
+                AppHelpers.AfterCurrencyRateChange(code);
             }
 
             LoadCurrencies();
@@ -1005,11 +1005,11 @@ public sealed class CacheSettingsPanel : UserControl
             key = string.Concat(reader[StringDecoder.Lookup(-1692124454)]);
             if (key == StringDecoder.Lookup(-1692124437))
             {
-                AppHelpers.cwj = string.Concat(reader[valueColumn]);
-                contactTextBox.Text = AppHelpers.cwj;
+                AppHelpers.ContactCaption = string.Concat(reader[valueColumn]);
+                contactTextBox.Text = AppHelpers.ContactCaption;
                 contactEnabledCheckBox.Checked = string.Concat(reader[StringDecoder.Lookup(-1692013252)]) == StringDecoder.Lookup(-1692015809);
-                AppHelpers.cwl = string.Concat(reader[StringDecoder.Lookup(-1692013257)]);
-                contactSecondTextBox.Text = AppHelpers.cwl;
+                AppHelpers.ContactColumnHeader = string.Concat(reader[StringDecoder.Lookup(-1692013257)]);
+                contactSecondTextBox.Text = AppHelpers.ContactColumnHeader;
             }
             else if (key == StringDecoder.Lookup(-1692124425))
             {
@@ -1102,7 +1102,7 @@ public sealed class CacheSettingsPanel : UserControl
                 if (string.Concat(reader[valueColumn]) == StringDecoder.Lookup(-1692015809))
                 {
                     mainExtraCheckBox.Checked = true;
-                    AppHelpers.cxe = true;
+                    AppHelpers.MainSeriesPrintTimestamp = true;
                 }
             }
             else if (key == StringDecoder.Lookup(-1692124396))
@@ -1110,7 +1110,7 @@ public sealed class CacheSettingsPanel : UserControl
                 if (string.Concat(reader[valueColumn]) == StringDecoder.Lookup(-1692015809))
                 {
                     thirdExtraCheckBox.Checked = true;
-                    AppHelpers.cxf = true;
+                    AppHelpers.ThirdSeriesPrintTimestamp = true;
                 }
             }
             else if (key == StringDecoder.Lookup(-1692124383))
@@ -1118,7 +1118,7 @@ public sealed class CacheSettingsPanel : UserControl
                 if (string.Concat(reader[valueColumn]) == StringDecoder.Lookup(-1692013106))
                 {
                     thirdFlagCheckBox.Checked = false;
-                    AppHelpers.cxh = false;
+                    AppHelpers.ThirdSeriesNumberFromRecords = false;
                 }
             }
             else if (key == StringDecoder.Lookup(-1692124210))
@@ -1251,13 +1251,13 @@ public sealed class CacheSettingsPanel : UserControl
         if (AppHelpers.cwa && AppHelpers.MultiCompany)
         {
             mainOptionCheckBox.Visible = true;
-            mainOptionCheckBox.Checked = AppHelpers.cxa;
+            mainOptionCheckBox.Checked = AppHelpers.MainSeriesCompanyPrefix;
             secondOptionCheckBox.Visible = true;
             secondOptionCheckBox.Checked = AppHelpers.UseCompanyPrefix;
             thirdOptionCheckBox.Visible = true;
-            thirdOptionCheckBox.Checked = AppHelpers.cxb;
+            thirdOptionCheckBox.Checked = AppHelpers.ThirdSeriesCompanyPrefix;
             fourthOptionCheckBox.Visible = true;
-            fourthOptionCheckBox.Checked = AppHelpers.cxc;
+            fourthOptionCheckBox.Checked = AppHelpers.FourthSeriesCompanyPrefix;
         }
         else
         {
@@ -1303,9 +1303,9 @@ public sealed class CacheSettingsPanel : UserControl
         // The default currency code is kept for LoadCurrencies, which moves the matching row to
         // the top.
         defaultCurrency = profile.Notes;
-        contactTextBox.Text = AppHelpers.cwj;
-        contactSecondTextBox.Text = AppHelpers.cwl;
-        contactEnabledCheckBox.Checked = AppHelpers.cwk;
+        contactTextBox.Text = AppHelpers.ContactCaption;
+        contactSecondTextBox.Text = AppHelpers.ContactColumnHeader;
+        contactEnabledCheckBox.Checked = AppHelpers.ContactColumnVisible;
     }
 
     private void BrowseLogoButton_Click(object sender, EventArgs e)
@@ -1757,7 +1757,7 @@ public sealed class CacheSettingsPanel : UserControl
         }
 
         string code = string.Concat(currencyGrid[2, currencyGrid.CurrentRow.Index].Value);
-        // Each edited code is recorded once. SaveButton_Click passes the list to AppHelpers.cym
+        // Each edited code is recorded once. SaveButton_Click passes the list to AppHelpers.AfterCurrencyRateChange
         // after a currency save.
         if (changedCurrencies.IndexOf(code) < 0)
         {

@@ -971,7 +971,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
             this.LoadItemDetails();
             if (AppHelpers.MultiCompany)
             {
-                AppHelpers.SetStatusButton(this.statusButton, AppHelpers.cwy);
+                AppHelpers.SetStatusButton(this.statusButton, AppHelpers.CurrentLocationName);
                 this.statusButton.Visible = true;
             }
         }

@@ -1562,7 +1562,7 @@ public sealed class CsvImportView : UserControl
         cboFileEncoding.Visible = true;
         if (AppHelpers.MultiCompany)
         {
-            AppHelpers.SetStatusButton(btnInfo, StringDecoder.Lookup(-1691891158) + AppHelpers.cwy);
+            AppHelpers.SetStatusButton(btnInfo, StringDecoder.Lookup(-1691891158) + AppHelpers.CurrentLocationName);
             btnInfo.Visible = true;
         }
         loadAttributeCaptions();
@@ -2230,10 +2230,10 @@ public sealed class CsvImportView : UserControl
                 {
                     priceLogged = false;
                     recalcPrice = false;
-                    dbcmd.CommandText = StringDecoder.Lookup(-1691891403) + priceSql + currencySql + StringDecoder.Lookup(-1691891241) + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) + StringDecoder.Lookup(-1692040285) + AppHelpers.cwx + StringDecoder.Lookup(-1692073257) + itemId;
+                    dbcmd.CommandText = StringDecoder.Lookup(-1691891403) + priceSql + currencySql + StringDecoder.Lookup(-1691891241) + AppHelpers.ToSqlDate(AppHelpers.GetServerTime()) + StringDecoder.Lookup(-1692040285) + AppHelpers.CurrentLocationId + StringDecoder.Lookup(-1692073257) + itemId;
                     if (dbcmd.ExecuteNonQuery() < 1)
                     {
-                        dbcmd.CommandText = StringDecoder.Lookup(-1691891230) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.cwx + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(currency) + StringDecoder.Lookup(-1692021324) + AppHelpers.ToSqlNumber(price) + StringDecoder.Lookup(-1691890076);
+                        dbcmd.CommandText = StringDecoder.Lookup(-1691891230) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.CurrentLocationId + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(currency) + StringDecoder.Lookup(-1692021324) + AppHelpers.ToSqlNumber(price) + StringDecoder.Lookup(-1691890076);
                         dbcmd.ExecuteNonQuery();
                         recalcPrice = true;
                         resultText = StringDecoder.Lookup(-1691890054);
@@ -2324,7 +2324,7 @@ public sealed class CsvImportView : UserControl
                     {
                         saveItemExtra(dbcmd, itemId, extraName, extraValue);
                     }
-                    dbcmd.CommandText = StringDecoder.Lookup(-1691891230) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.cwx + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(currency) + StringDecoder.Lookup(-1692021324) + AppHelpers.ToSqlNumber(price) + StringDecoder.Lookup(-1691889721);
+                    dbcmd.CommandText = StringDecoder.Lookup(-1691891230) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.CurrentLocationId + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(currency) + StringDecoder.Lookup(-1692021324) + AppHelpers.ToSqlNumber(price) + StringDecoder.Lookup(-1691889721);
                     dbcmd.ExecuteNonQuery();
                     priceLogged = true;
                     if (importCustomer)
@@ -2353,7 +2353,7 @@ public sealed class CsvImportView : UserControl
             }
             if (priceLogged || priceSql != string.Empty)
             {
-                dbcmd.CommandText = StringDecoder.Lookup(-1692042675) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.ToSqlDate(DateTime.Now) + StringDecoder.Lookup(-1691889690) + AppHelpers.ToSqlNumber(price) + StringDecoder.Lookup(-1691889678) + AppHelpers.cwx + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(Environment.UserName) + StringDecoder.Lookup(-1692024234);
+                dbcmd.CommandText = StringDecoder.Lookup(-1692042675) + itemId + StringDecoder.Lookup(-1692019370) + AppHelpers.ToSqlDate(DateTime.Now) + StringDecoder.Lookup(-1691889690) + AppHelpers.ToSqlNumber(price) + StringDecoder.Lookup(-1691889678) + AppHelpers.CurrentLocationId + StringDecoder.Lookup(-1692024010) + AppHelpers.EscapeSql(Environment.UserName) + StringDecoder.Lookup(-1692024234);
                 dbcmd.ExecuteNonQuery();
             }
         }
@@ -2404,7 +2404,7 @@ public sealed class CsvImportView : UserControl
         }
         foreach (int changedItemId in rowImported)
         {
-            AppHelpers.cyj(dbcmd, changedItemId);
+            AppHelpers.AfterSupplierPriceChange(dbcmd, changedItemId);
         }
         DatabaseHelper.CloseConnection(conn);
         importRunning = false;
@@ -2447,7 +2447,7 @@ public sealed class CsvImportView : UserControl
                 }
                 else
                 {
-                    partnerCode = AppHelpers.cyj(partnerName, connWhCodelist);
+                    partnerCode = AppHelpers.NewPartnerCode(partnerName, connWhCodelist);
                 }
             }
             else

@@ -1434,7 +1434,7 @@ public sealed class DetailEditor : UserControl
 
 	private List<int> unlockedIds = new List<int>();
 
-	private int administrationId = AppHelpers.cwx;
+	private int administrationId = AppHelpers.CurrentLocationId;
 
 	private List<int> lockedIds = new List<int>();
 

@@ -60,7 +60,7 @@ public sealed partial class DisplayPanel : UserControl
 	{
 		string[] array = new string[7];
 		array[0] = StringDecoder.LookupString(-1692025217);
-		array[1] = AppHelpers.cwj;
+		array[1] = AppHelpers.ContactCaption;
 		array[2] = StringDecoder.LookupString(-1692025336);
 		array[3] = this.codeBox.Text;
 		array[4] = StringDecoder.LookupString(-1692024974);
@@ -227,9 +227,9 @@ public sealed partial class DisplayPanel : UserControl
 
 	private void ApplyColumnLayout()
 	{
-		// When cxa is off, the three alternate boxes are hidden and their neighbours take over
+		// When MainSeriesCompanyPrefix is off, the three alternate boxes are hidden and their neighbours take over
 		// their position and the width of customerNameBox.
-		if (!AppHelpers.cxa)
+		if (!AppHelpers.MainSeriesCompanyPrefix)
 		{
 			this.altNameBox.Visible = false;
 			this.codeBox.Left = this.altNameBox.Left;
@@ -241,7 +241,7 @@ public sealed partial class DisplayPanel : UserControl
 			this.itemCodeEchoBox.Left = this.summaryBox.Left;
 			this.itemCodeEchoBox.Width = this.customerNameBox.Width;
 		}
-		this.altNameBox.Text = AppHelpers.cyj(this.userId);
+		this.altNameBox.Text = AppHelpers.GetLocationName(this.userId);
 		this.personNameBox.Text = this.altNameBox.Text;
 		this.summaryBox.Text = this.altNameBox.Text;
 	}

@@ -388,7 +388,7 @@ public sealed partial class DisplayPanel : UserControl
 		bool visible2 = this.itemsGrid.Columns[12].Visible;
 		if (this.itemsGrid.Columns[12].Visible)
 		{
-			this.itemsGrid.Columns[12].Visible = AppHelpers.cwk;
+			this.itemsGrid.Columns[12].Visible = AppHelpers.ContactColumnVisible;
 		}
 		this.lastRowCount = 0;
 		this.printRowIndex = 0;
@@ -408,7 +408,7 @@ public sealed partial class DisplayPanel : UserControl
 		bool visible2 = this.itemsGrid.Columns[12].Visible;
 		if (this.itemsGrid.Columns[12].Visible)
 		{
-			this.itemsGrid.Columns[12].Visible = AppHelpers.cwk;
+			this.itemsGrid.Columns[12].Visible = AppHelpers.ContactColumnVisible;
 		}
 		this.lastRowCount = 0;
 		this.printRowIndex = 0;

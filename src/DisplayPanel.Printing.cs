@@ -94,9 +94,9 @@ public sealed partial class DisplayPanel : UserControl
         StringFormat centerFormat = new StringFormat(StringFormat.GenericTypographic);
         Rectangle titleRect = new Rectangle((rightEdge - 500), topMargin, 500, 30);
         Rectangle addressRect = new Rectangle((rightEdge - 500), (topMargin + 25), 500, 170);
-        // The print timestamp appears only on the first page and only when AppHelpers.cxe is set.
+        // The print timestamp appears only on the first page and only when AppHelpers.MainSeriesPrintTimestamp is set.
         if (((lastRowCount == 1) 
-                    && AppHelpers.cxe)) {
+                    && AppHelpers.MainSeriesPrintTimestamp)) {
           e.Graphics.DrawString(("Imprim (s) " + (DateTime.Now.ToShortDateString() + ("  "
                     + DateTime.Now.ToShortTimeString()))), headerFont, Brushes.Black, leftMargin, 5, format);
         }
@@ -206,8 +206,8 @@ public sealed partial class DisplayPanel : UserControl
                   prefix = (personNameBox.Text + " ");
                 }
                 
-                // When AppHelpers.cxa is false the name prefix is replaced by a single space.
-                if ((AppHelpers.cxa == false)) {
+                // When AppHelpers.MainSeriesCompanyPrefix is false the name prefix is replaced by a single space.
+                if ((AppHelpers.MainSeriesCompanyPrefix == false)) {
                   prefix = " ";
                 }
                 
@@ -217,10 +217,10 @@ public sealed partial class DisplayPanel : UserControl
                   value1 = nameBox.Text;
                   label2 = "ÇÀÊÀÇ";
                   value2 = dueDatePicker.Value.ToShortDateString();
-                  label3 = (AppHelpers.cwj + "/ÊÀÍÖ.ÇÀÊÀÇ");
+                  label3 = (AppHelpers.ContactCaption + "/ÊÀÍÖ.ÇÀÊÀÇ");
                   value3 = (prefix + referenceText);
                 } else {
-                  headerTitle = (AppHelpers.cwj + " ");
+                  headerTitle = (AppHelpers.ContactCaption + " ");
                   label1 = "/ÊÀÍÖ.ÇÀÊÀÇ";
                   value1 = (prefix + referenceText);
                   label2 = "ÇÀÊÀÇ";
@@ -236,7 +236,7 @@ public sealed partial class DisplayPanel : UserControl
                   prefix = (altNameBox.Text + " ");
                 }
                 
-                if ((AppHelpers.cxa == false)) {
+                if ((AppHelpers.MainSeriesCompanyPrefix == false)) {
                   prefix = " ";
                 }
                 
@@ -312,7 +312,7 @@ public sealed partial class DisplayPanel : UserControl
                               prefix = (personNameBox.Text.Trim() + " ");
                             }
                             
-                            string heading = (" " + AppHelpers.cwj);
+                            string heading = (" " + AppHelpers.ContactCaption);
                             if (editMode)
                             {
                                 heading = " ÇÀÊÀÇ×ÈÊ";
@@ -325,7 +325,7 @@ public sealed partial class DisplayPanel : UserControl
                             e.Graphics.DrawString((" " + nameBox.Text), headerFont, Brushes.Black, box1Value, leftFormat);
                             e.Graphics.DrawString(" ÄÀÒÀ", headerFont, Brushes.Black, box2Label, leftFormat);
                             e.Graphics.DrawString((" " + dueDatePicker.Value.ToShortDateString()), headerFont, Brushes.Black, box2Value, leftFormat);
-                            e.Graphics.DrawString((" " + (AppHelpers.cwj + "/ÊÀÍÖ.ÇÀÊÀÇ")), headerFont, Brushes.Black, box3Label, leftFormat);
+                            e.Graphics.DrawString((" " + (AppHelpers.ContactCaption + "/ÊÀÍÖ.ÇÀÊÀÇ")), headerFont, Brushes.Black, box3Label, leftFormat);
                             e.Graphics.DrawString((" " + (prefix + referenceText)), headerFont, Brushes.Black, box3Value, leftFormat);
                         } else {
                             e.Graphics.DrawString("/ÊÀÍÖ.ÇÀÊÀÇ", headerFont, Brushes.Black, box1Label, leftFormat);
@@ -382,7 +382,7 @@ public sealed partial class DisplayPanel : UserControl
         if (editMode) {
             label = "ÇÀÊÀÇ×ÈÊ: ";
         } else {
-            label = AppHelpers.cwj + ": ";
+            label = AppHelpers.ContactCaption + ": ";
         }
 
         e.Graphics.DrawString((label + (anchorBox.Text 
@@ -467,7 +467,7 @@ public sealed partial class DisplayPanel : UserControl
                   label = "ÊÎÍÒÐÀÊÒ";
                   break;
               case 12:
-                  label = AppHelpers.cwl;
+                  label = AppHelpers.ContactColumnHeader;
                   break;
               case 13:
                         label = "ÒÐÅÁÎÂÀÍÈÅ";
@@ -670,11 +670,11 @@ public sealed partial class DisplayPanel : UserControl
     }
     
     /// <summary>
-    /// The warning text depends on whether cyn accepts the entered name.
+    /// The warning text depends on whether IsArticleCode accepts the entered name.
     /// </summary>
     private void ShowNameWarning(object sender, EventArgs e) {
       string message = "ÍÅÒ ÑÒÀÒÓÑÀ ÀÐÒÈÊÓËÀ ÄËß ÁÀÐ-ÊÎÄÀ";
-      if ((AppHelpers.cyn(nameBox.Text) == true)) {
+      if ((AppHelpers.IsArticleCode(nameBox.Text) == true)) {
         message = "ÍÅÒ ÔÀÉËÀ ÑÎ ÑÒÀÒÓÑÎÌ ÀÐÒÈÊÓËÀ";
       }
       
@@ -759,7 +759,7 @@ public sealed partial class DisplayPanel : UserControl
       this.SetEditing(false);
       // Restores the remarks that were shown before editing.
       remarksBox.Text = any;
-      modeStatusBox.Text = AppHelpers.cwj;
+      modeStatusBox.Text = AppHelpers.ContactCaption;
       editMode = false;
     }
     
@@ -772,10 +772,10 @@ public sealed partial class DisplayPanel : UserControl
       return;
       }
       
-      // An empty name is allowed. Any other name that cyn rejects shows the warning and keeps
+      // An empty name is allowed. Any other name that IsArticleCode rejects shows the warning and keeps
       // focus in the box.
       if ((((nameBox.Text != string.Empty) 
-                  && (AppHelpers.cyn(nameBox.Text) == false)))) {
+                  && (AppHelpers.IsArticleCode(nameBox.Text) == false)))) {
         this.ShowNameWarning(null, null);
         nameBox.Focus();
       }

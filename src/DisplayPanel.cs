@@ -386,7 +386,7 @@ public sealed partial class DisplayPanel : UserControl
 		this.itemsGrid.Columns[10].Width = 80;
 		this.itemsGrid.Columns[10].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 		this.itemsGrid.Columns[10].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-		this.itemsGrid.Columns[12].HeaderText = AppHelpers.cwl;
+		this.itemsGrid.Columns[12].HeaderText = AppHelpers.ContactColumnHeader;
 		this.itemsGrid.Columns[12].Width = 80;
 		this.itemsGrid.Columns[12].SortMode = DataGridViewColumnSortMode.NotSortable;
 		this.itemsGrid.Columns[12].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -470,7 +470,7 @@ public sealed partial class DisplayPanel : UserControl
 			this.itemsGrid.Columns[15].Visible = false;
 			this.itemsGrid.Columns[9].Visible = true;
 			this.formPanel.BringToFront();
-			this.modeStatusBox.Text = AppHelpers.cwj;
+			this.modeStatusBox.Text = AppHelpers.ContactCaption;
 			this.detailPanel.Visible = false;
 			this.subtotalBox.Visible = false;
 			this.entryDatePicker.Value = DateTime.Today;
@@ -495,7 +495,7 @@ public sealed partial class DisplayPanel : UserControl
 			this.itemsGrid.Columns[9].Visible = true;
 			this.confirmButton.Visible = true;
 			this.formPanel.BringToFront();
-			this.modeStatusBox.Text = AppHelpers.cwj;
+			this.modeStatusBox.Text = AppHelpers.ContactCaption;
 			this.detailPanel.Visible = false;
 			this.subtotalBox.Visible = false;
 			this.printButton.Visible = false;
@@ -572,8 +572,8 @@ public sealed partial class DisplayPanel : UserControl
 		this.backdropPanel.SendToBack();
 		this.formPanel.Location = this.bottomPanel.Location;
 		this.formPanel.SendToBack();
-		this.titleBox.Text = AppHelpers.cwj;
-		this.userId = AppHelpers.cwx;
+		this.titleBox.Text = AppHelpers.ContactCaption;
+		this.userId = AppHelpers.CurrentLocationId;
 		// A user id below 1 is forced to 1 because it is later used as the end of the search
 		// range.
 		if (this.userId < 1)
@@ -647,7 +647,7 @@ public sealed partial class DisplayPanel : UserControl
 		{
 			Profile profile2 = AppHelpers.GetProfile(0);
 			this.minRecordNumber = profile2.Weight;
-			this.codeBox.ReadOnly = AppHelpers.cxi;
+			this.codeBox.ReadOnly = AppHelpers.MainSeriesNumberFromRecords;
 		}
 		else
 		{
@@ -700,7 +700,7 @@ public sealed partial class DisplayPanel : UserControl
 				textBox.ReadOnly = true;
 				textBox.BackColor = Color.White;
 				this.formPanel.BringToFront();
-				this.modeStatusBox.Text = AppHelpers.cwj;
+				this.modeStatusBox.Text = AppHelpers.ContactCaption;
 				this.backButton.BringToFront();
 				this.extraDateMenu.Checked = true;
 				this.extraDateMenu.Visible = false;
@@ -714,7 +714,7 @@ public sealed partial class DisplayPanel : UserControl
 				this.actionButton.Enabled = false;
 				this.lookupPanel.Visible = false;
 				this.formPanel.BringToFront();
-				this.modeStatusBox.Text = AppHelpers.cwj;
+				this.modeStatusBox.Text = AppHelpers.ContactCaption;
 				this.extraDateMenu.Checked = true;
 				this.extraDateMenu.Visible = false;
 				// Column 14 is index 14, which needs at least 15 columns; ConfigureGridColumns
@@ -1106,7 +1106,7 @@ public sealed partial class DisplayPanel : UserControl
 	{
 		// When this flag is set, the number is computed from existing records instead of being
 		// read and reserved in a separate step.
-		if (AppHelpers.cxi)
+		if (AppHelpers.MainSeriesNumberFromRecords)
 		{
 			return this.GetNextNumber();
 		}

@@ -517,7 +517,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                     // percentage of the total, never less than 1. For example, a total of 250 at 3
                     // % gives 7.5, which Math.Round (banker's rounding) makes 8, for 258 in total.
                     // A total of 10 at 3 % gives 0.3, which rounds to 0 and is raised to 1.
-                    if (AppHelpers.cwg)
+                    if (AppHelpers.ApplyLossPercent)
                     {
                         lossQty = 0;
                         lossPercent = (int)AppHelpers.ParseNumber(string.Concat(reader[StringDecoder.Lookup(-1692069093)]));
@@ -1272,7 +1272,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
 
     private void btnAllocate_Click(object sender, EventArgs e)
     {
-        // Below the required user level the action panel is not offered; the cyj call is made
+        // Below the required user level the action panel is not offered; ShowAccessDenied is called
         // instead.
         if (AppHelpers.UserPermissions.dlh < 2)
         {

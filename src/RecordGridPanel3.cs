@@ -806,8 +806,8 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 		{
 			loadTimer.Enabled = false;
 			
-			AppHelpers.SetStatusButton(filterButton, AppHelpers.cwy);
-			filterId = AppHelpers.cwx;
+			AppHelpers.SetStatusButton(filterButton, AppHelpers.CurrentLocationName);
+			filterId = AppHelpers.CurrentLocationId;
 			lastId = int.MaxValue;
 			LoadRecords();
 			
@@ -933,7 +933,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 						if (MessageBox.Show(StringDecoder.LookupString(-1692081226) + num + StringDecoder.LookupString(-1691878308), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes) {
 							return;
 						} else {
-							AppHelpers.cyj(aV, ss, aCid, num);
+							AppHelpers.ApplyPlanRowAction(aV, ss, aCid, num);
 						}
 					} else {
 						if (MessageBox.Show(StringDecoder.LookupString(-1691878157), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes) {
@@ -950,7 +950,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 					if (MessageBox.Show(StringDecoder.LookupString(-1691877921), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes) {
 						return;
 					} else {
-						AppHelpers.cyj(aV, ss, aCid, num);
+						AppHelpers.ApplyPlanRowAction(aV, ss, aCid, num);
 					}
 					break;
 					
@@ -1129,8 +1129,8 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			filterCombo.Items.Clear();
 			
 			int i = 0;
-			for (i = 0; i < AppHelpers.cwo.Count; i++) {
-				filterCombo.Items.Add(AppHelpers.cwo[i]);
+			for (i = 0; i < AppHelpers.LocationNames.Count; i++) {
+				filterCombo.Items.Add(AppHelpers.LocationNames[i]);
 			}
 			
 			if (filterCombo.Items.Count > 1) {
@@ -1148,7 +1148,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			filterCombo.Visible = false;
 			
 			AppHelpers.SetStatusButton(filterButton, filterCombo.Text);
-			filterId = AppHelpers.cwn[filterCombo.SelectedIndex];
+			filterId = AppHelpers.LocationIds[filterCombo.SelectedIndex];
 			grid.Rows.Clear();
 			lastId = 999999999;
 			
@@ -1341,7 +1341,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 
 	
 	private int lastId = 999999999;
-	private int filterId = AppHelpers.cwx;
+	private int filterId = AppHelpers.CurrentLocationId;
 	private bool simpleMode = true;
 
 	private bool showAll;

@@ -13,7 +13,7 @@ public sealed class RecordGridView : UserControl
 	private System.Windows.Forms.Button hostButton;
 	private LookupPanel lookupPanel;
 	private int searchKey = -1;
-	private int locationCode = AppHelpers.cwx;
+	private int locationCode = AppHelpers.CurrentLocationId;
 	private int lastKey = int.MaxValue;
 	private int pageSize = 500;
 	private List<int> toggleQueue = new List<int>();
@@ -781,7 +781,7 @@ public sealed class RecordGridView : UserControl
 		DataGridViewExtensions.SetBufferedDrawing(dataGrid, true);
 		locationButton.Visible = false;
 		if (AppHelpers.MultiCompany) {
-			AppHelpers.SetStatusButton(locationButton, AppHelpers.cwy);
+			AppHelpers.SetStatusButton(locationButton, AppHelpers.CurrentLocationName);
 			locationButton.Visible = true;
 		}
 		locationPicker.Location = locationButton.Location;
@@ -1051,7 +1051,7 @@ public sealed class RecordGridView : UserControl
 		catch {
 		}
 
-		AppHelpers.cyl(objCmd, korderno);
+		AppHelpers.AfterOrderDelete(objCmd, korderno);
 
 		// The grid row is removed before the cancel updates. It stays removed even if those
 		// updates are rolled back.
@@ -1149,7 +1149,7 @@ public sealed class RecordGridView : UserControl
 	{
 		// The picker is filled on first use only; after that it is just shown again.
 		if (locationPicker.itemCount() < 1) {
-			AppHelpers.cyj(locationPicker);
+			AppHelpers.FillLocationPicker(locationPicker);
 			AppHelpers.SetStatusButton(locationButton, locationPicker.Text);
 			locationButton.Visible = true;
 		}

@@ -654,7 +654,7 @@ public sealed class SidebarControl : UserControl
 	}
 
 	/// <summary>
-	/// Each module button checks a level field of AppHelpers.cwm against a threshold. Below it, cyj
+	/// Each module button checks a level field of AppHelpers.UserPermissions against a threshold. Below it, ShowAccessDenied
 	/// is called with the button's parent and location instead of opening the module. The quick
 	/// buttons reuse these handlers, so they face the same checks.
 	/// </summary>
@@ -871,7 +871,7 @@ public sealed class SidebarControl : UserControl
 	}
 
 	/// <summary>
-	/// This is the only check that passes 1 to cyj instead of 2, and it reads dlj rather than dli
+	/// This is the only check that passes 1 to ShowAccessDenied instead of 2, and it reads dlj rather than dli
 	/// like its neighbours.
 	/// </summary>
 	private void panel4Button4_Click(object a, EventArgs e)
@@ -1134,7 +1134,7 @@ public sealed class SidebarControl : UserControl
 		}
 		else if (MessageBox.Show(StringDecoder.LookupString(-1691916792), string.Empty, MessageBoxButtons.YesNo) == DialogResult.Yes)
 		{
-			// The parent form stays topmost while ebo runs, with cyj(true) and cyj(false) around
+			// The parent form stays topmost while ebo runs, with SetWaitCursor(true) and SetWaitCursor(false) around
 			// the call. TopMost is cleared again afterwards.
 			base.ParentForm.TopMost = true;
 			AppHelpers.SetWaitCursor(true);
@@ -1245,7 +1245,7 @@ public sealed class SidebarControl : UserControl
 	}
 
 	/// <summary>
-	/// The submenu items check the level again. They point cyj at panel5Button5's location, since a
+	/// The submenu items check the level again. They point ShowAccessDenied at panel5Button5's location, since a
 	/// menu item has no place in the panel.
 	/// </summary>
 	private void panel5MenuItem1_Click(object a, EventArgs e)

@@ -129,9 +129,9 @@ public class JobsTests
     public void WorkOrderRefreshGoesBackToTheDefaultLocation()
     {
         RecordGridPanel3 panel = new RecordGridPanel3(null, 13);
-        Ui.SetField(panel, "filterId", AppHelpers.cwx + 5);
+        Ui.SetField(panel, "filterId", AppHelpers.CurrentLocationId + 5);
         // The list's SQL is hidden and fails here, after the filter has been reset.
         Assert.ThrowsAny<Exception>(() => Ui.Call(panel, "RefreshButton_Click", null, EventArgs.Empty));
-        Assert.Equal(AppHelpers.cwx, Ui.Field<int>(panel, "filterId"));
+        Assert.Equal(AppHelpers.CurrentLocationId, Ui.Field<int>(panel, "filterId"));
     }
 }

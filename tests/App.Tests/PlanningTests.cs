@@ -217,7 +217,7 @@ public class PlanningTests
         Db.Execute("delete from Werken where ProductieorderID in (9051, 9052)");
         Db.Execute("insert into OrderRegels (OrderRegelID, OrderID, AdministratieID) values (9051, 5, 7), (9052, 5, 1)");
         Db.Execute("insert into Werken (ProductieorderID, AdministratieID, Hoeveelheid) values (9051, 7, 5), (9052, 1, 5)");
-        AppHelpers.cwx = 1;
+        AppHelpers.CurrentLocationId = 1;
         DetailEditor editor = Commitments(true);
         Ui.Call(editor, "ComputeBalances");
         Ui.Field<DataGridView>(editor, "grid")[18, 3].Value = "Vastgezet";
