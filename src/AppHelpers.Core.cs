@@ -1122,7 +1122,7 @@ public static partial class AppHelpers
 	/// The user's interface level from the settings file: 1 is the compact level (only the quick
 	/// buttons in the sidebar, no price columns in the item import); 0 (default) the full one.
 	/// </summary>
-	public static int ebf()
+	public static int GetInterfaceLevel()
 	{
 		int level;
 		int.TryParse(SettingsStore.GetValue("InterfaceLevel"), NumberStyles.Integer, CultureInfo.InvariantCulture, out level);

@@ -88,7 +88,7 @@ public static partial class AppHelpers
 	/// ones the production screen (OrderEntryPanel) uses to reserve and release parts; all of
 	/// them run in one transaction. Returns whether it was done; a failure is shown.
 	/// </summary>
-	public static bool ebt(int orderId)
+	public static bool ReleaseOrderReservation(int orderId)
 	{
 		IDbConnection conn = DatabaseHelper.Connect();
 		IDbCommand cmd = DatabaseHelper.CreateCommand(conn);
@@ -197,7 +197,7 @@ public static partial class AppHelpers
 	/// pointed at the record are removed). The group's statements are not in the sources, so
 	/// nothing is changed here.
 	/// </summary>
-	public static void ebb(int groupId)
+	public static void RecalculateCalculationGroup(int groupId)
 	{
 		// Left open on purpose (see ebl).
 	}

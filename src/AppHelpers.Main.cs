@@ -311,7 +311,7 @@ public static partial class AppHelpers
 	/// up by the server; a MySQL database is written as an SQL script into the user's folder.
 	/// Returns what happened (shown to the user).
 	/// </summary>
-	public static string ebo()
+	public static string BackupDatabase()
 	{
 		try
 		{

@@ -217,13 +217,13 @@ public static partial class AppHelpers
     // ---------------------------------------------------------------------------------------
 
     /// <summary>Next number of the main series (the stored maximum plus one).</summary>
-    public static int ecc()
+    public static int NextMainSeriesNumber()
     {
         return NextFromMaximum(StringDecoder.LookupString(-1692015817));
     }
 
     /// <summary>Next number of the third series (the stored maximum plus one).</summary>
-    public static int ebs()
+    public static int NextThirdSeriesNumber()
     {
         return NextFromMaximum(StringDecoder.LookupString(-1692016631));
     }
@@ -313,7 +313,7 @@ public static partial class AppHelpers
     /// Reloads the currency rates (myConvFactors: currency id -> rate) from the currency table,
     /// with the query and columns the settings screen lists the currencies with.
     /// </summary>
-    public static void ebp()
+    public static void ReloadCurrencyRates()
     {
         Dictionary<int, double> rates = new Dictionary<int, double>();
         IDbConnection connection = DatabaseHelper.Connect();
@@ -343,7 +343,7 @@ public static partial class AppHelpers
     /// Rebuilds the cached stock definitions (prices and price lists in stok_tanimlari) after
     /// they or the currency rates change.
     /// </summary>
-    public static void ebe()
+    public static void ReloadStockDefinitions()
     {
         DataTable table = new DataTable();
         IDbConnection connection = DatabaseHelper.Connect();

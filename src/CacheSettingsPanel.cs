@@ -212,7 +212,7 @@ public sealed class CacheSettingsPanel : UserControl
         int fourthNumber = 0;
         if (mainNumberChanged)
         {
-            mainNumber = AppHelpers.ecc();
+            mainNumber = AppHelpers.NextMainSeriesNumber();
             parsed = -1;
             int.TryParse(mainNumberTextBox.Text, out parsed);
             // An entry below the next number from the sequence is refused, and the box is reset to
@@ -275,7 +275,7 @@ public sealed class CacheSettingsPanel : UserControl
 
         if (thirdNumberChanged && thirdSeriesCheckBox.Checked)
         {
-            thirdNumber = AppHelpers.ebs();
+            thirdNumber = AppHelpers.NextThirdSeriesNumber();
             parsed = -1;
             int.TryParse(thirdNumberTextBox.Text, out parsed);
             if (parsed < thirdNumber)
@@ -854,8 +854,8 @@ public sealed class CacheSettingsPanel : UserControl
         // grid is filled again from the database.
         if (reloadCurrencies)
         {
-            AppHelpers.ebp();
-            AppHelpers.ebe();
+            AppHelpers.ReloadCurrencyRates();
+            AppHelpers.ReloadStockDefinitions();
             AppHelpers.SetWaitCursor(true);
             foreach (string code in changedCurrencies)
             {
@@ -1271,7 +1271,7 @@ public sealed class CacheSettingsPanel : UserControl
             fourthOptionCheckBox.Checked = false;
         }
 
-        int mainNumber = AppHelpers.ecc();
+        int mainNumber = AppHelpers.NextMainSeriesNumber();
         // The number shown is the larger of the next number from the sequence and the value stored
         // in the profile.
         if (profile.Weight > mainNumber)
@@ -1394,7 +1394,7 @@ public sealed class CacheSettingsPanel : UserControl
         if (thirdSeriesCheckBox.Checked)
         {
             AppHelpers.SetWaitCursor(true);
-            int next = AppHelpers.ebs();
+            int next = AppHelpers.NextThirdSeriesNumber();
             if (profile.Height > next)
             {
                 next = profile.Height;

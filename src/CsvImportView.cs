@@ -1514,8 +1514,8 @@ public sealed class CsvImportView : UserControl
         label2.Text = StringDecoder.Lookup(-1691888365);
         int mappingLeft;
         string encodingName, defaultMark;
-        int priceLevel = AppHelpers.ebf();
-        if (priceLevel == 1)
+        int interfaceLevel = AppHelpers.GetInterfaceLevel();
+        if (interfaceLevel == 1)
         {
             labelPrice.Visible = false;
             cboPrice.Visible = false;

@@ -84,7 +84,7 @@ public class MainForm : Form
         AppHelpers.MainForm = this;
         AppHelpers.LoadLicenseState();
         // The currency rates the cost calculations convert with.
-        AppHelpers.ebp();
+        AppHelpers.ReloadCurrencyRates();
         this.InitializeComponent();
     }
 
@@ -133,7 +133,7 @@ public class MainForm : Form
     {
         if (module == 64)
         {
-            string text = AppHelpers.ebo();
+            string text = AppHelpers.BackupDatabase();
             if (text != string.Empty)
             {
                 MessageBox.Show(this, text);

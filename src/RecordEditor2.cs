@@ -866,7 +866,7 @@ public  sealed class RecordEditor2 : UserControl
             return;
         }
         // Code after the catch runs only when the save succeeded, because a failure returns early.
-        AppHelpers.ebe();
+        AppHelpers.ReloadStockDefinitions();
         saveButton.Enabled = false;
         if (gridPanel != null)
         {

@@ -350,7 +350,7 @@ public sealed class RecordGridPanel : UserControl {
                 // Recalculation runs after the connection is closed, once per group id collected;
                 // if the transaction rolled back, the list may be empty or incomplete.
                 foreach (int groupId in groupIds) {
-                    AppHelpers.ebb(groupId);
+                    AppHelpers.RecalculateCalculationGroup(groupId);
                 }
             } else {
                 DatabaseHelper.CloseConnection(connection);

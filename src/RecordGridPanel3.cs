@@ -923,7 +923,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 					if (MessageBox.Show(StringDecoder.LookupString(-1692081278), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes) {
 						return;
 					} else {
-						AppHelpers.ebt(aV);
+						AppHelpers.ReleaseOrderReservation(aV);
 					}
 					break;
 				

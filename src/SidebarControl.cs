@@ -344,7 +344,7 @@ public sealed class SidebarControl : UserControl
 	{
 		// In the compact layout only quickPanel is shown at the left edge, and none of the
 		// stacking below runs.
-		if (AppHelpers.ebf() == 1)
+		if (AppHelpers.GetInterfaceLevel() == 1)
 		{
 			quickPanel.Left = 0;
 			return;
@@ -1134,13 +1134,13 @@ public sealed class SidebarControl : UserControl
 		}
 		else if (MessageBox.Show(StringDecoder.LookupString(-1691916792), string.Empty, MessageBoxButtons.YesNo) == DialogResult.Yes)
 		{
-			// The parent form stays topmost while ebo runs, with SetWaitCursor(true) and SetWaitCursor(false) around
+			// The parent form stays topmost while BackupDatabase runs, with SetWaitCursor(true) and SetWaitCursor(false) around
 			// the call. TopMost is cleared again afterwards.
 			base.ParentForm.TopMost = true;
 			AppHelpers.SetWaitCursor(true);
-			string text = AppHelpers.ebo();
+			string text = AppHelpers.BackupDatabase();
 			AppHelpers.SetWaitCursor(false);
-			// A message appears only when ebo returns a nonempty string.
+			// A message appears only when BackupDatabase returns a nonempty string.
 			if (text != string.Empty)
 			{
 				MessageBox.Show(base.ParentForm, text);
