@@ -851,7 +851,7 @@ public static partial class AppHelpers
 	{
 		get
 		{
-			int level = UserPermissions.dlh;
+			int level = UserPermissions.ProductionOrdersLevel;
 			return new UserAccess { AccessLevel = level, Level = level };
 		}
 	}

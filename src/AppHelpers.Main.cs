@@ -9,20 +9,20 @@ using System.Text;
 using System.Windows.Forms;
 
 /// <summary>
-/// The current user's rights: an access value (dle) and one level per module group (dlf..dln),
+/// The current user's rights: one level per module group of the sidebar (SettingsLevel to dln),
 /// plus the levels the item and record screens check. 0 = none, 1 = view, 2 = edit.
 /// </summary>
 public sealed class UserRights
 {
-	public int dle;
-	public int dlf;
-	public int dlg;
-	public int dlh;
-	public int dli;
-	public int dlj;
-	public int dlk;
+	public int SettingsLevel;
+	public int ItemsLevel;
+	public int PurchasingLevel;
+	public int ProductionOrdersLevel;
+	public int JobsLevel;
+	public int ReceiptsLevel;
+	public int OrdersAndSlipsLevel;
 	public int dll;
-	public int dlm;
+	public int MasterListsLevel;
 	public int dln;
 	public int ManageItem;
 	public int ManageBom;
@@ -38,7 +38,7 @@ public sealed class UserRights
 		const int top = 2;
 		return new UserRights
 		{
-			dle = top, dlf = top, dlg = top, dlh = top, dli = top, dlj = top, dlk = top, dll = top, dlm = top, dln = top,
+			SettingsLevel = top, ItemsLevel = top, PurchasingLevel = top, ProductionOrdersLevel = top, JobsLevel = top, ReceiptsLevel = top, OrdersAndSlipsLevel = top, dll = top, MasterListsLevel = top, dln = top,
 			ManageItem = top, ManageBom = top, CreatePo = top, EditLevel = top, ApproveLevel = top,
 		};
 	}

@@ -110,15 +110,15 @@ public sealed partial class DisplayPanel : UserControl
 	private void ShowRowContextMenu(object a, EventArgs e)
 	{
 		this.gridMenu.Show(MousePosition.X + 15, MousePosition.Y + 15);
-		// The permission levels are checked after the menu is shown: a level below 2 in dli
-		// disables three items, and a level below 2 in dlm disables removal only.
-		if (AppHelpers.UserPermissions.dli < 2)
+		// The permission levels are checked after the menu is shown: a level below 2 in JobsLevel
+		// disables three items, and a level below 2 in MasterListsLevel disables removal only.
+		if (AppHelpers.UserPermissions.JobsLevel < 2)
 		{
 			this.removeMenuItem.Enabled = false;
 			this.extraDateMenu.Enabled = false;
 			this.editMenuItem2.Enabled = false;
 		}
-		if (AppHelpers.UserPermissions.dlm < 2)
+		if (AppHelpers.UserPermissions.MasterListsLevel < 2)
 		{
 			this.removeMenuItem.Enabled = false;
 		}

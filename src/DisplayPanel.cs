@@ -610,7 +610,7 @@ public sealed partial class DisplayPanel : UserControl
 	private void OnEditButtonClick(object sender, EventArgs e)
 	{
 		// An access level below 2 shows a notice at the button instead of opening the editor.
-		if (AppHelpers.UserPermissions.dli < 2)
+		if (AppHelpers.UserPermissions.JobsLevel < 2)
 		{
 			AppHelpers.ShowAccessDenied(((Button)sender).Parent, 2, ((Button)sender).Location);
 			return;
@@ -829,7 +829,7 @@ public sealed partial class DisplayPanel : UserControl
 	{
 		// Below edit level 2, header fields and detail text boxes are locked. The grid is locked
 		// only in mode 2.
-		if (AppHelpers.UserPermissions.dli < 2)
+		if (AppHelpers.UserPermissions.JobsLevel < 2)
 		{
 			this.customerNameBox.ReadOnly = true;
 			this.dateStartPicker.Enabled = false;
@@ -850,11 +850,11 @@ public sealed partial class DisplayPanel : UserControl
 			this.categoryCombo.Enabled = false;
 			this.categoryNoteBox.Enabled = false;
 		}
-		// Mode 5 uses a separate right (dlj) to lock its dates and grid.
+		// Mode 5 uses a separate right (ReceiptsLevel) to lock its dates and grid.
 		if (this.GetMode() == 5)
 		{
-			int dlj = AppHelpers.UserPermissions.dlj;
-			if (dlj < 2)
+			int receiptsLevel = AppHelpers.UserPermissions.ReceiptsLevel;
+			if (receiptsLevel < 2)
 			{
 				this.entryDatePicker.Enabled = false;
 				this.dueDatePicker.Enabled = false;
@@ -1000,13 +1000,13 @@ public sealed partial class DisplayPanel : UserControl
 			this.rowContextMenu.Show(Control.MousePosition.X + 15, Control.MousePosition.Y + 15);
 			this.lastMenuPoint = base.PointToClient(Control.MousePosition);
 			this.lastMenuPoint.Y += 15;
-			if (AppHelpers.UserPermissions.dli < 2)
+			if (AppHelpers.UserPermissions.JobsLevel < 2)
 			{
 				this.editMenuItem.Enabled = false;
 			}
 			// Delete is disabled below level 1, which is a separate right from the edit level of 2
 			// checked just above.
-			if (AppHelpers.UserPermissions.dlh < 1)
+			if (AppHelpers.UserPermissions.ProductionOrdersLevel < 1)
 			{
 				this.deleteMenuItem.Enabled = false;
 				return;
@@ -1016,7 +1016,7 @@ public sealed partial class DisplayPanel : UserControl
 		{
 			if (columnIndex == 11 || columnIndex == 10)
 			{
-				if (AppHelpers.UserPermissions.dli > 1)
+				if (AppHelpers.UserPermissions.JobsLevel > 1)
 				{
 					this.itemsGrid.SelectionMode = DataGridViewSelectionMode.CellSelect;
 					this.itemsGrid.BeginEdit(true);
@@ -1027,7 +1027,7 @@ public sealed partial class DisplayPanel : UserControl
 			{
 				if (columnIndex == 14)
 				{
-					if (AppHelpers.UserPermissions.dli > 1)
+					if (AppHelpers.UserPermissions.JobsLevel > 1)
 					{
 						this.cellDatePicker.Location = base.PointToClient(Control.MousePosition);
 						this.cellDatePicker.BringToFront();

@@ -18,36 +18,36 @@ public class MainForm : Form
     /// </summary>
     private static readonly Dictionary<int, ModuleEntry> ModuleTable = new Dictionary<int, ModuleEntry>
     {
-        // Items and assemblies (rights group dlf)
+        // Items and assemblies (rights group ItemsLevel)
         { 1, new ModuleEntry(f => new newMRP.Items(false)) },
         { 2, new ModuleEntry(f => new newMRP.Items(true)) },
         { 3, new ModuleEntry(f => new CsvImportView()) },
         { 4, new ModuleEntry(f => ItemsScreen(false, 2)) },
         { 63, new ModuleEntry(f => ItemsScreen(false, 3)) },
         { 65, new ModuleEntry(f => new newMRP.Items(false)) },
-        // Purchasing and stock (dlg)
+        // Purchasing and stock (PurchasingLevel)
         { 6, new ModuleEntry(f => new RecordListControl()) },
         { 7, new ModuleEntry(f => new DetailEditor()) },
         { 8, new ModuleEntry(f => new CsvImportView()) },
         { 10, new ModuleEntry(f => new RecordListControl()) },
-        // Production orders (dlh): 13 is the full mode
+        // Production orders (ProductionOrdersLevel): 13 is the full mode
         { 11, new ModuleEntry(f => new RecordGridPanel3(f, 11)) },
         { 12, new ModuleEntry(f => new RecordGridPanel3(f, 12)) },
         { 13, new ModuleEntry(f => new RecordGridPanel3(f, 13)) },
-        // Jobs (dli). 23 and 24 open nothing: DisplayPanel's receipts (modes 4/5) load only for a
+        // Jobs (JobsLevel). 23 and 24 open nothing: DisplayPanel's receipts (modes 4/5) load only for a
         // purchase order or receipt id, and no screen in the code hands one on.
         { 21, new ModuleEntry(f => new DisplayPanel(1), true) },
         { 22, new ModuleEntry(f => new RecordGridPanel3(f, 11)) },
         { 26, new ModuleEntry(f => WorksOrderItems()) },
         { 27, new ModuleEntry(f => new RecordGridPanel3(f, 12)) },
-        // Orders and slips (dlk, dll): 36 new order, 37 new quote
+        // Orders and slips (OrdersAndSlipsLevel, dll): 36 new order, 37 new quote
         { 31, new ModuleEntry(f => new RecordGridView(2)) },
         { 32, new ModuleEntry(f => new RecordGridView(8)) },
         { 33, new ModuleEntry(f => new RecordGridView(1)) },
         { 35, new ModuleEntry(f => new RecordGridView(3)) },
         { 36, new ModuleEntry(f => new RecordEditor(0, 1), true) },
         { 37, new ModuleEntry(f => new RecordEditor(0, 6), true) },
-        // Master lists (dlm), one per kind RecordGridPanel lists
+        // Master lists (MasterListsLevel), one per kind RecordGridPanel lists
         { 40, new ModuleEntry(f => new RecordGridPanel(1)) },
         { 41, new ModuleEntry(f => new RecordGridPanel(2)) },
         { 42, new ModuleEntry(f => new RecordGridPanel(3)) },
@@ -63,7 +63,7 @@ public class MainForm : Form
         { 53, new ModuleEntry(f => new RecordListControl()) },
         { 54, new ModuleEntry(f => new RecordGridView(1)) },
         { 56, new ModuleEntry(f => new DetailEditor()) },
-        // Settings (dle); 64 is the database backup, handled in ShowPage
+        // Settings (SettingsLevel); 64 is the database backup, handled in ShowPage
         { 9, new ModuleEntry(f => new CacheSettingsPanel()) },
         { 48, new ModuleEntry(f => new CacheSettingsPanel()) },
         { 60, new ModuleEntry(f => new CacheSettingsPanel()) },

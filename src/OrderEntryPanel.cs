@@ -866,7 +866,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         {
             LoadSession();
             T3.Enabled = false;
-            if (AppHelpers.UserPermissions.dlh > 1)
+            if (AppHelpers.UserPermissions.ProductionOrdersLevel > 1)
             {
                 ShowSelectPanel();
             }
@@ -1274,7 +1274,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
     {
         // Below the required user level the action panel is not offered; ShowAccessDenied is called
         // instead.
-        if (AppHelpers.UserPermissions.dlh < 2)
+        if (AppHelpers.UserPermissions.ProductionOrdersLevel < 2)
         {
             AppHelpers.ShowAccessDenied(btnAllocate.Parent, 2, btnAllocate.Location);
             return;

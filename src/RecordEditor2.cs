@@ -747,7 +747,7 @@ public  sealed class RecordEditor2 : UserControl
     {
         // A permission level below 2 means the user cannot edit, so save stays disabled however
         // the fields change.
-        if (AppHelpers.UserPermissions.dlm < 2) {
+        if (AppHelpers.UserPermissions.MasterListsLevel < 2) {
             saveButton.Enabled = false;
             return; }
         saveButton.Enabled = true;
@@ -767,7 +767,7 @@ public  sealed class RecordEditor2 : UserControl
     {
         // This repeats the permission check, because SaveIfEnabled and the menu item can reach
         // this handler without the button itself being clicked.
-        if (AppHelpers.UserPermissions.dlm < 2) { AppHelpers.ShowAccessDenied(saveButton.Parent, 2, saveButton.Location);
+        if (AppHelpers.UserPermissions.MasterListsLevel < 2) { AppHelpers.ShowAccessDenied(saveButton.Parent, 2, saveButton.Location);
             return; }
         // Both the stock description and the stock code are required. Whitespace-only text passes
         // this check.
@@ -942,7 +942,7 @@ public  sealed class RecordEditor2 : UserControl
 
     private void ApplyPermissions()
     {
-        if (AppHelpers.UserPermissions.dlm < 2)
+        if (AppHelpers.UserPermissions.MasterListsLevel < 2)
         {
             foreach (Object i in mainGroupBox.Controls) { if (i is TextBox) { ((TextBox)i).ReadOnly = true; } }
             foreach (object j in countryPackageGroupBox.Controls)

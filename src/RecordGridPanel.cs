@@ -188,9 +188,9 @@ public sealed class RecordGridPanel : UserControl {
         BackColor = AppHelpers.PanelBackColor;
         grid.ColumnHeadersDefaultCellStyle = AppHelpers.GetHeaderStyle().Style;
         DataGridViewExtensions.SetBufferedDrawing(grid, true);
-        // When AppHelpers.UserPermissions.dlm is below 2, the edit item is relabelled and delete is switched
+        // When AppHelpers.UserPermissions.MasterListsLevel is below 2, the edit item is relabelled and delete is switched
         // off, so such users cannot remove records from this menu.
-        if (AppHelpers.UserPermissions.dlm < 2) {
+        if (AppHelpers.UserPermissions.MasterListsLevel < 2) {
             editMenuItem.Text = StringDecoder.LookupString(-1692013794);
             deleteMenuItem.Enabled = false;
         }

@@ -765,7 +765,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			
 			// Below this level the action item is disabled and the open item gets its alternate
 			// text, whatever the row's state.
-			if (AppHelpers.UserPermissions.dlh < 2) {
+			if (AppHelpers.UserPermissions.ProductionOrdersLevel < 2) {
 				openMenuItem.Text = StringDecoder.LookupString(-1692100587);
 				actionMenuItem.Enabled = false;
 			}

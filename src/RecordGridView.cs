@@ -818,7 +818,7 @@ public sealed class RecordGridView : UserControl
 			if (AppHelpers.UserPermissions.dll < 2) {
 				editMenuItem.Enabled = false;
 			}
-			if (AppHelpers.UserPermissions.dlk < 2) {
+			if (AppHelpers.UserPermissions.OrdersAndSlipsLevel < 2) {
 				inputMenuItem.Text = StringDecoder.LookupString(-1692013794);
 				cancelMenuItem.Enabled = false;
 				deleteMenuItem.Enabled = false;

@@ -660,7 +660,7 @@ public sealed class SidebarControl : UserControl
 	/// </summary>
 	private void panel1Button1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlf < 2)
+		if (AppHelpers.UserPermissions.ItemsLevel < 2)
 		{
 			AppHelpers.ShowAccessDenied(panel1Button1.Parent, 2, panel1Button1.Location);
 		}
@@ -672,7 +672,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel1Button2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlf < 1)
+		if (AppHelpers.UserPermissions.ItemsLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel1Button2.Parent, 2, panel1Button2.Location);
 		}
@@ -684,7 +684,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel2Button2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlg < 1)
+		if (AppHelpers.UserPermissions.PurchasingLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel2Button2.Parent, 2, panel2Button2.Location);
 		}
@@ -696,7 +696,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel4Button1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dli < 2)
+		if (AppHelpers.UserPermissions.JobsLevel < 2)
 		{
 			AppHelpers.ShowAccessDenied(panel4Button1.Parent, 2, panel4Button1.Location);
 		}
@@ -708,7 +708,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel5Button1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlk < 2)
+		if (AppHelpers.UserPermissions.OrdersAndSlipsLevel < 2)
 		{
 			AppHelpers.ShowAccessDenied(panel5Button1.Parent, 2, panel5Button1.Location);
 		}
@@ -720,7 +720,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel6Button1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlm < 2)
+		if (AppHelpers.UserPermissions.MasterListsLevel < 2)
 		{
 			AppHelpers.ShowAccessDenied(panel6Button1.Parent, 2, panel6Button1.Location);
 		}
@@ -734,7 +734,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel6Button3_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlm < 1)
+		if (AppHelpers.UserPermissions.MasterListsLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel6Button3.Parent, 2, panel6Button3.Location);
 		}
@@ -746,7 +746,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel6Button2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlm < 1)
+		if (AppHelpers.UserPermissions.MasterListsLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel6Button2.Parent, 2, panel6Button2.Location);
 		}
@@ -758,7 +758,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel6Button4_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlm < 1)
+		if (AppHelpers.UserPermissions.MasterListsLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel6Button4.Parent, 2, panel6Button4.Location);
 		}
@@ -770,7 +770,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel1Button3_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlf < 1)
+		if (AppHelpers.UserPermissions.ItemsLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel1Button3.Parent, 2, panel1Button3.Location);
 		}
@@ -782,8 +782,8 @@ public sealed class SidebarControl : UserControl
 
 	private void panel8Button3_Click(object a, EventArgs e)
 	{
-		// Here any nonzero dle is enough, not a minimum of 1 or 2.
-		if (AppHelpers.UserPermissions.dle == 0)
+		// Here any nonzero SettingsLevel is enough, not a minimum of 1 or 2.
+		if (AppHelpers.UserPermissions.SettingsLevel == 0)
 		{
 			AppHelpers.ShowAccessDenied(panel8Button3.Parent, 2, panel8Button3.Location);
 		}
@@ -795,7 +795,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel1Button4_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlf < 1)
+		if (AppHelpers.UserPermissions.ItemsLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel1Button4.Parent, 2, panel1Button4.Location);
 		}
@@ -807,7 +807,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel8Button1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dle == 0)
+		if (AppHelpers.UserPermissions.SettingsLevel == 0)
 		{
 			AppHelpers.ShowAccessDenied(panel8Button1.Parent, 2, panel8Button1.Location);
 		}
@@ -819,7 +819,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel4Button2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dli < 1)
+		if (AppHelpers.UserPermissions.JobsLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel4Button2.Parent, 2, panel4Button2.Location);
 		}
@@ -831,7 +831,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel5Button2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlk < 1)
+		if (AppHelpers.UserPermissions.OrdersAndSlipsLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel5Button2.Parent, 2, panel5Button2.Location);
 		}
@@ -843,7 +843,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel5Button3_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlk < 1)
+		if (AppHelpers.UserPermissions.OrdersAndSlipsLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel5Button3.Parent, 2, panel5Button3.Location);
 		}
@@ -855,7 +855,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel5Button5_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlk < 1)
+		if (AppHelpers.UserPermissions.OrdersAndSlipsLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel5Button5.Parent, 2, panel5Button5.Location);
 		}
@@ -871,12 +871,12 @@ public sealed class SidebarControl : UserControl
 	}
 
 	/// <summary>
-	/// This is the only check that passes 1 to ShowAccessDenied instead of 2, and it reads dlj rather than dli
-	/// like its neighbours.
+	/// This is the only check that passes 1 to ShowAccessDenied instead of 2, and it reads ReceiptsLevel
+	/// rather than JobsLevel like its neighbours.
 	/// </summary>
 	private void panel4Button4_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlj < 1)
+		if (AppHelpers.UserPermissions.ReceiptsLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel4Button4.Parent, 1, panel4Button4.Location);
 		}
@@ -936,7 +936,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel3Button2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlh < 1)
+		if (AppHelpers.UserPermissions.ProductionOrdersLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel3Button2.Parent, 2, panel3Button2.Location);
 		}
@@ -1055,7 +1055,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel4Button3_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dli < 1)
+		if (AppHelpers.UserPermissions.JobsLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel4Button3.Parent, 2, panel4Button3.Location);
 		}
@@ -1067,7 +1067,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel3Button1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlh < 2)
+		if (AppHelpers.UserPermissions.ProductionOrdersLevel < 2)
 		{
 			AppHelpers.ShowAccessDenied(panel3Button1.Parent, 2, panel3Button1.Location);
 		}
@@ -1100,7 +1100,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel1Button5_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlf < 2)
+		if (AppHelpers.UserPermissions.ItemsLevel < 2)
 		{
 			AppHelpers.ShowAccessDenied(panel1Button5.Parent, 2, panel1Button5.Location);
 		}
@@ -1124,7 +1124,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel8Button2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dle == 0)
+		if (AppHelpers.UserPermissions.SettingsLevel == 0)
 		{
 			AppHelpers.ShowAccessDenied(panel8Button2.Parent, 2, panel8Button2.Location);
 		}
@@ -1151,7 +1151,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel3Button3_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlh < 1)
+		if (AppHelpers.UserPermissions.ProductionOrdersLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel3Button3.Parent, 2, panel3Button3.Location);
 		}
@@ -1163,7 +1163,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel8Button4_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dle < 0)
+		if (AppHelpers.UserPermissions.SettingsLevel < 0)
 		{
 			AppHelpers.ShowAccessDenied(panel8Button4.Parent, 2, panel8Button4.Location);
 		}
@@ -1175,7 +1175,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel6Button5_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlm < 2)
+		if (AppHelpers.UserPermissions.MasterListsLevel < 2)
 		{
 			AppHelpers.ShowAccessDenied(panel6Button5.Parent, 2, panel6Button5.Location);
 		}
@@ -1187,7 +1187,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel2Button3_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlg < 1)
+		if (AppHelpers.UserPermissions.PurchasingLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel2Button3.Parent, 2, panel2Button3.Location);
 		}
@@ -1204,8 +1204,8 @@ public sealed class SidebarControl : UserControl
 
 	private void panel2Button1_Click(object a, EventArgs e)
 	{
-		// This button needs dlg to be exactly 2, so a higher level is also refused.
-		if (AppHelpers.UserPermissions.dlg != 2)
+		// This button needs PurchasingLevel to be exactly 2, so a higher level is also refused.
+		if (AppHelpers.UserPermissions.PurchasingLevel != 2)
 		{
 			AppHelpers.ShowAccessDenied(panel2Button1.Parent, 2, panel2Button1.Location);
 		}
@@ -1250,7 +1250,7 @@ public sealed class SidebarControl : UserControl
 	/// </summary>
 	private void panel5MenuItem1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlk < 2)
+		if (AppHelpers.UserPermissions.OrdersAndSlipsLevel < 2)
 		{
 			AppHelpers.ShowAccessDenied(panel5Button5.Parent, 2, panel5Button5.Location);
 		}
@@ -1262,7 +1262,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel5MenuItem2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlk < 1)
+		if (AppHelpers.UserPermissions.OrdersAndSlipsLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel5Button5.Parent, 2, panel5Button5.Location);
 		}
@@ -1274,7 +1274,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel2Button4_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dlg < 1)
+		if (AppHelpers.UserPermissions.PurchasingLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel2Button4.Parent, 2, panel2Button4.Location);
 		}
@@ -1286,7 +1286,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel4Button5_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dli < 1)
+		if (AppHelpers.UserPermissions.JobsLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel4Button5.Parent, 2, panel4Button5.Location);
 		}
@@ -1301,7 +1301,7 @@ public sealed class SidebarControl : UserControl
 	/// </summary>
 	private void panel4MenuItem1_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dli < 2)
+		if (AppHelpers.UserPermissions.JobsLevel < 2)
 		{
 			AppHelpers.ShowAccessDenied(panel4Button5.Parent, 2, panel4Button5.Location);
 		}
@@ -1313,7 +1313,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel4MenuItem2_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.dli < 1)
+		if (AppHelpers.UserPermissions.JobsLevel < 1)
 		{
 			AppHelpers.ShowAccessDenied(panel4Button5.Parent, 2, panel4Button5.Location);
 		}

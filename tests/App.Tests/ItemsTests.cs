@@ -49,8 +49,8 @@ public class ItemsTests
     [Fact]
     public void AccessLevelOneKeepsTheStockColumnsHiddenWhenColumnsAreApplied()
     {
-        int level = AppHelpers.UserPermissions.dlh;
-        AppHelpers.UserPermissions.dlh = 1;
+        int level = AppHelpers.UserPermissions.ProductionOrdersLevel;
+        AppHelpers.UserPermissions.ProductionOrdersLevel = 1;
         try
         {
             var items = new newMRP.Items(false);
@@ -64,7 +64,7 @@ public class ItemsTests
         }
         finally
         {
-            AppHelpers.UserPermissions.dlh = level;
+            AppHelpers.UserPermissions.ProductionOrdersLevel = level;
         }
     }
 
