@@ -826,7 +826,7 @@ public static partial class AppHelpers
 		{
 			grid.Parent.Controls.Add(preview);
 		}
-		preview.bcf(grid, title, subtitle, true, true);
+		preview.PrintGrid(grid, title, subtitle, true, true);
 	}
 
 	#endregion

@@ -144,7 +144,7 @@ public class ComboPicker : UserControl
     }
 
     /// <summary>Adds a subscriber that is told the new index whenever the user picks an item.</summary>
-    public void ep(SelectHandler handler)
+    public void AddSelectionHandler(SelectHandler handler)
     {
         selectHandlers = (SelectHandler)Delegate.Combine(selectHandlers, handler);
     }

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Host screen that opens DisplayPanel receipts over itself. A receipt panel closing on it
-/// reports the finished receipt (ya) and hands the screen back (dxq); its caption bar brings
+/// reports the finished receipt (ReceiptSaved) and hands the screen back (ChildPanelClosed); its caption bar brings
 /// it forward again (ActivateView).
 /// </summary>
 public class ContainerView : UserControl
@@ -40,7 +40,7 @@ public class ContainerView : UserControl
     /// <summary>
     /// A receipt panel opened over this view reports the receipt it has just saved.
     /// </summary>
-    public void ya(int entryId)
+    public void ReceiptSaved(int entryId)
     {
         this.finishedEntryId = entryId;
     }
@@ -48,7 +48,7 @@ public class ContainerView : UserControl
     /// <summary>
     /// A panel opened over this view is closing: the view takes the front again.
     /// </summary>
-    public void dxq()
+    public void ChildPanelClosed()
     {
         this.ActivateView();
     }

@@ -55,7 +55,7 @@ public class CustomerHost : UserControl
     /// <summary>
     /// A detail editor opened over the host has closed: the host's menu is shown again.
     /// </summary>
-    public void dzd()
+    public void ChildPanelClosed()
     {
         this.ShowMenu(true);
     }

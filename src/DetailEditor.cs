@@ -1155,7 +1155,7 @@ public sealed class DetailEditor : UserControl
 		AppHelpers.SetCaption(this, this.layoutKey);
 		if (base.Parent is CustomerHost)
 		{
-			((CustomerHost)base.Parent).dzd();
+			((CustomerHost)base.Parent).ChildPanelClosed();
 		}
 		if (base.Parent is RecordGridPanel3)
 		{
@@ -1260,7 +1260,7 @@ public sealed class DetailEditor : UserControl
 		// icons are not printed.
 		bool visible = this.grid.Columns[17].Visible;
 		this.grid.Columns[17].Visible = false;
-		preview.bcf(this.grid, this.titleLabel.Text, StringDecoder.LookupString(-1692054827), true, ((Button)sender).Name == "Button9");
+		preview.PrintGrid(this.grid, this.titleLabel.Text, StringDecoder.LookupString(-1692054827), true, ((Button)sender).Name == "Button9");
 		this.grid.Columns[17].Visible = visible;
 	}
 

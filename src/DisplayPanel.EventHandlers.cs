@@ -25,7 +25,7 @@ public sealed partial class DisplayPanel : UserControl
 		// other parent, the control is not removed here and cws.cni handles the parent instead.
 		if (this.Parent is ContainerView)
 		{
-			((ContainerView)this.Parent).dxq();
+			((ContainerView)this.Parent).ChildPanelClosed();
 			this.Parent.Controls.Remove(this);
 			base.Dispose();
 			return;
@@ -622,9 +622,9 @@ public sealed partial class DisplayPanel : UserControl
 			dbCommand.CommandText = StringDecoder.LookupString(-1692027634) + num + StringDecoder.LookupString(-1692027614) + this.currentId;
 			dbCommand.ExecuteNonQuery();
 			dbCommand.Transaction.Commit();
-			// The old id is handed to cnn before currentId is replaced, because afterwards the old
+			// The old id is handed to RecordIdChanged before currentId is replaced, because afterwards the old
 			// value is no longer available.
-			AppHelpers.MainForm.cnn(this.currentId);
+			AppHelpers.MainForm.RecordIdChanged(this.currentId);
 			this.currentId = num;
 			this.SetMode(2);
 			this.modeStatusBox.Text = StringDecoder.LookupString(-1692013093);

@@ -735,13 +735,13 @@ public sealed partial class DisplayPanel : UserControl
 						this.ReleaseItems();
 						if (base.Parent.Name == StringDecoder.LookupString(-1692015935))
 						{
-							((ContainerView)base.Parent).ya(this.entryId);
+							((ContainerView)base.Parent).ReceiptSaved(this.entryId);
 						}
 					}
 					if (base.Parent.Name == StringDecoder.LookupString(-1692015935))
 					{
 						AppHelpers.SetCaption(this, this.recordCode);
-						((ContainerView)base.Parent).dxq();
+						((ContainerView)base.Parent).ChildPanelClosed();
 						base.Parent.Controls.Remove(this);
 					}
 					return;

@@ -62,7 +62,7 @@ public class EditPanel : UserControl
     }
 
     /// <summary>User who created the document, shown in the title.</summary>
-    public string bei
+    public string TitleNote
     {
         get { return createdBy; }
         set { createdBy = value ?? string.Empty; UpdateTitle(); }

@@ -473,7 +473,7 @@ public class MainForm : Form
             return;
         }
         EditPanel panel = new EditPanel(orderId, documentType, print);
-        panel.bei = note;
+        panel.TitleNote = note;
         OpenScreen(panel, caption);
     }
 
@@ -504,7 +504,7 @@ public class MainForm : Form
     }
 
     /// <summary>A record got a new id: lists showing the old one reload that row.</summary>
-    public void cnn(int oldId)
+    public void RecordIdChanged(int oldId)
     {
         QueueRowRefresh(oldId);
     }
@@ -525,7 +525,7 @@ public class MainForm : Form
     }
 
     /// <summary>An order session changed (allocation, completion): lists showing it reload its row.</summary>
-    public void cnq(int sessionId)
+    public void SessionChanged(int sessionId)
     {
         QueueRowRefresh(sessionId);
     }

@@ -1229,11 +1229,11 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         string title = header + T1.Text + StringDecoder.Lookup(-1692068720) + T2.Text + StringDecoder.Lookup(-1692068697) + subCode + StringDecoder.Lookup(-1692068677) + quantity + dates;
         if (((Button)sender).Name == StringDecoder.Lookup(-1692029937))
         {
-            preview.bcf(dataGridView1, title, txtNote.Text, true, true, mnuPrintSetting.Checked);
+            preview.PrintGrid(dataGridView1, title, txtNote.Text, true, true, mnuPrintSetting.Checked);
         }
         else
         {
-            preview.bcf(dataGridView1, title, string.Empty, true, false, mnuPrintSetting.Checked);
+            preview.PrintGrid(dataGridView1, title, string.Empty, true, false, mnuPrintSetting.Checked);
         }
         ApplyColumnVisibility(false);
         dataGridView1.Columns[10].Visible = imageColumnVisible;
@@ -1478,7 +1478,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
         {
             btnAllocate.Visible = false;
         }
-        AppHelpers.MainForm.cnq(sessionId);
+        AppHelpers.MainForm.SessionChanged(sessionId);
         AppHelpers.SetWaitCursor(true);
         if (optComplete.Checked)
         {

@@ -5,7 +5,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 /// <summary>
-/// Prints a grid as a list. A screen adds it to its Controls (hidden) and calls bcf, which takes
+/// Prints a grid as a list. A screen adds it to its Controls (hidden) and calls PrintGrid, which takes
 /// a copy of the grid's visible columns and rows, then shows the print preview or sends the list
 /// to a printer. When the job is over the control takes itself out of the screen and is disposed.
 /// </summary>
@@ -30,9 +30,9 @@ public class PrintPreviewForm : UserControl
 	private Font headerFont;
 
 	/// <summary>Previews or prints the grid in portrait (see the six-argument form).</summary>
-	public void bcf(DataGridView grid, string title, string subtitle, bool fitToWidth, bool preview)
+	public void PrintGrid(DataGridView grid, string title, string subtitle, bool fitToWidth, bool preview)
 	{
-		bcf(grid, title, subtitle, fitToWidth, preview, false);
+		PrintGrid(grid, title, subtitle, fitToWidth, preview, false);
 	}
 
 	/// <summary>
@@ -42,7 +42,7 @@ public class PrintPreviewForm : UserControl
 	/// in the print preview, from which it can be printed; otherwise the print dialog is shown and
 	/// the list is printed. landscape turns the page.
 	/// </summary>
-	public void bcf(DataGridView grid, string title, string subtitle, bool fitToWidth, bool preview, bool landscape)
+	public void PrintGrid(DataGridView grid, string title, string subtitle, bool fitToWidth, bool preview, bool landscape)
 	{
 		this.title = title ?? string.Empty;
 		this.subtitle = subtitle ?? string.Empty;

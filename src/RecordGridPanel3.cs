@@ -1110,9 +1110,9 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			preview.Visible = false;
 			
 			if (((Button)sender).Name == StringDecoder.LookupString(-1692029937)) {
-				preview.bcf(grid, StringDecoder.LookupString(-1691880764), string.Empty, true, true);
+				preview.PrintGrid(grid, StringDecoder.LookupString(-1691880764), string.Empty, true, true);
 			} else {
-				preview.bcf(grid, StringDecoder.LookupString(-1691880764), string.Empty, true, false);
+				preview.PrintGrid(grid, StringDecoder.LookupString(-1691880764), string.Empty, true, false);
 			}
 			
 			grid.Columns[3].Visible = true;

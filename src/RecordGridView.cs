@@ -338,7 +338,7 @@ public sealed class RecordGridView : UserControl
 		this.locationPicker.Name = "clsFlexComboVC_kanban_location";
 		this.locationPicker.Size = new System.Drawing.Size(148, 22);
 		this.locationPicker.TabIndex = 128;
-		this.locationPicker.ep(new ComboPicker.SelectHandler(this.locationPicker_ItemChanged));
+		this.locationPicker.AddSelectionHandler(new ComboPicker.SelectHandler(this.locationPicker_ItemChanged));
 		this.locationPicker.Leave += new System.EventHandler(this.locationPicker_Leave);
 		// 
 		// RecordGridView
@@ -1126,7 +1126,7 @@ public sealed class RecordGridView : UserControl
 		}
 
 		EditPanel objPrtKei = new EditPanel(nkanbanqty, 0, false);
-		objPrtKei.bei = "" + dataGrid[11, dataGrid.CurrentRow.Index].Value;
+		objPrtKei.TitleNote = "" + dataGrid[11, dataGrid.CurrentRow.Index].Value;
 		Controls.Add(objPrtKei);
 		objPrtKei.Top = 0;
 		objPrtKei.Left = 0;
