@@ -728,7 +728,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
                                                     "'" + AppHelpers.EscapeSql(name) + "', " + "'" + AppHelpers.EscapeSql(manufacturer) + "', " + (rowState == 1 ? "1, " : string.Empty) + "'" +
                                                     rowState + "', " + "6, '" + AppHelpers.EscapeSql(orderRef) + "', " + "0, 3, 1, " + "1000, 1)";
                         selectCommand.ExecuteNonQuery();
-                        itemId = DatabaseHelper.GetServerVersion(selectCommand);
+                        itemId = DatabaseHelper.GetLastInsertId(selectCommand);
                         selectCommand.CommandText =
                             "INSERT INTO MRPTRANS (ORDERITEMID, SUPPORTITEMID, " +
                             $"TRANSQTY, DIRTY) VALUES({itemId}, {this.supportItemId}, " + "0, 1)";

@@ -2319,7 +2319,7 @@ public sealed class CsvImportView : UserControl
                         + StringDecoder.Lookup(-1692019370) + AppHelpers.ToSqlNumber(price3)
                         + StringDecoder.Lookup(-1692023870);
                     dbcmd.ExecuteNonQuery();
-                    itemId = DatabaseHelper.GetServerVersion(dbcmd);
+                    itemId = DatabaseHelper.GetLastInsertId(dbcmd);
                     if (hasExtra == 1 && itemId > 0)
                     {
                         saveItemExtra(dbcmd, itemId, extraName, extraValue);
@@ -2475,7 +2475,7 @@ public sealed class CsvImportView : UserControl
         {
             dbcmd.CommandText = StringDecoder.Lookup(-1691890224) + AppHelpers.EscapeSql(partnerName) + StringDecoder.Lookup(-1692024228) + AppHelpers.EscapeSql(partnerCode) + StringDecoder.Lookup(-1692024234);
             dbcmd.ExecuteNonQuery();
-            partnerId = DatabaseHelper.GetServerVersion(dbcmd);
+            partnerId = DatabaseHelper.GetLastInsertId(dbcmd);
             if (partnerId < 0)
             {
                 return -1;

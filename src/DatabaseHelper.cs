@@ -181,7 +181,7 @@ public static class DatabaseHelper
     /// </summary>
     /// <param name="command">Any idbCommand to use</param>
     /// <returns></returns>
-    public static int GetServerVersion(IDbCommand command)
+    public static int GetLastInsertId(IDbCommand command)
     {
         int identity = -1;
         switch (Provider)

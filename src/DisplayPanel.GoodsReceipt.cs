@@ -117,7 +117,7 @@ public sealed partial class DisplayPanel : UserControl
 				AddParameter(command, "usdv", AppHelpers.ToSqlNumber(this.descriptionBox.Text));
 				command.ExecuteNonQuery();
 				command.Parameters.Clear();
-				headerId = DatabaseHelper.GetServerVersion(command);
+				headerId = DatabaseHelper.GetLastInsertId(command);
 				if (headerId < 1)
 				{
 					throw new InvalidOperationException("Error en generación de encabezado - (" + headerId + ")." + "" + "");

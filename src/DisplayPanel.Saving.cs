@@ -265,7 +265,7 @@ public sealed partial class DisplayPanel : UserControl
 
                         // The value read back here is used as the new row's detail number. Below
                         // 1, the exception rolls back the whole save.
-                        detailNumber = DatabaseHelper.GetServerVersion(command);
+                        detailNumber = DatabaseHelper.GetLastInsertId(command);
                         if (detailNumber < 1)
                         {
                             throw new InvalidOperationException(StringDecoder.LookupString(-1692036668));

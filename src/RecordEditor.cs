@@ -1431,7 +1431,7 @@ public sealed class RecordEditor : UserControl
                     StringDecoder.LookupString(-1692024234)
                 });
                 command.ExecuteNonQuery();
-                int newId = DatabaseHelper.GetServerVersion(command);
+                int newId = DatabaseHelper.GetLastInsertId(command);
                 if (newId < 1)
                 {
                     throw new InvalidOperationException(StringDecoder.LookupString(-1692095438) + newId);
@@ -1793,7 +1793,7 @@ public sealed class RecordEditor : UserControl
                         command.ExecuteNonQuery();
                         // The new id must be at least 1, or the throw rolls back every item
                         // created in this call.
-                        int newId = DatabaseHelper.GetServerVersion(command);
+                        int newId = DatabaseHelper.GetLastInsertId(command);
                         if (newId < 1)
                         {
                             throw new InvalidOperationException(string.Concat(new object[]
@@ -1875,7 +1875,7 @@ public sealed class RecordEditor : UserControl
                         StringDecoder.LookupString(-1692023870)
                     });
                     command.ExecuteNonQuery();
-                    linkIds[row] = DatabaseHelper.GetServerVersion(command);
+                    linkIds[row] = DatabaseHelper.GetLastInsertId(command);
                     this.grid[16, row].Value = string.Empty;
                 }
             }

@@ -826,7 +826,7 @@ public  sealed class RecordEditor2 : UserControl
             {
                 command.CommandText = "INSERT INTO stok_tanimlari (tip,stok_kodu,kisa_acik,detayli_acik,uretici,ykn,kod,aktivasyon,tam_kart,tedarikci,urun_kodu,fiyat,para_birimi,marj_yuzdesi,dhl_kod,giden_mesafe,kategori,aciklama) VALUES (@type,@stockDescription,@detailLine1,@detailLine2,@detailLine3,@detailLine4,@detailLine5,@activation,@incomingDistance,@km,@product,@code,@ykn,@margin,@dhl,@stockCode,@manufacturerCode,@detailedDescription)";
                 command.ExecuteNonQuery();
-                recordId = DatabaseHelper.GetServerVersion(command);
+                recordId = DatabaseHelper.GetLastInsertId(command);
                 // A result below 1 is treated as a failed insert. Throwing here sends control to
                 // the rollback.
                 if (recordId < 1) { throw new InvalidOperationException("Kayit Yapılamadı: Error: " + recordId + " Satır"); }

@@ -682,7 +682,7 @@ public sealed class RecordGridPanel2 : UserControl {
 						StringDecoder.LookupString(-1692024010) + formula +
 						StringDecoder.LookupString(-1692024234);
 					dbcmd.ExecuteNonQuery();
-					lineId = DatabaseHelper.GetServerVersion(dbcmd);
+					lineId = DatabaseHelper.GetLastInsertId(dbcmd);
 					if (lineId < 1) {
 						throw new InvalidOperationException(StringDecoder.LookupString(-1692009172) + lineId + StringDecoder.LookupString(-1692104838));
 					}
@@ -926,7 +926,7 @@ public sealed class RecordGridPanel2 : UserControl {
 				StringDecoder.LookupString(-1692024228) + AppHelpers.EscapeSql(myTraceable) +
 				StringDecoder.LookupString(-1692024234);
 			dbcmd.ExecuteNonQuery();
-			newItemId = DatabaseHelper.GetServerVersion(dbcmd);
+			newItemId = DatabaseHelper.GetLastInsertId(dbcmd);
 			if (newItemId < 1) {
 				throw new InvalidOperationException(StringDecoder.LookupString(-1692009172) + newItemId + StringDecoder.LookupString(-1692104838));
 			}
