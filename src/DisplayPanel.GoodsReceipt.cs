@@ -155,9 +155,9 @@ public sealed partial class DisplayPanel : UserControl
 					"', \r\n    hr_repDes = '",
 					AppHelpers.ToSqlNumber(this.balanceBox.Text),
 					"'  \r\n  ,hr_cosECOD = '",
-					AppHelpers.EscapeSql(this.any),
+					AppHelpers.EscapeSql(this.customerViewRemarks),
 					"', hr_cosDCOD = '",
-					AppHelpers.EscapeSql(this.customerCode),
+					AppHelpers.EscapeSql(this.editViewRemarks),
 					"' \r\n\r\n  WHERE hr_id = ",
 					headerId
 				});

@@ -217,7 +217,7 @@ public sealed partial class DisplayPanel : UserControl
 				
 				categoryNoteBox.Text = Convert.ToString(reader[StringDecoder.LookupString(-1692015441)]);
 				
-				any = Convert.ToString(reader[StringDecoder.LookupString(-1692015426)]);
+				customerViewRemarks = Convert.ToString(reader[StringDecoder.LookupString(-1692015426)]);
 				if ((Int32)AppHelpers.ParseNumber(Convert.ToString(reader[StringDecoder.LookupString(-1692015288)])) > 0)
 				{
 					nameBox.Text = Convert.ToString((Int32)AppHelpers.ParseNumber(Convert.ToString(reader[StringDecoder.LookupString(-1692015288)]))).PadLeft(4,'0');
@@ -241,7 +241,7 @@ public sealed partial class DisplayPanel : UserControl
 					}
 					descriptionBox.Text = AppHelpers.FormatNumber(Convert.ToString(reader[StringDecoder.LookupString(-1692015331)]), StringDecoder.LookupString(-1692013242));
 					amountBox2.Text = AppHelpers.FormatNumber(Convert.ToString(reader[StringDecoder.LookupString(-1692013221)]), StringDecoder.LookupString(-1692013114));
-					customerCode = Convert.ToString(reader[StringDecoder.LookupString(-1692015341)]);
+					editViewRemarks = Convert.ToString(reader[StringDecoder.LookupString(-1692015341)]);
 				}
 				else
 				{
@@ -266,7 +266,7 @@ public sealed partial class DisplayPanel : UserControl
 					{
 						amountBox2.Text = AppHelpers.FormatNumber(StringDecoder.LookupString(-1692017347), StringDecoder.LookupString(-1692013114));
 					}
-					customerCode = any;
+					editViewRemarks = customerViewRemarks;
 				}
 				
 				AlignRows();
@@ -289,7 +289,7 @@ public sealed partial class DisplayPanel : UserControl
 				}
 				else
 				{
-					remarksBox.Text = any;
+					remarksBox.Text = customerViewRemarks;
 				}
 			}
 			

@@ -715,14 +715,14 @@ public sealed partial class DisplayPanel : UserControl
       subtotalBox.Visible = true;
       this.RecalculateTotals();
       // An empty name is replaced by the placeholder and locked. The remarks then keep their text,
-      // because customerCode is copied only for a real name.
+      // because editViewRemarks is copied only for a real name.
       if ((nameBox.Text.Trim() == string.Empty)) {
         nameBox.Text = "00-00000/000";
         nameBox.ReadOnly = true;
       }
       
       if ((nameBox.Text != "00-00000/000")) {
-        remarksBox.Text = customerCode;
+        remarksBox.Text = editViewRemarks;
       }
       
       modeStatusBox.Text = "ÇÀÊÀÇ×ÈÊ: ";
@@ -758,7 +758,7 @@ public sealed partial class DisplayPanel : UserControl
       subtotalBox.Visible = false;
       this.SetEditing(false);
       // Restores the remarks that were shown before editing.
-      remarksBox.Text = any;
+      remarksBox.Text = customerViewRemarks;
       modeStatusBox.Text = AppHelpers.ContactCaption;
       editMode = false;
     }

@@ -416,11 +416,11 @@ public sealed partial class DisplayPanel : UserControl
 
             if (editMode)
             {
-                customerCode = remarksBox.Text;
+                editViewRemarks = remarksBox.Text;
             }
             else
             {
-                any = remarksBox.Text;
+                customerViewRemarks = remarksBox.Text;
             }
 
             if (!SaveEntry())

@@ -261,9 +261,9 @@ public sealed partial class DisplayPanel : UserControl
 
 	private string recordCode;
 
-	private string any;
+	private string customerViewRemarks;
 
-	private string customerCode;
+	private string editViewRemarks;
 
 	private List<int> selectedIds;
 
@@ -280,8 +280,8 @@ public sealed partial class DisplayPanel : UserControl
 		this.userId = 1;
 		this.lastCode = string.Empty;
 		this.recordCode = string.Empty;
-		this.any = string.Empty;
-		this.customerCode = string.Empty;
+		this.customerViewRemarks = string.Empty;
+		this.editViewRemarks = string.Empty;
 		this.selectedIds = new List<int>();
 		this.currentTitle = string.Empty;
 		this.isAutoNumbered = true;
