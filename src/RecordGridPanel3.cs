@@ -895,51 +895,51 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			/// <summary>
 			/// Asks for confirmation according to the row's state, runs the matching helper, then
 			/// reloads this one row from the database. In state 2, a positive column 17 value takes
-			/// a different path and is passed on as `num`.
+			/// a different path and is passed on as `quantity`.
 			/// </summary>
 			private void ActionMenuItem_Click(object sender, System.EventArgs e)
 		{
-			bool zapomen_vymazat_ido = true;
+			bool refreshItemStock = true;
 			
-			int sR = grid.CurrentRow.Index;
+			int rowIndex = grid.CurrentRow.Index;
 			
-			int aCid = (int)AppHelpers.ParseNumber(Convert.ToString(grid[2, sR].Value));
-			string aUiid = Convert.ToString(grid[9, sR].Value);
+			int itemId = (int)AppHelpers.ParseNumber(Convert.ToString(grid[2, rowIndex].Value));
+			string itemCode = Convert.ToString(grid[9, rowIndex].Value);
 			
-			if (AppHelpers.MainForm.FindOpenItem(aUiid) > -1) {
-				MessageBox.Show(StringDecoder.LookupString(-1692074375) + aUiid + StringDecoder.LookupString(-1692089423));
+			if (AppHelpers.MainForm.FindOpenItem(itemCode) > -1) {
+				MessageBox.Show(StringDecoder.LookupString(-1692074375) + itemCode + StringDecoder.LookupString(-1692089423));
 				return;
 			}
 			
-			int aV = (int)AppHelpers.ParseNumber(Convert.ToString(grid[0, sR].Value));
-			string ss = Convert.ToString(grid[4, sR].Value);
-			int lv = (int)AppHelpers.ParseNumber(Convert.ToString(grid[19, sR].Value));
-			double num =  AppHelpers.ParseNumber(Convert.ToString(grid[17, sR].Value));
+			int orderId = (int)AppHelpers.ParseNumber(Convert.ToString(grid[0, rowIndex].Value));
+			string orderNumber = Convert.ToString(grid[4, rowIndex].Value);
+			int state = (int)AppHelpers.ParseNumber(Convert.ToString(grid[19, rowIndex].Value));
+			double quantity =  AppHelpers.ParseNumber(Convert.ToString(grid[17, rowIndex].Value));
 			
 			
-			switch (lv) {
+			switch (state) {
 				case 1:
 				
 					if (MessageBox.Show(StringDecoder.LookupString(-1692081278), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes) {
 						return;
 					} else {
-						AppHelpers.ReleaseOrderReservation(aV);
+						AppHelpers.ReleaseOrderReservation(orderId);
 					}
 					break;
 				
 				case 2:
 				
-					if (num > 0) {
-						if (MessageBox.Show(StringDecoder.LookupString(-1692081226) + num + StringDecoder.LookupString(-1691878308), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes) {
+					if (quantity > 0) {
+						if (MessageBox.Show(StringDecoder.LookupString(-1692081226) + quantity + StringDecoder.LookupString(-1691878308), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes) {
 							return;
 						} else {
-							AppHelpers.ApplyPlanRowAction(aV, ss, aCid, num);
+							AppHelpers.ApplyPlanRowAction(orderId, orderNumber, itemId, quantity);
 						}
 					} else {
 						if (MessageBox.Show(StringDecoder.LookupString(-1691878157), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes) {
 							return;
 						} else {
-							AppHelpers.eca(aV);
+							AppHelpers.eca(orderId);
 						}
 					}
 					
@@ -950,7 +950,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 					if (MessageBox.Show(StringDecoder.LookupString(-1691877921), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes) {
 						return;
 					} else {
-						AppHelpers.ApplyPlanRowAction(aV, ss, aCid, num);
+						AppHelpers.ApplyPlanRowAction(orderId, orderNumber, itemId, quantity);
 					}
 					break;
 					
@@ -959,20 +959,20 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 					if (MessageBox.Show(StringDecoder.LookupString(-1691880932), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes) {
 						return;
 					} else {
-						AppHelpers.ebl(aV, aCid);
+						AppHelpers.ebl(orderId, itemId);
 					}
 					
 					break;
 			}
 			
 			
-			QueuePendingId(aV);
+			QueuePendingId(orderId);
 			RefreshPendingRows();
 			
-			if (zapomen_vymazat_ido) {
+			if (refreshItemStock) {
 				System.Data.IDbConnection conn = DatabaseHelper.Connect();
 				System.Data.IDbCommand cmd = DatabaseHelper.CreateCommand(conn);
-				AppHelpers.UpdateItemStock(cmd, aCid);
+				AppHelpers.UpdateItemStock(cmd, itemId);
 				DatabaseHelper.CloseConnection(conn);
 			}
 		}
