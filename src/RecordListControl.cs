@@ -10,8 +10,8 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
     private string refStartupUserCode = string.Empty;
     private int refStartupLookFor = 1;
 
-    private int idFloor = 999999999;
-    private int cNumFloor = 500;
+    private int idCeiling = 999999999;
+    private int pageSize = 500;
     private int lastFilterIndex;
 
     private bool isApprove;
@@ -66,9 +66,9 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
             isApprove = true;
         }
 
-        // Resetting idFloor to the sentinel makes subRefreshGrid clear the grid and rebuild its
+        // Resetting idCeiling to the sentinel makes subRefreshGrid clear the grid and rebuild its
         // columns instead of appending another page.
-        idFloor = 999999999;
+        idCeiling = 999999999;
         dgv.ClearSelection();
         subRefreshGrid(isApprove, refStartupLookFor);
 
@@ -134,7 +134,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
     }
 
     /// <summary>
-    /// Loads one page of at most cNumFloor orders with ids below idFloor. The sentinel 999999999
+    /// Loads one page of at most pageSize orders with ids below idCeiling. The sentinel 999999999
     /// means the first page: the grid is cleared and its 12 columns are set up again.
     /// </summary>
     private void subRefreshGrid(bool isApproved, int filterCategoryId)
@@ -145,7 +145,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
         int tmpInt = 0;
         string tmpStr = string.Empty;
 
-        if (idFloor >= 999999999)
+        if (idCeiling >= 999999999)
         {
             this.dgv.Rows.Clear();
             this.dgv.ColumnCount = 12;
@@ -208,27 +208,27 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
         }
 
         //*** limit 
-        string tmp01 = string.Empty;
-        string tmp02 = string.Empty;
+        string limitClause = string.Empty;
+        string topClause = string.Empty;
 
         // MySQL takes the row cap as a trailing "limit"; other providers take "top" right after
         // select.
         if (DatabaseHelper.Provider == DatabaseKind.MySql)
         {
-            tmp01 = " limit " + cNumFloor;
+            limitClause = " limit " + pageSize;
         }
         else
         {
-            tmp02 = " top " + cNumFloor;
+            topClause = " top " + pageSize;
         }
         dbc.CommandText = 
-            "select"+ tmp02 +" a.id, a.ponumber, a.poDate, a.expDate, a.isapproved, a.summary, a.supid, b.cname, b.cid, a.category, a.orderid "
+            "select"+ topClause +" a.id, a.ponumber, a.poDate, a.expDate, a.isapproved, a.summary, a.supid, b.cname, b.cid, a.category, a.orderid "
                      +" from po a, supplier b "
-                     +" where a.supid = b.id and a.id < " + idFloor
+                     +" where a.supid = b.id and a.id < " + idCeiling
                      + userApproved
                      + userWantType
                      + " order by a.id desc "
-                     + tmp01;
+                     + limitClause;
 
         IDataReader rd = dbc.ExecuteReader();
         int cRecords = 0;
@@ -250,9 +250,9 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
 
             idTmp = (int)(AppHelpers.ParseNumber(rd["id"] + string.Empty));
 
-            // After the loop, idFloor holds the id of the last row read; the next page ("Go") asks
+            // After the loop, idCeiling holds the id of the last row read; the next page ("Go") asks
             // for ids below it.
-            idFloor = idTmp;
+            idCeiling = idTmp;
             // The button cell goes in before any value: Mono inserts a replaced cell, shifting the cells after it.
             this.dgv.Rows[cIndex].Cells[0] = new System.Windows.Forms.DataGridViewButtonCell();
             dgv[1, cIndex].Value = idTmp;
@@ -302,9 +302,9 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
         }
         DatabaseHelper.CloseConnection(conn);
 
-        // A page shorter than cNumFloor (500) means no more rows remain, so the "Go" button for
+        // A page shorter than pageSize (500) means no more rows remain, so the "Go" button for
         // the next page is hidden.
-        if (cRecords < cNumFloor)
+        if (cRecords < pageSize)
         {
             xx.Visible = false;
         }
@@ -457,7 +457,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
     private void cbAllOrders_CheckedChanged(object sender, EventArgs e)
     {
         // Switching between approved and unapproved lists restarts from the first page.
-        idFloor = 999999999;
+        idCeiling = 999999999;
 
         isApprove = cbCloseOrders.Checked;
         subRefreshGrid(isApprove, refStartupLookFor);
@@ -472,13 +472,13 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
 
         subLoadCurrentFilter();
 
-        idFloor = 999999999;
+        idCeiling = 999999999;
         
         subRefreshGrid(isApprove, refStartupLookFor);
     }
 
     /// <summary>
-    /// Appends the next page below the current idFloor without clearing the grid.
+    /// Appends the next page below the current idCeiling without clearing the grid.
     /// </summary>
     private void xx_Click(object sender, EventArgs e)
     {

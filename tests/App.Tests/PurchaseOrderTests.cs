@@ -50,7 +50,7 @@ public class PurchaseOrderTests
             + "(5,'P5','2026-07-01',1,1,1),(6,'P6','2026-01-15',1,1,1),(7,'P7','2026-04-01',1,1,1)");
         Form form;
         RecordListControl list = new RecordListControl();
-        Ui.SetField(list, "cNumFloor", 3);
+        Ui.SetField(list, "pageSize", 3);
         form = Host(list);
         Ui.Call(list, "refreshTmr_Tick", null, EventArgs.Empty);
         Assert.Equal(3, Dgv(list).RowCount);
