@@ -153,13 +153,13 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 		{
 			bool newStatus = false;
 			int i = 0;
-			int vid = 0;
-			string ss;
+			int orderNumber = 0;
+			string orderNumberText;
 			DateTime dt;
-			int ido = 0;
-			int cid = 0;
-			int bv_level = 0;
-			string bv_note = string.Empty;
+			int orderId = 0;
+			int itemId = 0;
+			int quantity = 0;
+			string note = string.Empty;
 			
 			System.Data.IDbConnection conn = DatabaseHelper.Connect();
 			System.Data.IDbCommand cmd = DatabaseHelper.CreateCommand(conn);
@@ -171,25 +171,25 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 						continue;
 					}
 					
-					DateTime dtS = new DateTime(2000, 1, 1);
+					DateTime startDate = new DateTime(2000, 1, 1);
 					int dayNum = 0;
-					ido = (int)AppHelpers.ParseNumber(Convert.ToString(grid[0, i].Value));
+					orderId = (int)AppHelpers.ParseNumber(Convert.ToString(grid[0, i].Value));
 					
-					ss = Convert.ToString(grid[4, i].Value);
-					if (AppHelpers.IsNumeric(ss)) {
-						vid = (int)AppHelpers.ParseNumber(ss);
+					orderNumberText = Convert.ToString(grid[4, i].Value);
+					if (AppHelpers.IsNumeric(orderNumberText)) {
+						orderNumber = (int)AppHelpers.ParseNumber(orderNumberText);
 					} else {
-						vid = 0;
+						orderNumber = 0;
 					}
 					
-					cid = (int)AppHelpers.ParseNumber(Convert.ToString(grid[2, i].Value));
+					itemId = (int)AppHelpers.ParseNumber(Convert.ToString(grid[2, i].Value));
 					
 					
 					if (DateTime.TryParse(Convert.ToString(grid[5, i].Value), out dt)) {
 						// Only years 2001 to 2048 count as valid dates. Anything outside that
 						// range is treated as if no date was entered.
 						if (dt.Year > 2000 & dt.Year < 2049) {
-							dtS = dt;
+							startDate = dt;
 						}
 					}
 					
@@ -199,36 +199,36 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 					// start also becomes the start, with 0 days.
 					if (DateTime.TryParse(Convert.ToString(grid[6, i].Value), out dt)) {
 						if (dt.Year > 2000 & dt.Year < 2049) {
-							if (dtS.Year > 2000 & dtS.Year < 2049) {
-								TimeSpan df = new TimeSpan();
-								df = dt - dtS;
-								if (df.Days >= 0) {
-									dayNum = df.Days;
+							if (startDate.Year > 2000 & startDate.Year < 2049) {
+								TimeSpan span = new TimeSpan();
+								span = dt - startDate;
+								if (span.Days >= 0) {
+									dayNum = span.Days;
 								} else {
 									dayNum = 0;
 									grid[6, i].Value = grid[5, i].Value;
 								}
 							} else {
-								dtS = dt;
+								startDate = dt;
 								dayNum = 0;
 								grid[5, i].Value = grid[6, i].Value;
 							}
 						}
 					}
 					
-					bv_level = (int)AppHelpers.ParseNumber(Convert.ToString(grid[13, i].Value));
+					quantity = (int)AppHelpers.ParseNumber(Convert.ToString(grid[13, i].Value));
 					
-					bv_note = Convert.ToString(grid[7, i].Value);
+					note = Convert.ToString(grid[7, i].Value);
 					
-					cmd.CommandText = StringDecoder.LookupString(-1692098821) + vid + StringDecoder.LookupString(-1692098927) + AppHelpers.EscapeSql(ss) + StringDecoder.LookupString(-1692098909) + AppHelpers.ToSqlDate(dtS) + StringDecoder.LookupString(-1692098728) + dayNum + StringDecoder.LookupString(-1691878772) + AppHelpers.EscapeSql(bv_note) + StringDecoder.LookupString(-1691878758) + AppHelpers.ToSqlNumber(bv_level) + StringDecoder.LookupString(-1692070152) + ido;
+					cmd.CommandText = StringDecoder.LookupString(-1692098821) + orderNumber + StringDecoder.LookupString(-1692098927) + AppHelpers.EscapeSql(orderNumberText) + StringDecoder.LookupString(-1692098909) + AppHelpers.ToSqlDate(startDate) + StringDecoder.LookupString(-1692098728) + dayNum + StringDecoder.LookupString(-1691878772) + AppHelpers.EscapeSql(note) + StringDecoder.LookupString(-1691878758) + AppHelpers.ToSqlNumber(quantity) + StringDecoder.LookupString(-1692070152) + orderId;
 					cmd.ExecuteNonQuery();
 					
 					// The mark is cleared only after ExecuteNonQuery succeeds, so a failed row is
 					// retried on the next save.
 					grid[22, i].Value = string.Empty;
 					
-					AppHelpers.UpdateItemStock(cmd, cid);
-					AppHelpers.MainForm.ItemChanged(cid);
+					AppHelpers.UpdateItemStock(cmd, itemId);
+					AppHelpers.MainForm.ItemChanged(itemId);
 				}
 				
 				newStatus = true;
@@ -835,23 +835,23 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 		{
 			int i = grid.CurrentRow.Index;
 			
-			int aVid = (int)AppHelpers.ParseNumber(Convert.ToString(grid[2, i].Value));
-			int typo = (int)AppHelpers.ParseNumber(Convert.ToString(grid[0, i].Value));
-			int ido = (int)AppHelpers.ParseNumber(Convert.ToString(grid[13, i].Value));
+			int itemId = (int)AppHelpers.ParseNumber(Convert.ToString(grid[2, i].Value));
+			int orderId = (int)AppHelpers.ParseNumber(Convert.ToString(grid[0, i].Value));
+			int quantity = (int)AppHelpers.ParseNumber(Convert.ToString(grid[13, i].Value));
 			
 			
-			string uiid = StringDecoder.LookupString(-1692067937) + grid[4, i].Value;
-			if (AppHelpers.MainForm.FindOpenItem(uiid) > -1) {
+			string caption = StringDecoder.LookupString(-1692067937) + grid[4, i].Value;
+			if (AppHelpers.MainForm.FindOpenItem(caption) > -1) {
 			
-				MessageBox.Show(StringDecoder.LookupString(-1691877495) + uiid + StringDecoder.LookupString(-1691877483));
+				MessageBox.Show(StringDecoder.LookupString(-1691877495) + caption + StringDecoder.LookupString(-1691877483));
 				return;
 			}
 			
 
 			OrderEntryPanel panel = new OrderEntryPanel();
-			panel.SetActiveOrderId(aVid);
-			panel.SetSessionId(typo);
-			panel.SetQuantity(ido);
+			panel.SetActiveOrderId(itemId);
+			panel.SetSessionId(orderId);
+			panel.SetQuantity(quantity);
 
 			this.Controls.Add(panel);
 			panel.Top = 0;
