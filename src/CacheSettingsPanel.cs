@@ -1625,7 +1625,7 @@ public sealed class CacheSettingsPanel : UserControl
                 currencyGrid[4, 0].Value = rate;
                 currencyGrid[6, 0].Value = 1;
                 currencyGrid.Rows[0].Cells[5] = new DataGridViewImageCell();
-                currencyGrid[5, 0].Value = ImageResources.GetBitmap086();
+                currencyGrid[5, 0].Value = ImageResources.GetPrinter();
             }
             else
             {
@@ -1639,7 +1639,7 @@ public sealed class CacheSettingsPanel : UserControl
                 currencyGrid[4, row].Value = rate;
                 currencyGrid[6, row].Value = 0;
                 currencyGrid.Rows[row].Cells[5] = new DataGridViewImageCell();
-                currencyGrid[5, row].Value = ImageResources.GetBitmap085();
+                currencyGrid[5, row].Value = ImageResources.GetTumbler();
             }
         }
 
@@ -1714,11 +1714,11 @@ public sealed class CacheSettingsPanel : UserControl
         // The first row added to an empty grid becomes the default and gets the default icon.
         if (row == 0)
         {
-            currencyGrid[5, row].Value = ImageResources.GetBitmap086();
+            currencyGrid[5, row].Value = ImageResources.GetPrinter();
         }
         else
         {
-            currencyGrid[5, row].Value = ImageResources.GetBitmap085();
+            currencyGrid[5, row].Value = ImageResources.GetTumbler();
         }
 
         PositionDefaultRateLabel();
@@ -1809,11 +1809,11 @@ public sealed class CacheSettingsPanel : UserControl
             for (int row = 0; row < currencyGrid.RowCount; row++)
             {
                 currencyGrid[6, row].Value = 0;
-                currencyGrid[5, row].Value = ImageResources.GetBitmap085();
+                currencyGrid[5, row].Value = ImageResources.GetTumbler();
             }
 
             currencyGrid[6, e.RowIndex].Value = 1;
-            currencyGrid[5, e.RowIndex].Value = ImageResources.GetBitmap086();
+            currencyGrid[5, e.RowIndex].Value = ImageResources.GetPrinter();
             currencyGrid.Sort(currencyGrid.Columns[6], ListSortDirection.Descending);
             Currencies_Changed(null, null);
             return;
@@ -2665,7 +2665,7 @@ public sealed class CacheSettingsPanel : UserControl
         savePanel.TabIndex = 49;
         savePanel.LocationChanged += SavePanel_LocationChanged;
         saveButton.BackColor = Color.White;
-        saveButton.Image = ImageResources.GetBitmap095();
+        saveButton.Image = ImageResources.GetArrow01();
         saveButton.Location = new Point(3, 363);
         saveButton.Name = StringDecoder.Lookup(-1692008742);
         saveButton.Size = new Size(44, 44);

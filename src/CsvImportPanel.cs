@@ -1371,7 +1371,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
             this.titleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.backButton.BackColor = System.Drawing.Color.White;
             this.backButton.ForeColor = System.Drawing.Color.White;
-            this.backButton.Image = ImageResources.GetBitmap098();
+            this.backButton.Image = ImageResources.GetDvd();
             this.backButton.Location = new System.Drawing.Point(10, 2);
             this.backButton.Name = "backButton";
             this.backButton.Size = new System.Drawing.Size(36, 29);
@@ -1383,7 +1383,7 @@ public sealed class CsvImportPanel : System.Windows.Forms.UserControl
             this.statusButton.BackColor = System.Drawing.Color.White;
             this.statusButton.Enabled = false;
             this.statusButton.ForeColor = System.Drawing.Color.Black;
-            this.statusButton.Image = ImageResources.GetBitmap104();
+            this.statusButton.Image = ImageResources.GetArrow01A();
             this.statusButton.ImageAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.statusButton.Location = new System.Drawing.Point(67, 443);
             this.statusButton.Name = "statusButton";

@@ -1299,7 +1299,7 @@ public sealed class CsvImportView : UserControl
         btnInfo.BackColor = Color.White;
         btnInfo.Enabled = false;
         btnInfo.ForeColor = Color.Black;
-        btnInfo.Image = ImageResources.GetBitmap104();
+        btnInfo.Image = ImageResources.GetArrow01A();
         btnInfo.ImageAlign = ContentAlignment.BottomLeft;
         btnInfo.Location = new Point(74, 902);
         btnInfo.Name = StringDecoder.Lookup(-1692010396);

@@ -196,7 +196,7 @@ public sealed class DetailEditor : UserControl
 		this.saveLayoutTimer.Interval = 1000;
 		this.saveLayoutTimer.Tick += new EventHandler(this.SaveLayoutTimer_Tick);
 		this.printButton.BackColor = Color.White;
-		this.printButton.Image = ImageResources.GetBitmap036();
+		this.printButton.Image = ImageResources.GetPulldownB();
 		this.printButton.Location = new Point(2, 0);
 		this.printButton.Name = "Button2";
 		this.printButton.Size = new Size(44, 44);
@@ -204,7 +204,7 @@ public sealed class DetailEditor : UserControl
 		this.printButton.UseVisualStyleBackColor = false;
 		this.printButton.Click += new EventHandler(this.PrintButton_Click);
 		this.previewButton.BackColor = Color.White;
-		this.previewButton.Image = ImageResources.GetBitmap084();
+		this.previewButton.Image = ImageResources.GetHouse();
 		this.previewButton.Location = new Point(2, 50);
 		this.previewButton.Name = "Button1";
 		this.previewButton.Size = new Size(44, 44);
@@ -212,7 +212,7 @@ public sealed class DetailEditor : UserControl
 		this.previewButton.UseVisualStyleBackColor = false;
 		this.previewButton.Click += new EventHandler(this.PreviewButton_Click);
 		this.secondPreviewButton.BackColor = Color.White;
-		this.secondPreviewButton.Image = ImageResources.GetBitmap083();
+		this.secondPreviewButton.Image = ImageResources.GetCar();
 		this.secondPreviewButton.Location = new Point(2, 101);
 		this.secondPreviewButton.Name = "Button9";
 		this.secondPreviewButton.Size = new Size(44, 44);
@@ -221,7 +221,7 @@ public sealed class DetailEditor : UserControl
 		this.secondPreviewButton.Click += new EventHandler(this.PreviewButton_Click);
 		this.saveButton.BackColor = Color.White;
 		this.saveButton.Enabled = false;
-		this.saveButton.Image = ImageResources.GetBitmap095();
+		this.saveButton.Image = ImageResources.GetArrow01();
 		this.saveButton.Location = new Point(2, 151);
 		this.saveButton.Name = "Button7";
 		this.saveButton.Size = new Size(44, 44);
@@ -230,7 +230,7 @@ public sealed class DetailEditor : UserControl
 		this.saveButton.Click += new EventHandler(this.SaveButton_Click);
 		this.closeButton.BackColor = Color.White;
 		this.closeButton.ForeColor = Color.White;
-		this.closeButton.Image = ImageResources.GetBitmap105();
+		this.closeButton.Image = ImageResources.GetSpin01A();
 		this.closeButton.Location = new Point(3, 3);
 		this.closeButton.Name = "Button29";
 		this.closeButton.Size = new Size(36, 29);
@@ -239,7 +239,7 @@ public sealed class DetailEditor : UserControl
 		this.closeButton.UseVisualStyleBackColor = false;
 		this.closeButton.Click += new EventHandler(this.CloseButton_Click);
 		this.optionsButton.BackColor = Color.White;
-		this.optionsButton.Image = ImageResources.GetBitmap012();
+		this.optionsButton.Image = ImageResources.GetChartS();
 		this.optionsButton.Location = new Point(41, 3);
 		this.optionsButton.Name = "Button35";
 		this.optionsButton.Size = new Size(42, 29);
@@ -937,12 +937,12 @@ public sealed class DetailEditor : UserControl
 					{
 						if (this.lockedIds.IndexOf(itemId) > -1)
 						{
-							this.grid[17, row].Value = ImageResources.GetBitmap014();
+							this.grid[17, row].Value = ImageResources.GetChartSimA();
 							this.grid[18, row].Value = "Vastgezet";
 						}
 						else
 						{
-							this.grid[17, row].Value = ImageResources.GetBitmap015();
+							this.grid[17, row].Value = ImageResources.GetCompanySimple();
 							this.grid[18, row].Value = "Zet vast";
 						}
 					}
@@ -1071,13 +1071,13 @@ public sealed class DetailEditor : UserControl
 				string state;
 				if (!this.lockAllToggled)
 				{
-					image = ImageResources.GetBitmap014();
+					image = ImageResources.GetChartSimA();
 					state = "Vastgezet";
 					this.lockAllToggled = true;
 				}
 				else
 				{
-					image = ImageResources.GetBitmap015();
+					image = ImageResources.GetCompanySimple();
 					state = "Zet vast";
 					this.lockAllToggled = false;
 				}
@@ -1104,13 +1104,13 @@ public sealed class DetailEditor : UserControl
 			{
 				if (Convert.ToString(this.grid[18, rowIndex].Value) == "Vastgezet")
 				{
-					this.grid[17, rowIndex].Value = ImageResources.GetBitmap015();
+					this.grid[17, rowIndex].Value = ImageResources.GetCompanySimple();
 					this.grid[18, rowIndex].Value = "Zet vast";
 					this.unlockedIds.Add((int)this.grid[1, rowIndex].Value);
 				}
 				else
 				{
-					this.grid[17, rowIndex].Value = ImageResources.GetBitmap014();
+					this.grid[17, rowIndex].Value = ImageResources.GetChartSimA();
 					this.grid[18, rowIndex].Value = "Vastgezet";
 				}
 				this.saveButton.Enabled = true;
@@ -1375,7 +1375,7 @@ public sealed class DetailEditor : UserControl
 			{
 				cellDisplayRectangle.Y += 3f;
 				cellDisplayRectangle.X += 5f;
-				e.Graphics.DrawImage(ImageResources.GetBitmap043(), cellDisplayRectangle.Location);
+				e.Graphics.DrawImage(ImageResources.GetRegistrationC(), cellDisplayRectangle.Location);
 			}
 		}
 	}

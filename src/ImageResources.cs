@@ -36,679 +36,679 @@ internal sealed class ImageResources
 		resourceCulture = value;
 	}
 
-	internal static Bitmap GetBitmap001()
+	internal static Bitmap GetAddmate()
 	{
 		object @object = GetResourceManager().GetObject("addmate", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap002()
+	internal static Bitmap GetArrowOff()
 	{
 		object @object = GetResourceManager().GetObject("arrow_off", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap003()
+	internal static Bitmap GetArrowOn()
 	{
 		object @object = GetResourceManager().GetObject("arrow_on", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap004()
+	internal static Bitmap GetArrowUp()
 	{
 		object @object = GetResourceManager().GetObject("arrow_up", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap005()
+	internal static Bitmap GetArrow()
 	{
 		object @object = GetResourceManager().GetObject("arrow", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap006()
+	internal static Bitmap GetAswThree()
 	{
 		object @object = GetResourceManager().GetObject("aswThree", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap007()
+	internal static Bitmap GetAswUpdate()
 	{
 		object @object = GetResourceManager().GetObject("AswUpdate", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap008()
+	internal static Bitmap GetCabinetsA()
 	{
 		object @object = GetResourceManager().GetObject("CabinetsA", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap009()
+	internal static Bitmap GetCabinetsB()
 	{
 		object @object = GetResourceManager().GetObject("CabinetsB", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap010()
+	internal static Bitmap GetChartC()
 	{
 		object @object = GetResourceManager().GetObject("ChartC", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap011()
+	internal static Bitmap GetChartIndicatorBeige()
 	{
 		object @object = GetResourceManager().GetObject("ChartIndicator_Beige", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap012()
+	internal static Bitmap GetChartS()
 	{
 		object @object = GetResourceManager().GetObject("ChartS", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap013()
+	internal static Bitmap GetChartsIndicatorBlue()
 	{
 		object @object = GetResourceManager().GetObject("ChartsIndicator_Blue", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap014()
+	internal static Bitmap GetChartSimA()
 	{
 		object @object = GetResourceManager().GetObject("ChartSimA", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap015()
+	internal static Bitmap GetCompanySimple()
 	{
 		object @object = GetResourceManager().GetObject("CompanySimple", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap016()
+	internal static Bitmap GetConnection()
 	{
 		object @object = GetResourceManager().GetObject("Connection", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap017()
+	internal static Bitmap GetCreditCardVisa()
 	{
 		object @object = GetResourceManager().GetObject("CreditCard_Visa", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap018()
+	internal static Bitmap GetEditA()
 	{
 		object @object = GetResourceManager().GetObject("EditA", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap019()
+	internal static Bitmap GetEditB()
 	{
 		object @object = GetResourceManager().GetObject("EditB", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap020()
+	internal static Bitmap GetEditC()
 	{
 		object @object = GetResourceManager().GetObject("EditC", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap021()
+	internal static Bitmap GetExcelReportBeige()
 	{
 		object @object = GetResourceManager().GetObject("ExcelReport_Beige", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap022()
+	internal static Bitmap GetHuman()
 	{
 		object @object = GetResourceManager().GetObject("Human", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap023()
+	internal static Bitmap GetHumanDetails()
 	{
 		object @object = GetResourceManager().GetObject("HumanDetails", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap024()
+	internal static Bitmap GetHumanSettings()
 	{
 		object @object = GetResourceManager().GetObject("HumanSettings", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap025()
+	internal static Bitmap GetHumanSimple()
 	{
 		object @object = GetResourceManager().GetObject("HumanSimple", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap026()
+	internal static Bitmap GetNote()
 	{
 		object @object = GetResourceManager().GetObject("Note", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap027()
+	internal static Bitmap GetPictureA()
 	{
 		object @object = GetResourceManager().GetObject("PictureA", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap028()
+	internal static Bitmap GetPictureAAA()
 	{
 		object @object = GetResourceManager().GetObject("PictureAAA", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap029()
+	internal static Bitmap GetPictureB()
 	{
 		object @object = GetResourceManager().GetObject("PictureB", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap030()
+	internal static Bitmap GetPulldownOff()
 	{
 		object @object = GetResourceManager().GetObject("Pulldown_Off", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap031()
+	internal static Bitmap GetPulldownScratch()
 	{
 		object @object = GetResourceManager().GetObject("Pulldown_Scratch", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap032()
+	internal static Bitmap GetPulldownStyle()
 	{
 		object @object = GetResourceManager().GetObject("Pulldown_Style", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap033()
+	internal static Bitmap GetPulldownTouch()
 	{
 		object @object = GetResourceManager().GetObject("Pulldown_Touch", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap034()
+	internal static Bitmap GetPulldown()
 	{
 		object @object = GetResourceManager().GetObject("Pulldown", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap035()
+	internal static Bitmap GetPulldownA()
 	{
 		object @object = GetResourceManager().GetObject("PulldownA", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap036()
+	internal static Bitmap GetPulldownB()
 	{
 		object @object = GetResourceManager().GetObject("PulldownB", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap037()
+	internal static Bitmap GetPulldownC()
 	{
 		object @object = GetResourceManager().GetObject("PulldownC", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap038()
+	internal static Bitmap GetPulldownD()
 	{
 		object @object = GetResourceManager().GetObject("PulldownD", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap039()
+	internal static Bitmap GetPulldownE()
 	{
 		object @object = GetResourceManager().GetObject("PulldownE", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap040()
+	internal static Bitmap GetPulldownF()
 	{
 		object @object = GetResourceManager().GetObject("PulldownF", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap041()
+	internal static Bitmap GetRegistrationB()
 	{
 		object @object = GetResourceManager().GetObject("RegistrationB", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap042()
+	internal static Bitmap GetRegistrationCross()
 	{
 		object @object = GetResourceManager().GetObject("Registration_Cross", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap043()
+	internal static Bitmap GetRegistrationC()
 	{
 		object @object = GetResourceManager().GetObject("RegistrationC", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap044()
+	internal static Bitmap GetRegistrationD()
 	{
 		object @object = GetResourceManager().GetObject("RegistrationD", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap045()
+	internal static Bitmap GetRegistrationE()
 	{
 		object @object = GetResourceManager().GetObject("RegistrationE", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap046()
+	internal static Bitmap GetRegistrationA()
 	{
 		object @object = GetResourceManager().GetObject("RegistrationA", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap047()
+	internal static Bitmap GetReshelve()
 	{
 		object @object = GetResourceManager().GetObject("Reshelve", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap048()
+	internal static Bitmap GetScale()
 	{
 		object @object = GetResourceManager().GetObject("Scale", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap049()
+	internal static Bitmap GetSearch()
 	{
 		object @object = GetResourceManager().GetObject("Search", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap050()
+	internal static Bitmap GetServerA()
 	{
 		object @object = GetResourceManager().GetObject("ServerA", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap051()
+	internal static Bitmap GetServerB()
 	{
 		object @object = GetResourceManager().GetObject("ServerB", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap052()
+	internal static Bitmap GetSetting()
 	{
 		object @object = GetResourceManager().GetObject("Setting", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap053()
+	internal static Bitmap GetShoppingCart()
 	{
 		object @object = GetResourceManager().GetObject("ShoppingCart", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap054()
+	internal static Bitmap GetStarOff()
 	{
 		object @object = GetResourceManager().GetObject("Star_Off", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap055()
+	internal static Bitmap GetStarOn()
 	{
 		object @object = GetResourceManager().GetObject("Star_On", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap056()
+	internal static Bitmap GetStar()
 	{
 		object @object = GetResourceManager().GetObject("Star", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap057()
+	internal static Bitmap GetVehicle()
 	{
 		object @object = GetResourceManager().GetObject("vehicle", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap058()
+	internal static Bitmap GetVoice()
 	{
 		object @object = GetResourceManager().GetObject("Voice", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap059()
+	internal static Bitmap GetPulldownRecycleBin()
 	{
 		object @object = GetResourceManager().GetObject("pulldown_RecycleBin", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap060()
+	internal static Bitmap GetPulldownRecycleBin2()
 	{
 		object @object = GetResourceManager().GetObject("pulldown_RecycleBin2", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap061()
+	internal static Bitmap GetPulldownReport3()
 	{
 		object @object = GetResourceManager().GetObject("pulldown_Report3", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap062()
+	internal static Bitmap GetPulldownSun()
 	{
 		object @object = GetResourceManager().GetObject("Pulldown_Sun", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap063()
+	internal static Bitmap GetPulldownTouch2()
 	{
 		object @object = GetResourceManager().GetObject("Pulldown_Touch2", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap064()
+	internal static Bitmap GetPulldownTouch3()
 	{
 		object @object = GetResourceManager().GetObject("pulldown_Touch3", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap065()
+	internal static Bitmap GetRegistrationB2()
 	{
 		object @object = GetResourceManager().GetObject("RegistrationB2", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap066()
+	internal static Bitmap GetFont()
 	{
 		object @object = GetResourceManager().GetObject("font", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap067()
+	internal static Bitmap GetContt()
 	{
 		object @object = GetResourceManager().GetObject("contt", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap068()
+	internal static Bitmap GetExit()
 	{
 		object @object = GetResourceManager().GetObject("exit", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap069()
+	internal static Bitmap GetExiting()
 	{
 		object @object = GetResourceManager().GetObject("exiting", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap070()
+	internal static Bitmap GetMenu()
 	{
 		object @object = GetResourceManager().GetObject("menu", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap071()
+	internal static Bitmap GetHome()
 	{
 		object @object = GetResourceManager().GetObject("home", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap072()
+	internal static Bitmap GetBackOn()
 	{
 		object @object = GetResourceManager().GetObject("back_on", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap073()
+	internal static Bitmap GetMoveright()
 	{
 		object @object = GetResourceManager().GetObject("moveright", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap074()
+	internal static Bitmap GetMoveldown()
 	{
 		object @object = GetResourceManager().GetObject("moveldown", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap075()
+	internal static Bitmap GetMoveleft()
 	{
 		object @object = GetResourceManager().GetObject("moveleft", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap076()
+	internal static Bitmap GetMoveup()
 	{
 		object @object = GetResourceManager().GetObject("moveup", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap077()
+	internal static Bitmap GetUpdate()
 	{
 		object @object = GetResourceManager().GetObject("update", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap078()
+	internal static Bitmap GetSave()
 	{
 		object @object = GetResourceManager().GetObject("save", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap079()
+	internal static Bitmap GetAdd()
 	{
 		object @object = GetResourceManager().GetObject("add", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap080()
+	internal static Bitmap GetDel()
 	{
 		object @object = GetResourceManager().GetObject("del", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap081()
+	internal static Bitmap GetUpd()
 	{
 		object @object = GetResourceManager().GetObject("upd", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap082()
+	internal static Bitmap GetCameno()
 	{
 		object @object = GetResourceManager().GetObject("cameno", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap083()
+	internal static Bitmap GetCar()
 	{
 		object @object = GetResourceManager().GetObject("car", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap084()
+	internal static Bitmap GetHouse()
 	{
 		object @object = GetResourceManager().GetObject("house", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap085()
+	internal static Bitmap GetTumbler()
 	{
 		object @object = GetResourceManager().GetObject("tumbler", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap086()
+	internal static Bitmap GetPrinter()
 	{
 		object @object = GetResourceManager().GetObject("printer", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap087()
+	internal static Bitmap GetUp()
 	{
 		object @object = GetResourceManager().GetObject("up", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap088()
+	internal static Bitmap GetDown()
 	{
 		object @object = GetResourceManager().GetObject("down", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap089()
+	internal static Bitmap GetWrench()
 	{
 		object @object = GetResourceManager().GetObject("wrench", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap090()
+	internal static Bitmap GetBookmarks()
 	{
 		object @object = GetResourceManager().GetObject("bookmarks", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap091()
+	internal static Bitmap GetAdd32()
 	{
 		object @object = GetResourceManager().GetObject("add_32", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap092()
+	internal static Bitmap GetUpdate32()
 	{
 		object @object = GetResourceManager().GetObject("update_32", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap093()
+	internal static Bitmap GetDel32()
 	{
 		object @object = GetResourceManager().GetObject("del_32", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap094()
+	internal static Bitmap GetPrinter32()
 	{
 		object @object = GetResourceManager().GetObject("printer_32", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap095()
+	internal static Bitmap GetArrow01()
 	{
 		object @object = GetResourceManager().GetObject("arrow01", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap096()
+	internal static Bitmap GetSpin01()
 	{
 		object @object = GetResourceManager().GetObject("spin01", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap097()
+	internal static Bitmap GetFaq()
 	{
 		object @object = GetResourceManager().GetObject("faq", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap098()
+	internal static Bitmap GetDvd()
 	{
 		object @object = GetResourceManager().GetObject("dvd", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap099()
+	internal static Bitmap GetAddA()
 	{
 		object @object = GetResourceManager().GetObject("add_a", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap100()
+	internal static Bitmap GetUpdateA()
 	{
 		object @object = GetResourceManager().GetObject("update_a", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap101()
+	internal static Bitmap GetDelA()
 	{
 		object @object = GetResourceManager().GetObject("del_a", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap102()
+	internal static Bitmap GetCopyA()
 	{
 		object @object = GetResourceManager().GetObject("copy_a", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap103()
+	internal static Bitmap GetPrinterA()
 	{
 		object @object = GetResourceManager().GetObject("printer_a", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap104()
+	internal static Bitmap GetArrow01A()
 	{
 		object @object = GetResourceManager().GetObject("arrow01_a", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap105()
+	internal static Bitmap GetSpin01A()
 	{
 		object @object = GetResourceManager().GetObject("spin01_a", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap106()
+	internal static Bitmap GetFaqA()
 	{
 		object @object = GetResourceManager().GetObject("faq_a", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap107()
+	internal static Bitmap GetDvdA()
 	{
 		object @object = GetResourceManager().GetObject("dvd_a", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap108()
+	internal static Bitmap GetBook()
 	{
 		object @object = GetResourceManager().GetObject("book", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap109()
+	internal static Bitmap GetFitting99()
 	{
 		object @object = GetResourceManager().GetObject("fitting_99", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap110()
+	internal static Bitmap GetMsExcel()
 	{
 		object @object = GetResourceManager().GetObject("ms_excel", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap111()
+	internal static Bitmap GetMsWord()
 	{
 		object @object = GetResourceManager().GetObject("ms_word", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap112()
+	internal static Bitmap GetAlcxml()
 	{
 		object @object = GetResourceManager().GetObject("alcxml", resourceCulture);
 		return (Bitmap)@object;
 	}
 
-	internal static Bitmap GetBitmap113()
+	internal static Bitmap GetDesktop()
 	{
 		object @object = GetResourceManager().GetObject("desktop", resourceCulture);
 		return (Bitmap)@object;

@@ -56,14 +56,14 @@ public class ItemEditor : UserControl
         bodyPanel.SuspendLayout();
         SuspendLayout();
 
-        btnClose.Image = ImageResources.GetBitmap098();
+        btnClose.Image = ImageResources.GetDvd();
         btnClose.BackColor = Color.White;
         btnClose.Location = new Point(10, 4);
         btnClose.Size = new Size(36, 29);
         btnClose.UseVisualStyleBackColor = false;
         btnClose.Click += new EventHandler(btnClose_Click);
 
-        btnSave.Image = ImageResources.GetBitmap095();
+        btnSave.Image = ImageResources.GetArrow01();
         btnSave.BackColor = Color.White;
         btnSave.Location = new Point(52, 4);
         btnSave.Size = new Size(36, 29);

@@ -549,7 +549,7 @@ public sealed class LookupPanel : UserControl {
 		// starts at X 205.
 		cellDisplayRectangle.X += cellDisplayRectangle.Width - 25f;
 		cellDisplayRectangle.Y += 3f;
-		e.Graphics.DrawImage(ImageResources.GetBitmap055(), cellDisplayRectangle.Location);
+		e.Graphics.DrawImage(ImageResources.GetStarOn(), cellDisplayRectangle.Location);
 	}
 	public void AddSelectionHandler(SelectionCallback handler) {
 		SelectionCallback current;

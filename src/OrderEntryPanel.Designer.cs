@@ -364,7 +364,7 @@ partial class OrderEntryPanel
         this.btnLocation.BackColor = System.Drawing.Color.White;
         this.btnLocation.Enabled = false;
         this.btnLocation.ForeColor = System.Drawing.Color.Black;
-        this.btnLocation.Image = ImageResources.GetBitmap104();
+        this.btnLocation.Image = ImageResources.GetArrow01A();
         this.btnLocation.ImageAlign = System.Drawing.ContentAlignment.BottomLeft;
         this.btnLocation.Location = new System.Drawing.Point(3, 278);
         this.btnLocation.Name = StringDecoder.Lookup(-1692010396);
@@ -1252,7 +1252,7 @@ partial class OrderEntryPanel
         // btnRecalc
         // 
         this.btnRecalc.BackColor = System.Drawing.Color.White;
-        this.btnRecalc.Image = ImageResources.GetBitmap088();
+        this.btnRecalc.Image = ImageResources.GetDown();
         this.btnRecalc.Location = new System.Drawing.Point(9, 3);
         this.btnRecalc.Name = StringDecoder.Lookup(-1692020467);
         this.btnRecalc.Size = new System.Drawing.Size(44, 44);
@@ -1264,7 +1264,7 @@ partial class OrderEntryPanel
         // btnExport
         // 
         this.btnExport.BackColor = System.Drawing.Color.White;
-        this.btnExport.Image = ImageResources.GetBitmap036();
+        this.btnExport.Image = ImageResources.GetPulldownB();
         this.btnExport.Location = new System.Drawing.Point(9, 48);
         this.btnExport.Name = StringDecoder.Lookup(-1692028930);
         this.btnExport.Size = new System.Drawing.Size(44, 44);
@@ -1276,7 +1276,7 @@ partial class OrderEntryPanel
         // btnPrintNotes
         // 
         this.btnPrintNotes.BackColor = System.Drawing.Color.White;
-        this.btnPrintNotes.Image = ImageResources.GetBitmap083();
+        this.btnPrintNotes.Image = ImageResources.GetCar();
         this.btnPrintNotes.Location = new System.Drawing.Point(9, 138);
         this.btnPrintNotes.Name = StringDecoder.Lookup(-1692029937);
         this.btnPrintNotes.Size = new System.Drawing.Size(44, 44);
@@ -1288,7 +1288,7 @@ partial class OrderEntryPanel
         // btnAllocate
         // 
         this.btnAllocate.BackColor = System.Drawing.Color.White;
-        this.btnAllocate.Image = ImageResources.GetBitmap039();
+        this.btnAllocate.Image = ImageResources.GetPulldownE();
         this.btnAllocate.Location = new System.Drawing.Point(9, 183);
         this.btnAllocate.Name = StringDecoder.Lookup(-1692067258);
         this.btnAllocate.Size = new System.Drawing.Size(44, 44);
@@ -1301,7 +1301,7 @@ partial class OrderEntryPanel
         // btnPrint
         // 
         this.btnPrint.BackColor = System.Drawing.Color.White;
-        this.btnPrint.Image = ImageResources.GetBitmap084();
+        this.btnPrint.Image = ImageResources.GetHouse();
         this.btnPrint.Location = new System.Drawing.Point(9, 93);
         this.btnPrint.Name = StringDecoder.Lookup(-1692029020);
         this.btnPrint.Size = new System.Drawing.Size(44, 44);
@@ -1314,7 +1314,7 @@ partial class OrderEntryPanel
         // 
         this.btnClose.BackColor = System.Drawing.Color.White;
         this.btnClose.ForeColor = System.Drawing.Color.White;
-        this.btnClose.Image = ImageResources.GetBitmap098();
+        this.btnClose.Image = ImageResources.GetDvd();
         this.btnClose.Location = new System.Drawing.Point(10, 2);
         this.btnClose.Name = StringDecoder.Lookup(-1692010409);
         this.btnClose.Size = new System.Drawing.Size(36, 29);
@@ -1339,7 +1339,7 @@ partial class OrderEntryPanel
         // btnMenu
         // 
         this.btnMenu.BackColor = System.Drawing.Color.White;
-        this.btnMenu.Image = ImageResources.GetBitmap012();
+        this.btnMenu.Image = ImageResources.GetChartS();
         this.btnMenu.Location = new System.Drawing.Point(47, 2);
         this.btnMenu.Name = StringDecoder.Lookup(-1692008558);
         this.btnMenu.Size = new System.Drawing.Size(42, 29);

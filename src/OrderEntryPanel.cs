@@ -785,7 +785,7 @@ public sealed partial class OrderEntryPanel : System.Windows.Forms.UserControl
                 else if (column == 10 && text != string.Empty)
                 {
                     grid.Rows[row].Cells[column] = new DataGridViewImageCell();
-                    grid.Rows[row].Cells[column].Value = ImageResources.GetBitmap082();
+                    grid.Rows[row].Cells[column].Value = ImageResources.GetCameno();
                 }
                 else if (column == 21 || column == 24 || column == 25 || column == 26 || column == 29 || column == 30)
                 {

@@ -211,7 +211,7 @@ public sealed class OrderLinesControl : UserControl
 		deliveryDatePicker.ValueChanged += DeliveryDatePicker_ValueChanged;
 		okButton.BackColor = Color.White;
 		okButton.Enabled = false;
-		okButton.Image = ImageResources.GetBitmap095();
+		okButton.Image = ImageResources.GetArrow01();
 		okButton.Location = new Point(596, 144);
 		okButton.Name = "btnOK";
 		okButton.Size = new Size(44, 44);
@@ -232,7 +232,7 @@ public sealed class OrderLinesControl : UserControl
 		requestLabel.TabIndex = 103;
 		requestLabel.Text = "Purchase Request";
 		addButton.BackColor = Color.White;
-		addButton.Image = ImageResources.GetBitmap005();
+		addButton.Image = ImageResources.GetArrow();
 		addButton.Location = new Point(596, 53);
 		addButton.Name = "btnAdd";
 		addButton.Size = new Size(44, 44);
@@ -318,7 +318,7 @@ public sealed class OrderLinesControl : UserControl
 		editButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 		editButton.AutoSize = true;
 		editButton.BackColor = Color.White;
-		editButton.Image = ImageResources.GetBitmap104();
+		editButton.Image = ImageResources.GetArrow01A();
 		editButton.ImageAlign = ContentAlignment.TopLeft;
 		editButton.Location = new Point(6, 150);
 		editButton.Name = "cmdSOEdit";

@@ -99,7 +99,7 @@ public sealed class RecentPathPanel : UserControl {
         //
         this.addButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
         this.addButton.BackColor = System.Drawing.Color.White;
-        this.addButton.Image = ImageResources.GetBitmap005();
+        this.addButton.Image = ImageResources.GetArrow();
         this.addButton.Location = new System.Drawing.Point(577, 109);
         this.addButton.Name = "cmdadjunta";
         this.addButton.Size = new System.Drawing.Size(42, 42);

@@ -3074,7 +3074,7 @@ public sealed class RecordEditor : UserControl
             {
                 bounds.Y += 3f;
                 bounds.X += 5f;
-                e.Graphics.DrawImage(ImageResources.GetBitmap043(), bounds.Location);
+                e.Graphics.DrawImage(ImageResources.GetRegistrationC(), bounds.Location);
             }
         }
     }
@@ -3987,7 +3987,7 @@ public sealed class RecordEditor : UserControl
         // 
         this.btnClose.BackColor = Color.White;
         this.btnClose.ForeColor = Color.White;
-        this.btnClose.Image = ImageResources.GetBitmap098();
+        this.btnClose.Image = ImageResources.GetDvd();
         this.btnClose.Location = new Point(3, 2);
         this.btnClose.Name = StringDecoder.LookupString(-1692023332);
         this.btnClose.Size = new Size(36, 29);
@@ -4012,7 +4012,7 @@ public sealed class RecordEditor : UserControl
         // btnPrint
         // 
         this.btnPrint.BackColor = Color.White;
-        this.btnPrint.Image = ImageResources.GetBitmap084();
+        this.btnPrint.Image = ImageResources.GetHouse();
         this.btnPrint.Location = new Point(0, 49);
         this.btnPrint.Name = StringDecoder.LookupString(-1692029020);
         this.btnPrint.Size = new Size(44, 44);
@@ -4025,7 +4025,7 @@ public sealed class RecordEditor : UserControl
         // btnPreview
         // 
         this.btnPreview.BackColor = Color.White;
-        this.btnPreview.Image = ImageResources.GetBitmap083();
+        this.btnPreview.Image = ImageResources.GetCar();
         this.btnPreview.Location = new Point(0, 94);
         this.btnPreview.Name = StringDecoder.LookupString(-1692029937);
         this.btnPreview.Size = new Size(44, 44);
@@ -4038,7 +4038,7 @@ public sealed class RecordEditor : UserControl
         // btnSave
         // 
         this.btnSave.BackColor = Color.White;
-        this.btnSave.Image = ImageResources.GetBitmap095();
+        this.btnSave.Image = ImageResources.GetArrow01();
         this.btnSave.Location = new Point(0, 139);
         this.btnSave.Name = StringDecoder.LookupString(-1692117792);
         this.btnSave.Size = new Size(44, 44);
@@ -4052,7 +4052,7 @@ public sealed class RecordEditor : UserControl
         // btnSearch
         // 
         this.btnSearch.BackColor = Color.White;
-        this.btnSearch.Image = ImageResources.GetBitmap005();
+        this.btnSearch.Image = ImageResources.GetArrow();
         this.btnSearch.Location = new Point(0, 189);
         this.btnSearch.Name = StringDecoder.LookupString(-1692029891);
         this.btnSearch.Size = new Size(44, 44);
@@ -4435,7 +4435,7 @@ public sealed class RecordEditor : UserControl
         // btnCollapseNotes
         // 
         this.btnCollapseNotes.BackColor = Color.White;
-        this.btnCollapseNotes.Image = ImageResources.GetBitmap030();
+        this.btnCollapseNotes.Image = ImageResources.GetPulldownOff();
         this.btnCollapseNotes.Location = new Point(356, 76);
         this.btnCollapseNotes.Name = StringDecoder.LookupString(-1692120533);
         this.btnCollapseNotes.Size = new Size(26, 26);
@@ -4447,7 +4447,7 @@ public sealed class RecordEditor : UserControl
         // 
         this.btnExpandNotes.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
         this.btnExpandNotes.BackColor = Color.White;
-        this.btnExpandNotes.Image = ImageResources.GetBitmap111();
+        this.btnExpandNotes.Image = ImageResources.GetMsWord();
         this.btnExpandNotes.Location = new Point(356, 4);
         this.btnExpandNotes.Name = StringDecoder.LookupString(-1692120372);
         this.btnExpandNotes.Size = new Size(26, 26);
@@ -4486,7 +4486,7 @@ public sealed class RecordEditor : UserControl
         // picHint
         // 
         this.picHint.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-        this.picHint.Image = ImageResources.GetBitmap011();
+        this.picHint.Image = ImageResources.GetChartIndicatorBeige();
         this.picHint.Location = new Point(656, 345);
         this.picHint.Name = StringDecoder.LookupString(-1692032026);
         this.picHint.Size = new Size(223, 47);
@@ -4500,7 +4500,7 @@ public sealed class RecordEditor : UserControl
         // btnMenu
         // 
         this.btnMenu.BackColor = Color.White;
-        this.btnMenu.Image = ImageResources.GetBitmap012();
+        this.btnMenu.Image = ImageResources.GetChartS();
         this.btnMenu.Location = new Point(40, 2);
         this.btnMenu.Name = StringDecoder.LookupString(-1692008558);
         this.btnMenu.Size = new Size(45, 29);
@@ -4511,7 +4511,7 @@ public sealed class RecordEditor : UserControl
         // btnEditSupplier
         // 
         this.btnEditSupplier.BackColor = Color.White;
-        this.btnEditSupplier.Image = ImageResources.GetBitmap034();
+        this.btnEditSupplier.Image = ImageResources.GetPulldown();
         this.btnEditSupplier.Location = new Point(276, 79);
         this.btnEditSupplier.Name = StringDecoder.LookupString(-1692032076);
         this.btnEditSupplier.Size = new Size(25, 22);

@@ -320,7 +320,7 @@ public  sealed class RecordEditor2 : UserControl
         // dhlTrackButton
         // 
         this.dhlTrackButton.BackColor = System.Drawing.Color.White;
-        this.dhlTrackButton.Image = ImageResources.GetBitmap099();
+        this.dhlTrackButton.Image = ImageResources.GetAddA();
         this.dhlTrackButton.Location = new System.Drawing.Point(252, 116);
         this.dhlTrackButton.Name = "ahh";
         this.dhlTrackButton.Size = new System.Drawing.Size(24, 25);
@@ -351,7 +351,7 @@ public  sealed class RecordEditor2 : UserControl
         // cargoTrackButton
         // 
         this.cargoTrackButton.BackColor = System.Drawing.Color.White;
-        this.cargoTrackButton.Image = ImageResources.GetBitmap034();
+        this.cargoTrackButton.Image = ImageResources.GetPulldown();
         this.cargoTrackButton.Location = new System.Drawing.Point(252, 91);
         this.cargoTrackButton.Name = "ahd";
         this.cargoTrackButton.Size = new System.Drawing.Size(24, 25);
@@ -476,7 +476,7 @@ public  sealed class RecordEditor2 : UserControl
         this.saveButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
         this.saveButton.BackColor = System.Drawing.Color.White;
         this.saveButton.Enabled = false;
-        this.saveButton.Image = ImageResources.GetBitmap095();
+        this.saveButton.Image = ImageResources.GetArrow01();
         this.saveButton.Location = new System.Drawing.Point(432, 346);
         this.saveButton.Name = "agz";
         this.saveButton.Size = new System.Drawing.Size(44, 44);
@@ -624,7 +624,7 @@ public  sealed class RecordEditor2 : UserControl
         // 
         this.closeButton.BackColor = System.Drawing.Color.White;
         this.closeButton.ForeColor = System.Drawing.Color.White;
-        this.closeButton.Image = ImageResources.GetBitmap098();
+        this.closeButton.Image = ImageResources.GetDvd();
         this.closeButton.Location = new System.Drawing.Point(3, 3);
         this.closeButton.Name = "ahc";
         this.closeButton.Size = new System.Drawing.Size(42, 29);
@@ -665,7 +665,7 @@ public  sealed class RecordEditor2 : UserControl
         // menuButton
         // 
         this.menuButton.BackColor = System.Drawing.Color.White;
-        this.menuButton.Image = ImageResources.GetBitmap012();
+        this.menuButton.Image = ImageResources.GetChartS();
         this.menuButton.Location = new System.Drawing.Point(48, 3);
         this.menuButton.Name = "ahi";
         this.menuButton.Size = new System.Drawing.Size(42, 29);

@@ -520,7 +520,7 @@ public sealed class RecordGridPanel : UserControl {
         // 
         this.newButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
         this.newButton.BackColor = System.Drawing.Color.White;
-        this.newButton.Image = ImageResources.GetBitmap067();
+        this.newButton.Image = ImageResources.GetContt();
         this.newButton.Location = new System.Drawing.Point(839, 373);
         this.newButton.Name = StringDecoder.LookupString(-1692012687);
         this.newButton.Size = new System.Drawing.Size(44, 44);

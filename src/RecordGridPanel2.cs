@@ -848,14 +848,14 @@ public sealed class RecordGridPanel2 : UserControl {
 
 	private void ApplyLockState() {
 		if (isReadOnly) {
-			buttonLockUnLock.Image = ImageResources.GetBitmap053();
+			buttonLockUnLock.Image = ImageResources.GetShoppingCart();
 			dgvDetail.Columns[11].ReadOnly = true;
 			dgvDetail.Columns[15].ReadOnly = true;
 			dgvDetail.Columns[12].ReadOnly = true;
 			dgvDetail.Columns[13].ReadOnly = true;
 			return;
 		}
-		buttonLockUnLock.Image = ImageResources.GetBitmap110();
+		buttonLockUnLock.Image = ImageResources.GetMsExcel();
 		dgvDetail.Columns[11].ReadOnly = false;
 		dgvDetail.Columns[15].ReadOnly = false;
 		dgvDetail.Columns[12].ReadOnly = false;
@@ -1374,7 +1374,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		arrowDetail.TabIndex = 2;
 		// arrowList
 		arrowList.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-		arrowList.Image = ImageResources.GetBitmap004();
+		arrowList.Image = ImageResources.GetArrowUp();
 		arrowList.Location = new Point(530, 267);
 		arrowList.Name = StringDecoder.LookupString(-1692090459);
 		arrowList.Size = new Size(221, 47);
@@ -1639,7 +1639,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		// buttonAddItem
 		buttonAddItem.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 		buttonAddItem.BackColor = Color.White;
-		buttonAddItem.Image = ImageResources.GetBitmap005();
+		buttonAddItem.Image = ImageResources.GetArrow();
 		buttonAddItem.Location = new Point(968, 330);
 		buttonAddItem.Name = StringDecoder.LookupString(-1692029891);
 		buttonAddItem.Size = new Size(44, 44);
@@ -1650,7 +1650,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		// buttonLockUnLock
 		buttonLockUnLock.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		buttonLockUnLock.BackColor = Color.White;
-		buttonLockUnLock.Image = ImageResources.GetBitmap053();
+		buttonLockUnLock.Image = ImageResources.GetShoppingCart();
 		buttonLockUnLock.Location = new Point(968, 33);
 		buttonLockUnLock.Name = StringDecoder.LookupString(-1692054656);
 		buttonLockUnLock.Size = new Size(44, 44);
@@ -1661,7 +1661,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		// buttonSaveChanges
 		buttonSaveChanges.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		buttonSaveChanges.BackColor = Color.White;
-		buttonSaveChanges.Image = ImageResources.GetBitmap095();
+		buttonSaveChanges.Image = ImageResources.GetArrow01();
 		buttonSaveChanges.Location = new Point(968, 129);
 		buttonSaveChanges.Name = StringDecoder.LookupString(-1692008742);
 		buttonSaveChanges.Size = new Size(44, 44);
@@ -1673,7 +1673,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		// buttonNewOrder
 		buttonNewOrder.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		buttonNewOrder.BackColor = Color.White;
-		buttonNewOrder.Image = ImageResources.GetBitmap056();
+		buttonNewOrder.Image = ImageResources.GetStar();
 		buttonNewOrder.Location = new Point(968, 81);
 		buttonNewOrder.Name = StringDecoder.LookupString(-1692093660);
 		buttonNewOrder.Size = new Size(44, 44);
@@ -1683,7 +1683,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		buttonNewOrder.Click += new EventHandler(buttonNewOrder_Click);
 		// buttonMenu
 		buttonMenu.BackColor = Color.White;
-		buttonMenu.Image = ImageResources.GetBitmap012();
+		buttonMenu.Image = ImageResources.GetChartS();
 		buttonMenu.Location = new Point(48, 2);
 		buttonMenu.Name = StringDecoder.LookupString(-1692008558);
 		buttonMenu.Size = new Size(42, 29);
@@ -1693,7 +1693,7 @@ public sealed class RecordGridPanel2 : UserControl {
 		// buttonClose
 		buttonClose.BackColor = Color.White;
 		buttonClose.ForeColor = Color.White;
-		buttonClose.Image = ImageResources.GetBitmap098();
+		buttonClose.Image = ImageResources.GetDvd();
 		buttonClose.Location = new Point(9, 2);
 		buttonClose.Name = StringDecoder.LookupString(-1692010409);
 		buttonClose.Size = new Size(36, 29);

@@ -1097,7 +1097,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			/// </summary>
 			private void PrintButton_Click(object sender, System.EventArgs e)
 		{
-			ImageResources.GetBitmap107();
+			ImageResources.GetDvdA();
 			
 			grid.Columns[3].Visible = false;
 			
@@ -1597,7 +1597,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 		//
 		this.saveButton.BackColor = System.Drawing.Color.White;
 		this.saveButton.Enabled = false;
-		this.saveButton.Image = ImageResources.GetBitmap095();
+		this.saveButton.Image = ImageResources.GetArrow01();
 		this.saveButton.Location = new System.Drawing.Point(2, 97);
 		this.saveButton.Name = StringDecoder.LookupString(-1692008742);
 		this.saveButton.Size = new System.Drawing.Size(44, 44);
@@ -1608,7 +1608,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 		//printPreviewButton
 		//
 		this.printPreviewButton.BackColor = System.Drawing.Color.White;
-		this.printPreviewButton.Image = ImageResources.GetBitmap083();
+		this.printPreviewButton.Image = ImageResources.GetCar();
 		this.printPreviewButton.Location = new System.Drawing.Point(2, 192);
 		this.printPreviewButton.Name = StringDecoder.LookupString(-1692029937);
 		this.printPreviewButton.Size = new System.Drawing.Size(44, 44);
@@ -1619,7 +1619,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 		//printButton
 		//
 		this.printButton.BackColor = System.Drawing.Color.White;
-		this.printButton.Image = ImageResources.GetBitmap084();
+		this.printButton.Image = ImageResources.GetHouse();
 		this.printButton.Location = new System.Drawing.Point(2, 145);
 		this.printButton.Name = StringDecoder.LookupString(-1692029020);
 		this.printButton.Size = new System.Drawing.Size(44, 44);
@@ -1632,7 +1632,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 		this.filterButton.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
 		this.filterButton.AutoSize = true;
 		this.filterButton.BackColor = System.Drawing.Color.White;
-		this.filterButton.Image = ImageResources.GetBitmap104();
+		this.filterButton.Image = ImageResources.GetArrow01A();
 		this.filterButton.ImageAlign = System.Drawing.ContentAlignment.BottomLeft;
 		this.filterButton.Location = new System.Drawing.Point(16, 411);
 		this.filterButton.Name = StringDecoder.LookupString(-1692010396);

@@ -234,7 +234,7 @@ public sealed class RecordGridView : UserControl
 		this.locationButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 		this.locationButton.AutoSize = true;
 		this.locationButton.BackColor = System.Drawing.Color.White;
-		this.locationButton.Image = ImageResources.GetBitmap104();
+		this.locationButton.Image = ImageResources.GetArrow01A();
 		this.locationButton.ImageAlign = System.Drawing.ContentAlignment.BottomLeft;
 		this.locationButton.Location = new System.Drawing.Point(15, 406);
 		this.locationButton.Name = "pb_kanban_process";
@@ -291,7 +291,7 @@ public sealed class RecordGridView : UserControl
 		// 
 		// errorPartsLabel
 		// 
-		this.errorPartsLabel.Image = ImageResources.GetBitmap042();
+		this.errorPartsLabel.Image = ImageResources.GetRegistrationCross();
 		this.errorPartsLabel.Location = new System.Drawing.Point(3, 2);
 		this.errorPartsLabel.Name = "Label_kanban_errorParts";
 		this.errorPartsLabel.Size = new System.Drawing.Size(20, 21);
@@ -1292,7 +1292,7 @@ public sealed class RecordGridView : UserControl
 			if (rect.Y > 0) {
 				rect.Y += 3;
 				rect.X += 5;
-				e.Graphics.DrawImage(ImageResources.GetBitmap043(), rect.Location);
+				e.Graphics.DrawImage(ImageResources.GetRegistrationC(), rect.Location);
 			}
 		}
 	}

@@ -77,7 +77,7 @@ public sealed partial class RecordListControl : System.Windows.Forms.UserControl
         this.btnFilterShow.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
         this.btnFilterShow.AutoSize = true;
         this.btnFilterShow.BackColor = System.Drawing.Color.White;
-        this.btnFilterShow.Image = ImageResources.GetBitmap104();
+        this.btnFilterShow.Image = ImageResources.GetArrow01A();
         this.btnFilterShow.ImageAlign = System.Drawing.ContentAlignment.BottomLeft;
         this.btnFilterShow.Location = new System.Drawing.Point(3, 414);
         this.btnFilterShow.Name = "btnFilterShow";

@@ -644,7 +644,7 @@ public sealed class SearchPanel : UserControl
       {
         cellRect.Y += 3;
         cellRect.X += 5;
-        e.Graphics.DrawImage(ImageResources.GetBitmap043(), cellRect.Location);
+        e.Graphics.DrawImage(ImageResources.GetRegistrationC(), cellRect.Location);
       }
     }
   }
@@ -1083,7 +1083,7 @@ public sealed class SearchPanel : UserControl
     // 
     this.refreshButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
     this.refreshButton.BackColor = System.Drawing.Color.White;
-    this.refreshButton.BackgroundImage = ImageResources.GetBitmap088();
+    this.refreshButton.BackgroundImage = ImageResources.GetDown();
     this.refreshButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
     this.refreshButton.Location = new System.Drawing.Point(636, 45);
     this.refreshButton.Name = "bo";
@@ -1134,7 +1134,7 @@ public sealed class SearchPanel : UserControl
     // 
     // optionsGoButton
     // 
-    this.optionsGoButton.BackgroundImage = ImageResources.GetBitmap050();
+    this.optionsGoButton.BackgroundImage = ImageResources.GetServerA();
     this.optionsGoButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
     this.optionsGoButton.Location = new System.Drawing.Point(111, 95);
     this.optionsGoButton.Name = "cl";
@@ -1238,7 +1238,7 @@ public sealed class SearchPanel : UserControl
     // 
     // filterGoButton
     // 
-    this.filterGoButton.BackgroundImage = ImageResources.GetBitmap050();
+    this.filterGoButton.BackgroundImage = ImageResources.GetServerA();
     this.filterGoButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
     this.filterGoButton.Location = new System.Drawing.Point(142, 93);
     this.filterGoButton.Name = "cu";
@@ -1301,7 +1301,7 @@ public sealed class SearchPanel : UserControl
     // searchLabel
     // 
     this.searchLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-    this.searchLabel.Image = ImageResources.GetBitmap055();
+    this.searchLabel.Image = ImageResources.GetStarOn();
     this.searchLabel.Location = new System.Drawing.Point(297, 1);
     this.searchLabel.Name = "da";
     this.searchLabel.Size = new System.Drawing.Size(20, 21);
@@ -1321,7 +1321,7 @@ public sealed class SearchPanel : UserControl
     // optionsLabel
     // 
     this.optionsLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-    this.optionsLabel.Image = ImageResources.GetBitmap016();
+    this.optionsLabel.Image = ImageResources.GetConnection();
     this.optionsLabel.Location = new System.Drawing.Point(3, 2);
     this.optionsLabel.Name = "dc";
     this.optionsLabel.Size = new System.Drawing.Size(20, 21);

@@ -1533,7 +1533,7 @@ public sealed class SidebarControl : UserControl
 		panel4Button5.BackColor = System.Drawing.Color.White;
 		panel4Button5.FlatAppearance.BorderColor = System.Drawing.Color.Silver;
 		panel4Button5.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
-		panel4Button5.Image = ImageResources.GetBitmap025();
+		panel4Button5.Image = ImageResources.GetHumanSimple();
 		panel4Button5.Location = new System.Drawing.Point(33, 317);
 		panel4Button5.Name = StringDecoder.LookupString(-1691917131);
 		panel4Button5.Size = new System.Drawing.Size(38, 38);
@@ -1561,7 +1561,7 @@ public sealed class SidebarControl : UserControl
 		panel4Button4.BackColor = System.Drawing.Color.White;
 		panel4Button4.FlatAppearance.BorderColor = System.Drawing.Color.Silver;
 		panel4Button4.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
-		panel4Button4.Image = ImageResources.GetBitmap072();
+		panel4Button4.Image = ImageResources.GetBackOn();
 		panel4Button4.Location = new System.Drawing.Point(33, 243);
 		panel4Button4.Name = StringDecoder.LookupString(-1691917013);
 		panel4Button4.Size = new System.Drawing.Size(38, 38);
@@ -1571,7 +1571,7 @@ public sealed class SidebarControl : UserControl
 		panel4Button3.BackColor = System.Drawing.Color.White;
 		panel4Button3.FlatAppearance.BorderColor = System.Drawing.Color.Silver;
 		panel4Button3.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
-		panel4Button3.Image = ImageResources.GetBitmap072();
+		panel4Button3.Image = ImageResources.GetBackOn();
 		panel4Button3.Location = new System.Drawing.Point(33, 169);
 		panel4Button3.Name = StringDecoder.LookupString(-1691916852);
 		panel4Button3.Size = new System.Drawing.Size(38, 38);
@@ -1581,7 +1581,7 @@ public sealed class SidebarControl : UserControl
 		panel4Button1.BackColor = System.Drawing.Color.White;
 		panel4Button1.FlatAppearance.BorderColor = System.Drawing.Color.Silver;
 		panel4Button1.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
-		panel4Button1.Image = ImageResources.GetBitmap066();
+		panel4Button1.Image = ImageResources.GetFont();
 		panel4Button1.Location = new System.Drawing.Point(33, 22);
 		panel4Button1.Name = StringDecoder.LookupString(-1691916843);
 		panel4Button1.Size = new System.Drawing.Size(38, 38);
@@ -1597,7 +1597,7 @@ public sealed class SidebarControl : UserControl
 		panel4Button2.BackColor = System.Drawing.Color.White;
 		panel4Button2.FlatAppearance.BorderColor = System.Drawing.Color.Silver;
 		panel4Button2.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
-		panel4Button2.Image = ImageResources.GetBitmap051();
+		panel4Button2.Image = ImageResources.GetServerB();
 		panel4Button2.Location = new System.Drawing.Point(33, 95);
 		panel4Button2.Name = StringDecoder.LookupString(-1691916905);
 		panel4Button2.Size = new System.Drawing.Size(38, 38);
@@ -1638,7 +1638,7 @@ public sealed class SidebarControl : UserControl
 		panel1Label1.Text = StringDecoder.LookupString(-1691936133);
 		panel1Label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 		panel1Button5.BackColor = System.Drawing.Color.White;
-		panel1Button5.Image = ImageResources.GetBitmap036();
+		panel1Button5.Image = ImageResources.GetPulldownB();
 		panel1Button5.Location = new System.Drawing.Point(33, 316);
 		panel1Button5.Name = StringDecoder.LookupString(-1691936225);
 		panel1Button5.Size = new System.Drawing.Size(38, 38);
@@ -1664,7 +1664,7 @@ public sealed class SidebarControl : UserControl
 		panel1Label4.Text = StringDecoder.LookupString(-1691936044);
 		panel1Label4.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 		panel1Button4.BackColor = System.Drawing.Color.White;
-		panel1Button4.Image = ImageResources.GetBitmap019();
+		panel1Button4.Image = ImageResources.GetEditB();
 		panel1Button4.Location = new System.Drawing.Point(33, 243);
 		panel1Button4.Name = StringDecoder.LookupString(-1691936006);
 		panel1Button4.Size = new System.Drawing.Size(38, 38);
@@ -1672,7 +1672,7 @@ public sealed class SidebarControl : UserControl
 		panel1Button4.UseVisualStyleBackColor = false;
 		panel1Button4.Click += new System.EventHandler(panel1Button4_Click);
 		panel1Button3.BackColor = System.Drawing.Color.White;
-		panel1Button3.Image = ImageResources.GetBitmap017();
+		panel1Button3.Image = ImageResources.GetCreditCardVisa();
 		panel1Button3.Location = new System.Drawing.Point(33, 169);
 		panel1Button3.Name = StringDecoder.LookupString(-1691936125);
 		panel1Button3.Size = new System.Drawing.Size(38, 38);
@@ -1680,7 +1680,7 @@ public sealed class SidebarControl : UserControl
 		panel1Button3.UseVisualStyleBackColor = false;
 		panel1Button3.Click += new System.EventHandler(panel1Button3_Click);
 		panel1Button2.BackColor = System.Drawing.Color.White;
-		panel1Button2.Image = ImageResources.GetBitmap006();
+		panel1Button2.Image = ImageResources.GetAswThree();
 		panel1Button2.Location = new System.Drawing.Point(33, 95);
 		panel1Button2.Name = StringDecoder.LookupString(-1691936088);
 		panel1Button2.Size = new System.Drawing.Size(38, 38);
@@ -1688,7 +1688,7 @@ public sealed class SidebarControl : UserControl
 		panel1Button2.UseVisualStyleBackColor = false;
 		panel1Button2.Click += new System.EventHandler(panel1Button2_Click);
 		panel1Button1.BackColor = System.Drawing.Color.White;
-		panel1Button1.Image = ImageResources.GetBitmap068();
+		panel1Button1.Image = ImageResources.GetExit();
 		panel1Button1.Location = new System.Drawing.Point(33, 22);
 		panel1Button1.Name = StringDecoder.LookupString(-1691936073);
 		panel1Button1.Size = new System.Drawing.Size(38, 38);
@@ -1721,7 +1721,7 @@ public sealed class SidebarControl : UserControl
 		panel2Label4.Text = StringDecoder.LookupString(-1691935883);
 		panel2Label4.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 		panel2Button4.BackColor = System.Drawing.Color.White;
-		panel2Button4.Image = ImageResources.GetBitmap036();
+		panel2Button4.Image = ImageResources.GetPulldownB();
 		panel2Button4.Location = new System.Drawing.Point(33, 243);
 		panel2Button4.Name = StringDecoder.LookupString(-1691935974);
 		panel2Button4.Size = new System.Drawing.Size(38, 38);
@@ -1735,7 +1735,7 @@ public sealed class SidebarControl : UserControl
 		panel2Label3.Text = StringDecoder.LookupString(-1691935949);
 		panel2Label3.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 		panel2Button3.BackColor = System.Drawing.Color.White;
-		panel2Button3.Image = ImageResources.GetBitmap048();
+		panel2Button3.Image = ImageResources.GetScale();
 		panel2Button3.Location = new System.Drawing.Point(33, 169);
 		panel2Button3.Name = StringDecoder.LookupString(-1691935791);
 		panel2Button3.Size = new System.Drawing.Size(38, 38);
@@ -1749,7 +1749,7 @@ public sealed class SidebarControl : UserControl
 		panel2Label1.Text = StringDecoder.LookupString(-1691935757);
 		panel2Label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 		panel2Button1.BackColor = System.Drawing.Color.White;
-		panel2Button1.Image = ImageResources.GetBitmap064();
+		panel2Button1.Image = ImageResources.GetPulldownTouch3();
 		panel2Button1.Location = new System.Drawing.Point(33, 22);
 		panel2Button1.Name = StringDecoder.LookupString(-1691935852);
 		panel2Button1.Size = new System.Drawing.Size(38, 38);
@@ -1757,7 +1757,7 @@ public sealed class SidebarControl : UserControl
 		panel2Button1.UseVisualStyleBackColor = false;
 		panel2Button1.Click += new System.EventHandler(panel2Button1_Click);
 		panel2Button2.BackColor = System.Drawing.Color.White;
-		panel2Button2.Image = ImageResources.GetBitmap048();
+		panel2Button2.Image = ImageResources.GetScale();
 		panel2Button2.Location = new System.Drawing.Point(33, 95);
 		panel2Button2.Name = StringDecoder.LookupString(-1691935833);
 		panel2Button2.Size = new System.Drawing.Size(38, 38);
@@ -1816,7 +1816,7 @@ public sealed class SidebarControl : UserControl
 		panel5Label3.Text = StringDecoder.LookupString(-1691936612);
 		panel5Label3.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 		panel5Button4.BackColor = System.Drawing.Color.White;
-		panel5Button4.Image = ImageResources.GetBitmap040();
+		panel5Button4.Image = ImageResources.GetPulldownF();
 		panel5Button4.Location = new System.Drawing.Point(33, 243);
 		panel5Button4.Name = StringDecoder.LookupString(-1691936577);
 		panel5Button4.Size = new System.Drawing.Size(38, 38);
@@ -1842,7 +1842,7 @@ public sealed class SidebarControl : UserControl
 		panel5Label1.Text = StringDecoder.LookupString(-1691936392);
 		panel5Label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 		panel5Button3.BackColor = System.Drawing.Color.White;
-		panel5Button3.Image = ImageResources.GetBitmap073();
+		panel5Button3.Image = ImageResources.GetMoveright();
 		panel5Button3.Location = new System.Drawing.Point(33, 169);
 		panel5Button3.Name = StringDecoder.LookupString(-1691936485);
 		panel5Button3.Size = new System.Drawing.Size(38, 38);
@@ -1850,7 +1850,7 @@ public sealed class SidebarControl : UserControl
 		panel5Button3.UseVisualStyleBackColor = false;
 		panel5Button3.Click += new System.EventHandler(panel5Button3_Click);
 		panel5Button2.BackColor = System.Drawing.Color.White;
-		panel5Button2.Image = ImageResources.GetBitmap052();
+		panel5Button2.Image = ImageResources.GetSetting();
 		panel5Button2.Location = new System.Drawing.Point(33, 95);
 		panel5Button2.Name = StringDecoder.LookupString(-1691936451);
 		panel5Button2.Size = new System.Drawing.Size(38, 38);
@@ -1858,7 +1858,7 @@ public sealed class SidebarControl : UserControl
 		panel5Button2.UseVisualStyleBackColor = false;
 		panel5Button2.Click += new System.EventHandler(panel5Button2_Click);
 		panel5Button1.BackColor = System.Drawing.Color.White;
-		panel5Button1.Image = ImageResources.GetBitmap070();
+		panel5Button1.Image = ImageResources.GetMenu();
 		panel5Button1.Location = new System.Drawing.Point(33, 22);
 		panel5Button1.Name = StringDecoder.LookupString(-1691936312);
 		panel5Button1.Size = new System.Drawing.Size(38, 38);
@@ -1868,7 +1868,7 @@ public sealed class SidebarControl : UserControl
 		panel5Button5.BackColor = System.Drawing.Color.White;
 		panel5Button5.Font = new System.Drawing.Font(StringDecoder.LookupString(-1692018941), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 		panel5Button5.ForeColor = System.Drawing.Color.DarkSlateGray;
-		panel5Button5.Image = ImageResources.GetBitmap076();
+		panel5Button5.Image = ImageResources.GetMoveup();
 		panel5Button5.Location = new System.Drawing.Point(33, 316);
 		panel5Button5.Name = StringDecoder.LookupString(-1691936295);
 		panel5Button5.Size = new System.Drawing.Size(38, 38);
@@ -1899,7 +1899,7 @@ public sealed class SidebarControl : UserControl
 		panel6Label5.Text = StringDecoder.LookupString(-1691936258);
 		panel6Label5.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 		panel6Button5.BackColor = System.Drawing.Color.White;
-		panel6Button5.Image = ImageResources.GetBitmap036();
+		panel6Button5.Image = ImageResources.GetPulldownB();
 		panel6Button5.Location = new System.Drawing.Point(33, 316);
 		panel6Button5.Name = StringDecoder.LookupString(-1691936381);
 		panel6Button5.Size = new System.Drawing.Size(38, 38);
@@ -1931,7 +1931,7 @@ public sealed class SidebarControl : UserControl
 		panel6Label1.Text = StringDecoder.LookupString(-1691936321);
 		panel6Label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 		panel6Button1.BackColor = System.Drawing.Color.White;
-		panel6Button1.Image = ImageResources.GetBitmap063();
+		panel6Button1.Image = ImageResources.GetPulldownTouch2();
 		panel6Button1.Location = new System.Drawing.Point(33, 22);
 		panel6Button1.Name = StringDecoder.LookupString(-1691935158);
 		panel6Button1.Size = new System.Drawing.Size(38, 38);
@@ -1939,7 +1939,7 @@ public sealed class SidebarControl : UserControl
 		panel6Button1.UseVisualStyleBackColor = false;
 		panel6Button1.Click += new System.EventHandler(panel6Button1_Click);
 		panel6Button4.BackColor = System.Drawing.Color.White;
-		panel6Button4.Image = ImageResources.GetBitmap057();
+		panel6Button4.Image = ImageResources.GetVehicle();
 		panel6Button4.Location = new System.Drawing.Point(33, 243);
 		panel6Button4.Name = StringDecoder.LookupString(-1691935146);
 		panel6Button4.Size = new System.Drawing.Size(38, 38);
@@ -1947,7 +1947,7 @@ public sealed class SidebarControl : UserControl
 		panel6Button4.UseVisualStyleBackColor = false;
 		panel6Button4.Click += new System.EventHandler(panel6Button4_Click);
 		panel6Button2.BackColor = System.Drawing.Color.White;
-		panel6Button2.Image = ImageResources.GetBitmap075();
+		panel6Button2.Image = ImageResources.GetMoveleft();
 		panel6Button2.Location = new System.Drawing.Point(33, 95);
 		panel6Button2.Name = StringDecoder.LookupString(-1691935133);
 		panel6Button2.Size = new System.Drawing.Size(38, 38);
@@ -1955,7 +1955,7 @@ public sealed class SidebarControl : UserControl
 		panel6Button2.UseVisualStyleBackColor = false;
 		panel6Button2.Click += new System.EventHandler(panel6Button2_Click);
 		panel6Button3.BackColor = System.Drawing.Color.White;
-		panel6Button3.Image = ImageResources.GetBitmap076();
+		panel6Button3.Image = ImageResources.GetMoveup();
 		panel6Button3.Location = new System.Drawing.Point(33, 169);
 		panel6Button3.Name = StringDecoder.LookupString(-1691935224);
 		panel6Button3.Size = new System.Drawing.Size(38, 38);
@@ -1995,7 +1995,7 @@ public sealed class SidebarControl : UserControl
 		panel8Label4.Text = StringDecoder.LookupString(-1691934986);
 		panel8Label4.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 		panel8Button4.BackColor = System.Drawing.Color.White;
-		panel8Button4.Image = ImageResources.GetBitmap097();
+		panel8Button4.Image = ImageResources.GetFaq();
 		panel8Button4.Location = new System.Drawing.Point(33, 243);
 		panel8Button4.Name = StringDecoder.LookupString(-1691935076);
 		panel8Button4.Size = new System.Drawing.Size(38, 38);
@@ -2015,7 +2015,7 @@ public sealed class SidebarControl : UserControl
 		panel8Label1.Text = StringDecoder.LookupString(-1692134766);
 		panel8Label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 		panel8Button1.BackColor = System.Drawing.Color.White;
-		panel8Button1.Image = ImageResources.GetBitmap045();
+		panel8Button1.Image = ImageResources.GetRegistrationE();
 		panel8Button1.Location = new System.Drawing.Point(33, 22);
 		panel8Button1.Name = StringDecoder.LookupString(-1691934866);
 		panel8Button1.Size = new System.Drawing.Size(38, 38);
@@ -2023,7 +2023,7 @@ public sealed class SidebarControl : UserControl
 		panel8Button1.UseVisualStyleBackColor = false;
 		panel8Button1.Click += new System.EventHandler(panel8Button1_Click);
 		panel8Button3.BackColor = System.Drawing.Color.White;
-		panel8Button3.Image = ImageResources.GetBitmap041();
+		panel8Button3.Image = ImageResources.GetRegistrationB();
 		panel8Button3.Location = new System.Drawing.Point(33, 169);
 		panel8Button3.Name = StringDecoder.LookupString(-1691934863);
 		panel8Button3.Size = new System.Drawing.Size(38, 38);
@@ -2032,7 +2032,7 @@ public sealed class SidebarControl : UserControl
 		panel8Button3.Click += new System.EventHandler(panel8Button3_Click);
 		panel8Button2.BackColor = System.Drawing.Color.White;
 		panel8Button2.Font = new System.Drawing.Font(StringDecoder.LookupString(-1692093933), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-		panel8Button2.Image = ImageResources.GetBitmap008();
+		panel8Button2.Image = ImageResources.GetCabinetsA();
 		panel8Button2.Location = new System.Drawing.Point(33, 95);
 		panel8Button2.Name = StringDecoder.LookupString(-1691934945);
 		panel8Button2.Size = new System.Drawing.Size(38, 38);
@@ -2094,7 +2094,7 @@ public sealed class SidebarControl : UserControl
 		quickTextBox5.TabIndex = 23;
 		quickTextBox5.Text = StringDecoder.LookupString(-1691934940);
 		quickTextBox5.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-		quickButton5.Image = ImageResources.GetBitmap108();
+		quickButton5.Image = ImageResources.GetBook();
 		quickButton5.Location = new System.Drawing.Point(32, 365);
 		quickButton5.Name = StringDecoder.LookupString(-1691934744);
 		quickButton5.Size = new System.Drawing.Size(45, 45);
@@ -2137,14 +2137,14 @@ public sealed class SidebarControl : UserControl
 		quickTextBox1.TabIndex = 18;
 		quickTextBox1.Text = StringDecoder.LookupString(-1691935653);
 		quickTextBox1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-		quickButton4.Image = ImageResources.GetBitmap019();
+		quickButton4.Image = ImageResources.GetEditB();
 		quickButton4.Location = new System.Drawing.Point(32, 280);
 		quickButton4.Name = StringDecoder.LookupString(-1691935647);
 		quickButton4.Size = new System.Drawing.Size(45, 44);
 		quickButton4.TabIndex = 16;
 		quickButton4.UseVisualStyleBackColor = true;
 		quickButton4.Click += new System.EventHandler(panel2Button2_Click);
-		quickButton3.Image = ImageResources.GetBitmap017();
+		quickButton3.Image = ImageResources.GetCreditCardVisa();
 		quickButton3.Location = new System.Drawing.Point(32, 198);
 		quickButton3.Name = StringDecoder.LookupString(-1691935626);
 		quickButton3.Size = new System.Drawing.Size(45, 45);
@@ -2152,14 +2152,14 @@ public sealed class SidebarControl : UserControl
 		quickButton3.UseVisualStyleBackColor = true;
 		quickButton3.Click += new System.EventHandler(panel1Button3_Click);
 		quickButton2.Font = new System.Drawing.Font(StringDecoder.LookupString(-1692018941), 8.25f, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, 0);
-		quickButton2.Image = ImageResources.GetBitmap006();
+		quickButton2.Image = ImageResources.GetAswThree();
 		quickButton2.Location = new System.Drawing.Point(32, 116);
 		quickButton2.Name = StringDecoder.LookupString(-1691935715);
 		quickButton2.Size = new System.Drawing.Size(45, 45);
 		quickButton2.TabIndex = 1;
 		quickButton2.UseVisualStyleBackColor = true;
 		quickButton2.Click += new System.EventHandler(panel1Button2_Click);
-		quickButton1.Image = ImageResources.GetBitmap068();
+		quickButton1.Image = ImageResources.GetExit();
 		quickButton1.Location = new System.Drawing.Point(32, 36);
 		quickButton1.Name = StringDecoder.LookupString(-1691935698);
 		quickButton1.Size = new System.Drawing.Size(45, 45);
@@ -2195,7 +2195,7 @@ public sealed class SidebarControl : UserControl
 		panel7Label4.Text = StringDecoder.LookupString(-1692012420);
 		panel7Label4.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 		panel7Button4.BackColor = System.Drawing.Color.White;
-		panel7Button4.Image = ImageResources.GetBitmap090();
+		panel7Button4.Image = ImageResources.GetBookmarks();
 		panel7Button4.Location = new System.Drawing.Point(33, 243);
 		panel7Button4.Name = StringDecoder.LookupString(-1691935541);
 		panel7Button4.Size = new System.Drawing.Size(38, 38);
@@ -2228,7 +2228,7 @@ public sealed class SidebarControl : UserControl
 		panel7Label1.Text = StringDecoder.LookupString(-1692052212);
 		panel7Label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 		panel7Button1.BackColor = System.Drawing.Color.White;
-		panel7Button1.Image = ImageResources.GetBitmap091();
+		panel7Button1.Image = ImageResources.GetAdd32();
 		panel7Button1.Location = new System.Drawing.Point(33, 22);
 		panel7Button1.Name = StringDecoder.LookupString(-1691935489);
 		panel7Button1.Size = new System.Drawing.Size(38, 38);
@@ -2237,7 +2237,7 @@ public sealed class SidebarControl : UserControl
 		panel7Button1.Click += new System.EventHandler(panel7Button1_Click);
 		panel7Button5.BackColor = System.Drawing.Color.White;
 		panel7Button5.Enabled = false;
-		panel7Button5.Image = ImageResources.GetBitmap092();
+		panel7Button5.Image = ImageResources.GetUpdate32();
 		panel7Button5.Location = new System.Drawing.Point(33, 316);
 		panel7Button5.Name = StringDecoder.LookupString(-1691935610);
 		panel7Button5.Size = new System.Drawing.Size(38, 38);
@@ -2246,7 +2246,7 @@ public sealed class SidebarControl : UserControl
 		panel7Button5.Visible = false;
 		panel7Button5.Click += new System.EventHandler(panel7Button5_Click);
 		panel7Button3.BackColor = System.Drawing.Color.White;
-		panel7Button3.Image = ImageResources.GetBitmap094();
+		panel7Button3.Image = ImageResources.GetPrinter32();
 		panel7Button3.Location = new System.Drawing.Point(33, 169);
 		panel7Button3.Name = StringDecoder.LookupString(-1691935576);
 		panel7Button3.Size = new System.Drawing.Size(38, 38);
@@ -2254,7 +2254,7 @@ public sealed class SidebarControl : UserControl
 		panel7Button3.UseVisualStyleBackColor = false;
 		panel7Button3.Click += new System.EventHandler(panel7Button3_Click);
 		panel7Button2.BackColor = System.Drawing.Color.White;
-		panel7Button2.Image = ImageResources.GetBitmap093();
+		panel7Button2.Image = ImageResources.GetDel32();
 		panel7Button2.Location = new System.Drawing.Point(33, 95);
 		panel7Button2.Name = StringDecoder.LookupString(-1691935567);
 		panel7Button2.Size = new System.Drawing.Size(38, 38);
@@ -2275,7 +2275,7 @@ public sealed class SidebarControl : UserControl
 		menuPanel3.TabIndex = 28;
 		menuPanel3.Visible = false;
 		panel3Button1.BackColor = System.Drawing.Color.White;
-		panel3Button1.Image = ImageResources.GetBitmap050();
+		panel3Button1.Image = ImageResources.GetServerA();
 		panel3Button1.Location = new System.Drawing.Point(33, 22);
 		panel3Button1.Name = StringDecoder.LookupString(-1691935377);
 		panel3Button1.Size = new System.Drawing.Size(38, 38);
@@ -2283,7 +2283,7 @@ public sealed class SidebarControl : UserControl
 		panel3Button1.UseVisualStyleBackColor = false;
 		panel3Button1.Click += new System.EventHandler(panel3Button1_Click);
 		panel3Button3.BackColor = System.Drawing.Color.White;
-		panel3Button3.Image = ImageResources.GetBitmap049();
+		panel3Button3.Image = ImageResources.GetSearch();
 		panel3Button3.Location = new System.Drawing.Point(33, 169);
 		panel3Button3.Name = StringDecoder.LookupString(-1691935364);
 		panel3Button3.Size = new System.Drawing.Size(38, 38);
@@ -2291,7 +2291,7 @@ public sealed class SidebarControl : UserControl
 		panel3Button3.UseVisualStyleBackColor = false;
 		panel3Button3.Click += new System.EventHandler(panel3Button3_Click);
 		panel3Button2.BackColor = System.Drawing.Color.White;
-		panel3Button2.Image = ImageResources.GetBitmap049();
+		panel3Button2.Image = ImageResources.GetSearch();
 		panel3Button2.Location = new System.Drawing.Point(33, 95);
 		panel3Button2.Name = StringDecoder.LookupString(-1691935480);
 		panel3Button2.Size = new System.Drawing.Size(38, 38);
@@ -2348,7 +2348,7 @@ public sealed class SidebarControl : UserControl
 		panel4MenuItem2.Text = StringDecoder.LookupString(-1691938197);
 		panel4MenuItem2.Click += new System.EventHandler(panel4MenuItem2_Click);
 		extraButton1.BackColor = System.Drawing.Color.White;
-		extraButton1.BackgroundImage = ImageResources.GetBitmap037();
+		extraButton1.BackgroundImage = ImageResources.GetPulldownC();
 		extraButton1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 		extraButton1.Location = new System.Drawing.Point(465, 565);
 		extraButton1.Name = StringDecoder.LookupString(-1691938187);
@@ -2358,14 +2358,14 @@ public sealed class SidebarControl : UserControl
 		extraButton1.Visible = false;
 		extraButton1.Click += new System.EventHandler(extraButton1_Click);
 		extraButton2.BackColor = System.Drawing.Color.White;
-		extraButton2.Image = ImageResources.GetBitmap018();
+		extraButton2.Image = ImageResources.GetEditA();
 		extraButton2.Location = new System.Drawing.Point(245, 422);
 		extraButton2.Name = StringDecoder.LookupString(-1691938274);
 		extraButton2.Size = new System.Drawing.Size(44, 44);
 		extraButton2.TabIndex = 29;
 		extraButton2.UseVisualStyleBackColor = false;
 		extraButton2.Click += new System.EventHandler(extraButton2_Click);
-		scrollUpButton.Image = ImageResources.GetBitmap106();
+		scrollUpButton.Image = ImageResources.GetFaqA();
 		scrollUpButton.Location = new System.Drawing.Point(93, 186);
 		scrollUpButton.Name = StringDecoder.LookupString(-1691938262);
 		scrollUpButton.Size = new System.Drawing.Size(19, 18);
@@ -2374,7 +2374,7 @@ public sealed class SidebarControl : UserControl
 		scrollUpButton.Visible = false;
 		scrollUpButton.Click += new System.EventHandler(ScrollButton_Click);
 		extraButton3.BackColor = System.Drawing.Color.White;
-		extraButton3.Image = ImageResources.GetBitmap087();
+		extraButton3.Image = ImageResources.GetUp();
 		extraButton3.Location = new System.Drawing.Point(923, 13);
 		extraButton3.Name = StringDecoder.LookupString(-1691938242);
 		extraButton3.Size = new System.Drawing.Size(44, 44);
@@ -2383,7 +2383,7 @@ public sealed class SidebarControl : UserControl
 		extraButton3.Click += new System.EventHandler(extraButton3_Click);
 		scrollDownButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
 		scrollDownButton.Font = new System.Drawing.Font(StringDecoder.LookupString(-1692018941), 5.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-		scrollDownButton.Image = ImageResources.GetBitmap103();
+		scrollDownButton.Image = ImageResources.GetPrinterA();
 		scrollDownButton.Location = new System.Drawing.Point(93, 632);
 		scrollDownButton.Name = StringDecoder.LookupString(-1691916684);
 		scrollDownButton.Size = new System.Drawing.Size(19, 18);
@@ -2392,14 +2392,14 @@ public sealed class SidebarControl : UserControl
 		scrollDownButton.Visible = false;
 		scrollDownButton.Click += new System.EventHandler(ScrollButton_Click);
 		extraButton4.BackColor = System.Drawing.Color.White;
-		extraButton4.Image = ImageResources.GetBitmap108();
+		extraButton4.Image = ImageResources.GetBook();
 		extraButton4.Location = new System.Drawing.Point(245, 546);
 		extraButton4.Name = StringDecoder.LookupString(-1691938103);
 		extraButton4.Size = new System.Drawing.Size(44, 44);
 		extraButton4.TabIndex = 23;
 		extraButton4.UseVisualStyleBackColor = false;
 		extraButton4.Click += new System.EventHandler(quickButton5_Click);
-		extraButton5.Image = ImageResources.GetBitmap075();
+		extraButton5.Image = ImageResources.GetMoveleft();
 		extraButton5.Location = new System.Drawing.Point(336, 476);
 		extraButton5.Name = StringDecoder.LookupString(-1691938082);
 		extraButton5.Size = new System.Drawing.Size(44, 44);

@@ -233,7 +233,7 @@ public sealed class TransactionEditor : UserControl
 		// 
 		this.btnSave.BackColor = System.Drawing.Color.White;
 		this.btnSave.Enabled = false;
-		this.btnSave.Image = ImageResources.GetBitmap104();
+		this.btnSave.Image = ImageResources.GetArrow01A();
 		this.btnSave.ImageAlign = System.Drawing.ContentAlignment.BottomLeft;
 		this.btnSave.Location = new System.Drawing.Point(6, 87);
 		this.btnSave.Name = "btnSave";

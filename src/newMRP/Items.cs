@@ -446,7 +446,7 @@ namespace newMRP
             // 
             this.btnHelp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnHelp.BackColor = System.Drawing.Color.White;
-            this.btnHelp.BackgroundImage = ImageResources.GetBitmap013();
+            this.btnHelp.BackgroundImage = ImageResources.GetChartsIndicatorBlue();
             this.btnHelp.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btnHelp.Location = new System.Drawing.Point(1020, 238);
             this.btnHelp.Name = StringDecoder.LookupString(-1692023751);
@@ -460,7 +460,7 @@ namespace newMRP
             // 
             this.btnEditMode.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnEditMode.BackColor = System.Drawing.Color.White;
-            this.btnEditMode.BackgroundImage = ImageResources.GetBitmap053();
+            this.btnEditMode.BackgroundImage = ImageResources.GetShoppingCart();
             this.btnEditMode.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btnEditMode.Location = new System.Drawing.Point(1020, 90);
             this.btnEditMode.Name = StringDecoder.LookupString(-1692054656);
@@ -474,7 +474,7 @@ namespace newMRP
             // 
             this.btnPrint.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnPrint.BackColor = System.Drawing.Color.White;
-            this.btnPrint.BackgroundImage = ImageResources.GetBitmap036();
+            this.btnPrint.BackgroundImage = ImageResources.GetPulldownB();
             this.btnPrint.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btnPrint.Location = new System.Drawing.Point(1020, 138);
             this.btnPrint.Name = StringDecoder.LookupString(-1692012751);
@@ -488,7 +488,7 @@ namespace newMRP
             // 
             this.btnReload.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnReload.BackColor = System.Drawing.Color.White;
-            this.btnReload.BackgroundImage = ImageResources.GetBitmap088();
+            this.btnReload.BackgroundImage = ImageResources.GetDown();
             this.btnReload.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btnReload.Location = new System.Drawing.Point(1020, 40);
             this.btnReload.Name = StringDecoder.LookupString(-1692020467);
@@ -1330,7 +1330,7 @@ namespace newMRP
             // 
             // progressAnim
             // 
-            this.progressAnim.Image = ImageResources.GetBitmap021();
+            this.progressAnim.Image = ImageResources.GetExcelReportBeige();
             this.progressAnim.Location = new System.Drawing.Point(268, 40);
             this.progressAnim.Name = StringDecoder.LookupString(-1691925458);
             this.progressAnim.Size = new System.Drawing.Size(235, 77);
@@ -1343,7 +1343,7 @@ namespace newMRP
             // 
             this.btnMenu.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnMenu.BackColor = System.Drawing.Color.White;
-            this.btnMenu.Image = ImageResources.GetBitmap012();
+            this.btnMenu.Image = ImageResources.GetChartS();
             this.btnMenu.Location = new System.Drawing.Point(1020, 5);
             this.btnMenu.Name = StringDecoder.LookupString(-1691925451);
             this.btnMenu.Size = new System.Drawing.Size(44, 33);
@@ -1615,7 +1615,7 @@ namespace newMRP
                 if ((int)AppHelpers.ParseNumber(string.Concat(data[StringDecoder.LookupString(-1692069012)])) > 0)
                 {
                     grid.Rows[row].Cells[9] = new DataGridViewImageCell();
-                    grid.Rows[row].Cells[9].Value = ImageResources.GetBitmap082();
+                    grid.Rows[row].Cells[9].Value = ImageResources.GetCameno();
                     grid.Columns[9].Visible = true;
                 }
                 else
@@ -2075,7 +2075,7 @@ namespace newMRP
                 if (string.Concat(data[StringDecoder.LookupString(-1692069012)]) == StringDecoder.LookupString(-1692017371))
                 {
                     grid.Rows[currentRow].Cells[9] = new DataGridViewImageCell();
-                    grid.Rows[currentRow].Cells[9].Value = ImageResources.GetBitmap082();
+                    grid.Rows[currentRow].Cells[9].Value = ImageResources.GetCameno();
                     flagAttach = true;
                 }
 
@@ -2219,7 +2219,7 @@ namespace newMRP
             grid.Columns[26].Visible = flagServ;
 
             gridReadOnly = true;
-            btnEditMode.BackgroundImage = ImageResources.GetBitmap053();
+            btnEditMode.BackgroundImage = ImageResources.GetShoppingCart();
             grid.ReadOnly = true;
             // VirtualMode is on only while the surplus empty rows are removed, then turned off
             // again.
@@ -2728,7 +2728,7 @@ namespace newMRP
             }
             if (gridReadOnly)
             {
-                btnEditMode.BackgroundImage = ImageResources.GetBitmap110();
+                btnEditMode.BackgroundImage = ImageResources.GetMsExcel();
                 grid.ReadOnly = false;
                 // Edit mode unlocks only the columns not listed here. Names are editable only in
                 // mode 2, and only on assembly header rows.
@@ -2764,7 +2764,7 @@ namespace newMRP
                 gridReadOnly = false;
                 return;
             }
-            btnEditMode.BackgroundImage = ImageResources.GetBitmap053();
+            btnEditMode.BackgroundImage = ImageResources.GetShoppingCart();
             grid.ReadOnly = true;
             gridReadOnly = true;
         }
@@ -3443,7 +3443,7 @@ namespace newMRP
                 {
                     rect.Y += 3;
                     rect.X += 5;
-                    e.Graphics.DrawImage(ImageResources.GetBitmap043(), rect.Location);
+                    e.Graphics.DrawImage(ImageResources.GetRegistrationC(), rect.Location);
                 }
             }
 
@@ -3454,7 +3454,7 @@ namespace newMRP
                 {
                     rect.Y += 3;
                     rect.X += 5;
-                    e.Graphics.DrawImage(ImageResources.GetBitmap043(), rect.Location);
+                    e.Graphics.DrawImage(ImageResources.GetRegistrationC(), rect.Location);
                 }
             }
         }
@@ -4130,7 +4130,7 @@ namespace newMRP
                     else if (col == 9 && string.Concat(view[row][col]) != string.Empty)
                     {
                         target.Rows[row].Cells[col] = new DataGridViewImageCell();
-                        target.Rows[row].Cells[col].Value = ImageResources.GetBitmap082();
+                        target.Rows[row].Cells[col].Value = ImageResources.GetCameno();
                     }
                     else if (col == 18 || col == 20 || col == 25)
                     {
