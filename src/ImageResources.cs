@@ -38,679 +38,566 @@ internal sealed class ImageResources
 
 	internal static Bitmap GetAddmate()
 	{
-		object @object = GetResourceManager().GetObject("addmate", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("addmate", resourceCulture);
 	}
 
 	internal static Bitmap GetArrowOff()
 	{
-		object @object = GetResourceManager().GetObject("arrow_off", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("arrow_off", resourceCulture);
 	}
 
 	internal static Bitmap GetArrowOn()
 	{
-		object @object = GetResourceManager().GetObject("arrow_on", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("arrow_on", resourceCulture);
 	}
 
 	internal static Bitmap GetArrowUp()
 	{
-		object @object = GetResourceManager().GetObject("arrow_up", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("arrow_up", resourceCulture);
 	}
 
 	internal static Bitmap GetArrow()
 	{
-		object @object = GetResourceManager().GetObject("arrow", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("arrow", resourceCulture);
 	}
 
 	internal static Bitmap GetAswThree()
 	{
-		object @object = GetResourceManager().GetObject("aswThree", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("aswThree", resourceCulture);
 	}
 
 	internal static Bitmap GetAswUpdate()
 	{
-		object @object = GetResourceManager().GetObject("AswUpdate", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("AswUpdate", resourceCulture);
 	}
 
 	internal static Bitmap GetCabinetsA()
 	{
-		object @object = GetResourceManager().GetObject("CabinetsA", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("CabinetsA", resourceCulture);
 	}
 
 	internal static Bitmap GetCabinetsB()
 	{
-		object @object = GetResourceManager().GetObject("CabinetsB", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("CabinetsB", resourceCulture);
 	}
 
 	internal static Bitmap GetChartC()
 	{
-		object @object = GetResourceManager().GetObject("ChartC", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("ChartC", resourceCulture);
 	}
 
 	internal static Bitmap GetChartIndicatorBeige()
 	{
-		object @object = GetResourceManager().GetObject("ChartIndicator_Beige", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("ChartIndicator_Beige", resourceCulture);
 	}
 
 	internal static Bitmap GetChartS()
 	{
-		object @object = GetResourceManager().GetObject("ChartS", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("ChartS", resourceCulture);
 	}
 
 	internal static Bitmap GetChartsIndicatorBlue()
 	{
-		object @object = GetResourceManager().GetObject("ChartsIndicator_Blue", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("ChartsIndicator_Blue", resourceCulture);
 	}
 
 	internal static Bitmap GetChartSimA()
 	{
-		object @object = GetResourceManager().GetObject("ChartSimA", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("ChartSimA", resourceCulture);
 	}
 
 	internal static Bitmap GetCompanySimple()
 	{
-		object @object = GetResourceManager().GetObject("CompanySimple", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("CompanySimple", resourceCulture);
 	}
 
 	internal static Bitmap GetConnection()
 	{
-		object @object = GetResourceManager().GetObject("Connection", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Connection", resourceCulture);
 	}
 
 	internal static Bitmap GetCreditCardVisa()
 	{
-		object @object = GetResourceManager().GetObject("CreditCard_Visa", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("CreditCard_Visa", resourceCulture);
 	}
 
 	internal static Bitmap GetEditA()
 	{
-		object @object = GetResourceManager().GetObject("EditA", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("EditA", resourceCulture);
 	}
 
 	internal static Bitmap GetEditB()
 	{
-		object @object = GetResourceManager().GetObject("EditB", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("EditB", resourceCulture);
 	}
 
 	internal static Bitmap GetEditC()
 	{
-		object @object = GetResourceManager().GetObject("EditC", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("EditC", resourceCulture);
 	}
 
 	internal static Bitmap GetExcelReportBeige()
 	{
-		object @object = GetResourceManager().GetObject("ExcelReport_Beige", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("ExcelReport_Beige", resourceCulture);
 	}
 
 	internal static Bitmap GetHuman()
 	{
-		object @object = GetResourceManager().GetObject("Human", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Human", resourceCulture);
 	}
 
 	internal static Bitmap GetHumanDetails()
 	{
-		object @object = GetResourceManager().GetObject("HumanDetails", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("HumanDetails", resourceCulture);
 	}
 
 	internal static Bitmap GetHumanSettings()
 	{
-		object @object = GetResourceManager().GetObject("HumanSettings", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("HumanSettings", resourceCulture);
 	}
 
 	internal static Bitmap GetHumanSimple()
 	{
-		object @object = GetResourceManager().GetObject("HumanSimple", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("HumanSimple", resourceCulture);
 	}
 
 	internal static Bitmap GetNote()
 	{
-		object @object = GetResourceManager().GetObject("Note", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Note", resourceCulture);
 	}
 
 	internal static Bitmap GetPictureA()
 	{
-		object @object = GetResourceManager().GetObject("PictureA", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("PictureA", resourceCulture);
 	}
 
 	internal static Bitmap GetPictureAAA()
 	{
-		object @object = GetResourceManager().GetObject("PictureAAA", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("PictureAAA", resourceCulture);
 	}
 
 	internal static Bitmap GetPictureB()
 	{
-		object @object = GetResourceManager().GetObject("PictureB", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("PictureB", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownOff()
 	{
-		object @object = GetResourceManager().GetObject("Pulldown_Off", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Pulldown_Off", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownScratch()
 	{
-		object @object = GetResourceManager().GetObject("Pulldown_Scratch", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Pulldown_Scratch", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownStyle()
 	{
-		object @object = GetResourceManager().GetObject("Pulldown_Style", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Pulldown_Style", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownTouch()
 	{
-		object @object = GetResourceManager().GetObject("Pulldown_Touch", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Pulldown_Touch", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldown()
 	{
-		object @object = GetResourceManager().GetObject("Pulldown", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Pulldown", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownA()
 	{
-		object @object = GetResourceManager().GetObject("PulldownA", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("PulldownA", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownB()
 	{
-		object @object = GetResourceManager().GetObject("PulldownB", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("PulldownB", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownC()
 	{
-		object @object = GetResourceManager().GetObject("PulldownC", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("PulldownC", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownD()
 	{
-		object @object = GetResourceManager().GetObject("PulldownD", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("PulldownD", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownE()
 	{
-		object @object = GetResourceManager().GetObject("PulldownE", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("PulldownE", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownF()
 	{
-		object @object = GetResourceManager().GetObject("PulldownF", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("PulldownF", resourceCulture);
 	}
 
 	internal static Bitmap GetRegistrationB()
 	{
-		object @object = GetResourceManager().GetObject("RegistrationB", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("RegistrationB", resourceCulture);
 	}
 
 	internal static Bitmap GetRegistrationCross()
 	{
-		object @object = GetResourceManager().GetObject("Registration_Cross", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Registration_Cross", resourceCulture);
 	}
 
 	internal static Bitmap GetRegistrationC()
 	{
-		object @object = GetResourceManager().GetObject("RegistrationC", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("RegistrationC", resourceCulture);
 	}
 
 	internal static Bitmap GetRegistrationD()
 	{
-		object @object = GetResourceManager().GetObject("RegistrationD", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("RegistrationD", resourceCulture);
 	}
 
 	internal static Bitmap GetRegistrationE()
 	{
-		object @object = GetResourceManager().GetObject("RegistrationE", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("RegistrationE", resourceCulture);
 	}
 
 	internal static Bitmap GetRegistrationA()
 	{
-		object @object = GetResourceManager().GetObject("RegistrationA", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("RegistrationA", resourceCulture);
 	}
 
 	internal static Bitmap GetReshelve()
 	{
-		object @object = GetResourceManager().GetObject("Reshelve", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Reshelve", resourceCulture);
 	}
 
 	internal static Bitmap GetScale()
 	{
-		object @object = GetResourceManager().GetObject("Scale", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Scale", resourceCulture);
 	}
 
 	internal static Bitmap GetSearch()
 	{
-		object @object = GetResourceManager().GetObject("Search", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Search", resourceCulture);
 	}
 
 	internal static Bitmap GetServerA()
 	{
-		object @object = GetResourceManager().GetObject("ServerA", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("ServerA", resourceCulture);
 	}
 
 	internal static Bitmap GetServerB()
 	{
-		object @object = GetResourceManager().GetObject("ServerB", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("ServerB", resourceCulture);
 	}
 
 	internal static Bitmap GetSetting()
 	{
-		object @object = GetResourceManager().GetObject("Setting", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Setting", resourceCulture);
 	}
 
 	internal static Bitmap GetShoppingCart()
 	{
-		object @object = GetResourceManager().GetObject("ShoppingCart", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("ShoppingCart", resourceCulture);
 	}
 
 	internal static Bitmap GetStarOff()
 	{
-		object @object = GetResourceManager().GetObject("Star_Off", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Star_Off", resourceCulture);
 	}
 
 	internal static Bitmap GetStarOn()
 	{
-		object @object = GetResourceManager().GetObject("Star_On", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Star_On", resourceCulture);
 	}
 
 	internal static Bitmap GetStar()
 	{
-		object @object = GetResourceManager().GetObject("Star", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Star", resourceCulture);
 	}
 
 	internal static Bitmap GetVehicle()
 	{
-		object @object = GetResourceManager().GetObject("vehicle", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("vehicle", resourceCulture);
 	}
 
 	internal static Bitmap GetVoice()
 	{
-		object @object = GetResourceManager().GetObject("Voice", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Voice", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownRecycleBin()
 	{
-		object @object = GetResourceManager().GetObject("pulldown_RecycleBin", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("pulldown_RecycleBin", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownRecycleBin2()
 	{
-		object @object = GetResourceManager().GetObject("pulldown_RecycleBin2", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("pulldown_RecycleBin2", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownReport3()
 	{
-		object @object = GetResourceManager().GetObject("pulldown_Report3", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("pulldown_Report3", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownSun()
 	{
-		object @object = GetResourceManager().GetObject("Pulldown_Sun", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Pulldown_Sun", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownTouch2()
 	{
-		object @object = GetResourceManager().GetObject("Pulldown_Touch2", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("Pulldown_Touch2", resourceCulture);
 	}
 
 	internal static Bitmap GetPulldownTouch3()
 	{
-		object @object = GetResourceManager().GetObject("pulldown_Touch3", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("pulldown_Touch3", resourceCulture);
 	}
 
 	internal static Bitmap GetRegistrationB2()
 	{
-		object @object = GetResourceManager().GetObject("RegistrationB2", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("RegistrationB2", resourceCulture);
 	}
 
 	internal static Bitmap GetFont()
 	{
-		object @object = GetResourceManager().GetObject("font", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("font", resourceCulture);
 	}
 
 	internal static Bitmap GetContt()
 	{
-		object @object = GetResourceManager().GetObject("contt", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("contt", resourceCulture);
 	}
 
 	internal static Bitmap GetExit()
 	{
-		object @object = GetResourceManager().GetObject("exit", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("exit", resourceCulture);
 	}
 
 	internal static Bitmap GetExiting()
 	{
-		object @object = GetResourceManager().GetObject("exiting", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("exiting", resourceCulture);
 	}
 
 	internal static Bitmap GetMenu()
 	{
-		object @object = GetResourceManager().GetObject("menu", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("menu", resourceCulture);
 	}
 
 	internal static Bitmap GetHome()
 	{
-		object @object = GetResourceManager().GetObject("home", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("home", resourceCulture);
 	}
 
 	internal static Bitmap GetBackOn()
 	{
-		object @object = GetResourceManager().GetObject("back_on", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("back_on", resourceCulture);
 	}
 
 	internal static Bitmap GetMoveright()
 	{
-		object @object = GetResourceManager().GetObject("moveright", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("moveright", resourceCulture);
 	}
 
 	internal static Bitmap GetMoveldown()
 	{
-		object @object = GetResourceManager().GetObject("moveldown", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("moveldown", resourceCulture);
 	}
 
 	internal static Bitmap GetMoveleft()
 	{
-		object @object = GetResourceManager().GetObject("moveleft", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("moveleft", resourceCulture);
 	}
 
 	internal static Bitmap GetMoveup()
 	{
-		object @object = GetResourceManager().GetObject("moveup", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("moveup", resourceCulture);
 	}
 
 	internal static Bitmap GetUpdate()
 	{
-		object @object = GetResourceManager().GetObject("update", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("update", resourceCulture);
 	}
 
 	internal static Bitmap GetSave()
 	{
-		object @object = GetResourceManager().GetObject("save", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("save", resourceCulture);
 	}
 
 	internal static Bitmap GetAdd()
 	{
-		object @object = GetResourceManager().GetObject("add", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("add", resourceCulture);
 	}
 
 	internal static Bitmap GetDel()
 	{
-		object @object = GetResourceManager().GetObject("del", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("del", resourceCulture);
 	}
 
 	internal static Bitmap GetUpd()
 	{
-		object @object = GetResourceManager().GetObject("upd", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("upd", resourceCulture);
 	}
 
 	internal static Bitmap GetCameno()
 	{
-		object @object = GetResourceManager().GetObject("cameno", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("cameno", resourceCulture);
 	}
 
 	internal static Bitmap GetCar()
 	{
-		object @object = GetResourceManager().GetObject("car", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("car", resourceCulture);
 	}
 
 	internal static Bitmap GetHouse()
 	{
-		object @object = GetResourceManager().GetObject("house", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("house", resourceCulture);
 	}
 
 	internal static Bitmap GetTumbler()
 	{
-		object @object = GetResourceManager().GetObject("tumbler", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("tumbler", resourceCulture);
 	}
 
 	internal static Bitmap GetPrinter()
 	{
-		object @object = GetResourceManager().GetObject("printer", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("printer", resourceCulture);
 	}
 
 	internal static Bitmap GetUp()
 	{
-		object @object = GetResourceManager().GetObject("up", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("up", resourceCulture);
 	}
 
 	internal static Bitmap GetDown()
 	{
-		object @object = GetResourceManager().GetObject("down", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("down", resourceCulture);
 	}
 
 	internal static Bitmap GetWrench()
 	{
-		object @object = GetResourceManager().GetObject("wrench", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("wrench", resourceCulture);
 	}
 
 	internal static Bitmap GetBookmarks()
 	{
-		object @object = GetResourceManager().GetObject("bookmarks", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("bookmarks", resourceCulture);
 	}
 
 	internal static Bitmap GetAdd32()
 	{
-		object @object = GetResourceManager().GetObject("add_32", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("add_32", resourceCulture);
 	}
 
 	internal static Bitmap GetUpdate32()
 	{
-		object @object = GetResourceManager().GetObject("update_32", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("update_32", resourceCulture);
 	}
 
 	internal static Bitmap GetDel32()
 	{
-		object @object = GetResourceManager().GetObject("del_32", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("del_32", resourceCulture);
 	}
 
 	internal static Bitmap GetPrinter32()
 	{
-		object @object = GetResourceManager().GetObject("printer_32", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("printer_32", resourceCulture);
 	}
 
 	internal static Bitmap GetArrow01()
 	{
-		object @object = GetResourceManager().GetObject("arrow01", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("arrow01", resourceCulture);
 	}
 
 	internal static Bitmap GetSpin01()
 	{
-		object @object = GetResourceManager().GetObject("spin01", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("spin01", resourceCulture);
 	}
 
 	internal static Bitmap GetFaq()
 	{
-		object @object = GetResourceManager().GetObject("faq", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("faq", resourceCulture);
 	}
 
 	internal static Bitmap GetDvd()
 	{
-		object @object = GetResourceManager().GetObject("dvd", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("dvd", resourceCulture);
 	}
 
 	internal static Bitmap GetAddA()
 	{
-		object @object = GetResourceManager().GetObject("add_a", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("add_a", resourceCulture);
 	}
 
 	internal static Bitmap GetUpdateA()
 	{
-		object @object = GetResourceManager().GetObject("update_a", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("update_a", resourceCulture);
 	}
 
 	internal static Bitmap GetDelA()
 	{
-		object @object = GetResourceManager().GetObject("del_a", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("del_a", resourceCulture);
 	}
 
 	internal static Bitmap GetCopyA()
 	{
-		object @object = GetResourceManager().GetObject("copy_a", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("copy_a", resourceCulture);
 	}
 
 	internal static Bitmap GetPrinterA()
 	{
-		object @object = GetResourceManager().GetObject("printer_a", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("printer_a", resourceCulture);
 	}
 
 	internal static Bitmap GetArrow01A()
 	{
-		object @object = GetResourceManager().GetObject("arrow01_a", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("arrow01_a", resourceCulture);
 	}
 
 	internal static Bitmap GetSpin01A()
 	{
-		object @object = GetResourceManager().GetObject("spin01_a", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("spin01_a", resourceCulture);
 	}
 
 	internal static Bitmap GetFaqA()
 	{
-		object @object = GetResourceManager().GetObject("faq_a", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("faq_a", resourceCulture);
 	}
 
 	internal static Bitmap GetDvdA()
 	{
-		object @object = GetResourceManager().GetObject("dvd_a", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("dvd_a", resourceCulture);
 	}
 
 	internal static Bitmap GetBook()
 	{
-		object @object = GetResourceManager().GetObject("book", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("book", resourceCulture);
 	}
 
 	internal static Bitmap GetFitting99()
 	{
-		object @object = GetResourceManager().GetObject("fitting_99", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("fitting_99", resourceCulture);
 	}
 
 	internal static Bitmap GetMsExcel()
 	{
-		object @object = GetResourceManager().GetObject("ms_excel", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("ms_excel", resourceCulture);
 	}
 
 	internal static Bitmap GetMsWord()
 	{
-		object @object = GetResourceManager().GetObject("ms_word", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("ms_word", resourceCulture);
 	}
 
 	internal static Bitmap GetAlcxml()
 	{
-		object @object = GetResourceManager().GetObject("alcxml", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("alcxml", resourceCulture);
 	}
 
 	internal static Bitmap GetDesktop()
 	{
-		object @object = GetResourceManager().GetObject("desktop", resourceCulture);
-		return (Bitmap)@object;
+		return (Bitmap)GetResourceManager().GetObject("desktop", resourceCulture);
 	}
 }
