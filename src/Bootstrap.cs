@@ -9,7 +9,7 @@ public struct Range
 }
 
 /// <summary>
-/// In a default Profile every string is null and every dimension and Weight is zero, so readers
+/// In a default Profile every string is null and every series start is zero, so readers
 /// must handle unset fields.
 /// </summary>
 public struct Profile
@@ -23,10 +23,10 @@ public struct Profile
     public string Country;
     public string Phone;
     public string Email;
-    public int Width;
-    public int Height;
-    public int Depth;
-    public int Weight;
+    public int SecondSeriesStart;
+    public int ThirdSeriesStart;
+    public int FourthSeriesStart;
+    public int MainSeriesStart;
     public string Notes;
     public string Reference;
 }

@@ -1274,9 +1274,9 @@ public sealed class CacheSettingsPanel : UserControl
         int mainNumber = AppHelpers.NextMainSeriesNumber();
         // The number shown is the larger of the next number from the sequence and the value stored
         // in the profile.
-        if (profile.Weight > mainNumber)
+        if (profile.MainSeriesStart > mainNumber)
         {
-            mainNumber = profile.Weight;
+            mainNumber = profile.MainSeriesStart;
         }
 
         mainSeriesCheckBox.Checked = true;
@@ -1285,17 +1285,17 @@ public sealed class CacheSettingsPanel : UserControl
         mainNumberLabel.Visible = true;
         // A positive profile value turns a series on. That raises its CheckedChanged handler,
         // which fills the number box.
-        if (profile.Width > 0)
+        if (profile.SecondSeriesStart > 0)
         {
             secondSeriesCheckBox.Checked = true;
         }
 
-        if (profile.Height > 0)
+        if (profile.ThirdSeriesStart > 0)
         {
             thirdSeriesCheckBox.Checked = true;
         }
 
-        if (profile.Depth > 0)
+        if (profile.FourthSeriesStart > 0)
         {
             fourthSeriesCheckBox.Checked = true;
         }
@@ -1373,9 +1373,9 @@ public sealed class CacheSettingsPanel : UserControl
         {
             AppHelpers.SetWaitCursor(true);
             int next = AppHelpers.NextOrderNumber();
-            if (profile.Width > next)
+            if (profile.SecondSeriesStart > next)
             {
-                next = profile.Width;
+                next = profile.SecondSeriesStart;
             }
 
             secondNumberTextBox.Text = next.ToString().PadLeft(4, '0');
@@ -1395,9 +1395,9 @@ public sealed class CacheSettingsPanel : UserControl
         {
             AppHelpers.SetWaitCursor(true);
             int next = AppHelpers.NextThirdSeriesNumber();
-            if (profile.Height > next)
+            if (profile.ThirdSeriesStart > next)
             {
-                next = profile.Height;
+                next = profile.ThirdSeriesStart;
             }
 
             thirdNumberTextBox.Text = next.ToString().PadLeft(4, '0');
@@ -1416,9 +1416,9 @@ public sealed class CacheSettingsPanel : UserControl
         {
             AppHelpers.SetWaitCursor(true);
             int next = AppHelpers.GetNextPlanNumber();
-            if (profile.Depth > next)
+            if (profile.FourthSeriesStart > next)
             {
-                next = profile.Depth;
+                next = profile.FourthSeriesStart;
             }
 
             fourthNumberTextBox.Text = next.ToString().PadLeft(4, '0');

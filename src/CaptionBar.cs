@@ -76,9 +76,9 @@ public sealed partial class CaptionBar : System.Windows.Forms.UserControl {
             string targetName;
             if ((targetName = TargetControl.Name) != null) {
                 // The name-to-index table is built once, on the first activation, and shared
-                // through LookupTables.Ids by every caption bar. Each target name must be a
+                // through LookupTables.CaptionTargetIndexes by every caption bar. Each target name must be a
                 // distinct key, because Add throws on a duplicate.
-                if (LookupTables.Ids == null) {
+                if (LookupTables.CaptionTargetIndexes == null) {
                     System.Collections.Generic.Dictionary<string, int> ids = new System.Collections.Generic.Dictionary<string, int>(15);
                     ids.Add(StringDecoder.LookupString(-1692022883), 0);
                     ids.Add(StringDecoder.LookupString(-1692068857), 1);
@@ -95,13 +95,13 @@ public sealed partial class CaptionBar : System.Windows.Forms.UserControl {
                     ids.Add(StringDecoder.LookupString(-1692012606), 12);
                     ids.Add(StringDecoder.LookupString(-1692008516), 13);
                     ids.Add(StringDecoder.LookupString(-1692010374), 14);
-                    LookupTables.Ids = ids;
+                    LookupTables.CaptionTargetIndexes = ids;
                 }
                 int targetIndex;
                 // A target whose name is in the table is brought forward by its own activation
                 // method and returns early. Any other name, or a null name, falls through to a
                 // plain BringToFront.
-                if (LookupTables.Ids.TryGetValue(targetName, out targetIndex)) {
+                if (LookupTables.CaptionTargetIndexes.TryGetValue(targetName, out targetIndex)) {
                     // Each index must match the type the cast expects, or the cast throws
                     // InvalidCastException when the screen is activated.
                     switch (targetIndex) {

@@ -332,8 +332,8 @@ public sealed partial class DisplayPanel : UserControl
 	private bool LoadFirstRecordState()
 	{
 		Profile profile = AppHelpers.GetProfile(0);
-		StateHolder.IsEnabled = (profile.Depth > 0);
-		StateHolder.Level = profile.Depth;
+		StateHolder.IsEnabled = (profile.FourthSeriesStart > 0);
+		StateHolder.Level = profile.FourthSeriesStart;
 		return StateHolder.IsEnabled;
 	}
 
@@ -640,13 +640,13 @@ public sealed partial class DisplayPanel : UserControl
 		if (this.GetMode() == 1)
 		{
 			Profile profile = AppHelpers.GetProfile(0);
-			this.minRecordNumber = profile.Weight;
+			this.minRecordNumber = profile.MainSeriesStart;
 			this.codeBox.ReadOnly = false;
 		}
 		else if (this.GetMode() == 8)
 		{
 			Profile profile2 = AppHelpers.GetProfile(0);
-			this.minRecordNumber = profile2.Weight;
+			this.minRecordNumber = profile2.MainSeriesStart;
 			this.codeBox.ReadOnly = AppHelpers.MainSeriesNumberFromRecords;
 		}
 		else

@@ -509,8 +509,8 @@ public sealed class OrderLinesControl : UserControl
 	private bool CheckPlanMode()
 	{
 		Profile profile = AppHelpers.GetProfile(0);
-		SessionState.IsLocked = profile.Depth > 0;
-		SessionState.MaxQuantity = profile.Depth;
+		SessionState.IsLocked = profile.FourthSeriesStart > 0;
+		SessionState.MaxQuantity = profile.FourthSeriesStart;
 		if (SessionState.IsLocked)
 		{
 			partNumberBox.Text = "(แผน)";

@@ -398,8 +398,8 @@ public sealed class RecordEditor : UserControl
     private bool LoadProfile()
     {
         Profile profile = AppHelpers.GetProfile(0);
-        this.autoNumber = profile.Width > 0;
-        this.minimumNumber = profile.Width;
+        this.autoNumber = profile.SecondSeriesStart > 0;
+        this.minimumNumber = profile.SecondSeriesStart;
         return this.autoNumber;
     }
 

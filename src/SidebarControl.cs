@@ -363,8 +363,8 @@ public sealed class SidebarControl : UserControl
 		{
 			// The keys are the Names of menuButton1 to menuButton7 and the values are their
 			// 0-based positions. The table is built once and kept in the static
-			// LookupTables.Sizes.
-			if (LookupTables.Sizes == null)
+			// LookupTables.MenuButtonIndexes.
+			if (LookupTables.MenuButtonIndexes == null)
 			{
 				Dictionary<string, int> dictionary = new Dictionary<string, int>(7);
 				dictionary.Add(StringDecoder.LookupString(-1691917871), 0);
@@ -374,10 +374,10 @@ public sealed class SidebarControl : UserControl
 				dictionary.Add(StringDecoder.LookupString(-1691917911), 4);
 				dictionary.Add(StringDecoder.LookupString(-1691917896), 5);
 				dictionary.Add(StringDecoder.LookupString(-1691916726), 6);
-				LookupTables.Sizes = dictionary;
+				LookupTables.MenuButtonIndexes = dictionary;
 			}
 			// Unknown or empty names fall through to the default layout.
-			if (!LookupTables.Sizes.TryGetValue(text, out value))
+			if (!LookupTables.MenuButtonIndexes.TryGetValue(text, out value))
 			{
 				value = -1;
 			}
@@ -956,7 +956,7 @@ public sealed class SidebarControl : UserControl
 		int num2 = 0;
 		int num3 = (panel1Button2.Top - panel1Button1.Top) * 2;
 		Panel panel = new Panel();
-		if (selectedButtonName != null && LookupTables.Weights == null)
+		if (selectedButtonName != null && LookupTables.ScrollPanelIndexes == null)
 		{
 			Dictionary<string, int> dictionary = new Dictionary<string, int>(7);
 			dictionary.Add(StringDecoder.LookupString(-1691917871), 0);
@@ -966,13 +966,13 @@ public sealed class SidebarControl : UserControl
 			dictionary.Add(StringDecoder.LookupString(-1691917911), 4);
 			dictionary.Add(StringDecoder.LookupString(-1691917896), 5);
 			dictionary.Add(StringDecoder.LookupString(-1691916726), 6);
-			LookupTables.Weights = dictionary;
+			LookupTables.ScrollPanelIndexes = dictionary;
 		}
 		string text;
 		int value;
 		// With no selection, or a name missing from the table, menuPanel8 is the panel that gets
 		// scrolled.
-		if ((text = selectedButtonName) != null && LookupTables.Weights.TryGetValue(text, out value))
+		if ((text = selectedButtonName) != null && LookupTables.ScrollPanelIndexes.TryGetValue(text, out value))
 		{
 			switch (value)
 			{
