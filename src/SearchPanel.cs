@@ -474,11 +474,6 @@ public sealed class SearchPanel : UserControl
       k++;
     }
     }
-    catch
-    {
-      AppHelpers.SetWaitCursor(false);
-      throw;
-    }
     finally
     {
       if (reader != null)

@@ -159,8 +159,7 @@ namespace newMRP
         {
             if (disposing)
             {
-                if (threadRelay != null)
-                    Application.ThreadException -= new System.Threading.ThreadExceptionEventHandler(threadRelay.OnThreadException);
+                Application.ThreadException -= new System.Threading.ThreadExceptionEventHandler(threadRelay.OnThreadException);
                 if (components != null)
                     components.Dispose();
             }
