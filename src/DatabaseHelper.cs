@@ -102,11 +102,11 @@ public static class DatabaseHelper
             if (connectionString != string.Empty)
             {
                 connection.ConnectionString = connectionString;
-                // From the second attempt on, ";ODBC" is appended once for SQL Server (MySQL rejects it);
+                // From the second attempt on, ";Application Name=ODBC" is appended once for SQL Server (MySQL rejects it);
                 // the IndexOf check stops it being added again on the third attempt.
                 if (attempt > 1 && Provider == DatabaseKind.SqlServer && connection.ConnectionString.ToUpper().IndexOf("ODBC") < 0) //- V5.0.98 e > 1 OK
                 {
-                    connection.ConnectionString += ";ODBC"; //- V5.0.010 Added Application Name in SQLSERVER CONNECTION, Use ODBC driver to avoid use DB_ID function in SQL SERVER --- V5.0.0015
+                    connection.ConnectionString += ";Application Name=ODBC"; //- V5.0.010 Added Application Name in SQLSERVER CONNECTION, Use ODBC driver to avoid use DB_ID function in SQL SERVER --- V5.0.0015
                 }
             }
 

@@ -177,7 +177,7 @@ public sealed partial class DisplayPanel : UserControl
 				ordered = AppHelpers.ParseNumber(string.Concat(this.itemsGrid[11, row].Value));
 				received = AppHelpers.ParseNumber(string.Concat(this.itemsGrid[12, row].Value));
 				delivered = AppHelpers.ParseNumber(string.Concat(this.itemsGrid[13, row].Value));
-				pending = ordered - (received + delivered);
+				pending = System.Math.Round(ordered - (received + delivered), 5);
 				if (pending < 0.0)
 				{
 					pending = 0.0;

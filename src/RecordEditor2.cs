@@ -715,7 +715,7 @@ public  sealed class RecordEditor2 : UserControl
         activationTextBox.ReadOnly = value;
         stockCodeTextBox.ReadOnly = value;
         marginTextBox.ReadOnly = value;
-        manufacturerCodeComboBox.Enabled = value;
+        manufacturerCodeComboBox.Enabled = !value;
         incomingDistanceTextBox.ReadOnly = value;
         yknTextBox.ReadOnly = value;
         kmTextBox.ReadOnly = value;

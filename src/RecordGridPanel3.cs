@@ -1134,6 +1134,7 @@ public sealed class RecordGridPanel3 : System.Windows.Forms.UserControl
 			}
 			
 			if (filterCombo.Items.Count > 1) {
+				filterCombo.Visible = true;
 				filterCombo.DroppedDown = true;
 			}
 		}

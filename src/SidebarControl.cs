@@ -1163,7 +1163,7 @@ public sealed class SidebarControl : UserControl
 
 	private void panel8Button4_Click(object a, EventArgs e)
 	{
-		if (AppHelpers.UserPermissions.SettingsLevel < 0)
+		if (AppHelpers.UserPermissions.SettingsLevel == 0)
 		{
 			AppHelpers.ShowAccessDenied(panel8Button4.Parent, 2, panel8Button4.Location);
 		}
@@ -2143,7 +2143,7 @@ public sealed class SidebarControl : UserControl
 		quickButton4.Size = new System.Drawing.Size(45, 44);
 		quickButton4.TabIndex = 16;
 		quickButton4.UseVisualStyleBackColor = true;
-		quickButton4.Click += new System.EventHandler(panel2Button2_Click);
+		quickButton4.Click += new System.EventHandler(panel1Button4_Click);
 		quickButton3.Image = ImageResources.GetCreditCardVisa();
 		quickButton3.Location = new System.Drawing.Point(32, 198);
 		quickButton3.Name = StringDecoder.LookupString(-1691935626);

@@ -66,6 +66,19 @@ public class JobsTests
     }
 
     [Fact]
+    public void FractionalDeliveriesThatCoverTheOrderMarkItDelivered()
+    {
+        Db.Execute("INSERT INTO _oca (oca_id, oca_observaciones) VALUES (904, '')");
+        Db.Execute("INSERT INTO _oc (oc_id, oc_EntPendiente) VALUES (9041, 0.8)");
+        // 0.1 received before and 0.7 now make the 0.8 ordered.
+        DisplayPanel panel = Receipt(904, new double[] { 9041, 801, 0.8, 0.1, 0.7, 1 });
+
+        Ui.AnsweringDialogs(() => Assert.True((bool)Ui.Call(panel, "SaveEntry")));
+
+        Assert.Equal("SI", Text("SELECT oc_entregada FROM _oc WHERE oc_id = 9041"));
+    }
+
+    [Fact]
     public void EditedReceiptRewritesItsOwnHeaderAndLinesOnly()
     {
         // Receipt 9203 is for purchase order 902; a receipt row whose id equals the PO id must stay as it is.
@@ -133,5 +146,29 @@ public class JobsTests
         // The list's SQL is hidden and fails here, after the filter has been reset.
         Assert.ThrowsAny<Exception>(() => Ui.Call(panel, "RefreshButton_Click", null, EventArgs.Empty));
         Assert.Equal(AppHelpers.CurrentLocationId, Ui.Field<int>(panel, "filterId"));
+    }
+
+    [Fact]
+    public void WorkOrderFilterButtonShowsTheLocationsToChooseFrom()
+    {
+        var names = AppHelpers.LocationNames;
+        AppHelpers.LocationNames = new System.Collections.Generic.List<string> { "A", "B" };
+        try
+        {
+            using (var host = new Form())
+            {
+                RecordGridPanel3 panel = new RecordGridPanel3(null, 13);
+                host.Controls.Add(panel);
+                Ui.AnsweringDialogs(() => host.Show());
+                Ui.Call(panel, "FilterButton_Click", null, EventArgs.Empty);
+                ComboBox filter = Ui.Field<ComboBox>(panel, "filterCombo");
+                Assert.Equal(2, filter.Items.Count);
+                Assert.True(filter.Visible);
+            }
+        }
+        finally
+        {
+            AppHelpers.LocationNames = names;
+        }
     }
 }

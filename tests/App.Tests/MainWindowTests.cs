@@ -95,6 +95,30 @@ public class MainWindowTests
     }
 
     [Fact]
+    public void SidebarButtonsOpenTheirOwnModuleAndRefuseBelowTheirLevel()
+    {
+        int level = AppHelpers.UserPermissions.SettingsLevel;
+        try
+        {
+            using (var form = NewMainWindow())
+            {
+                var sidebar = Ui.Field<SidebarControl>(form, "sidebar");
+                // The quick button with the first panel's fourth icon opens that button's item list.
+                Ui.AnsweringDialogs(() => Ui.Call(Ui.Field<Button>(sidebar, "quickButton4"), "OnClick", System.EventArgs.Empty));
+                Assert.Equal(2, Assert.IsType<newMRP.Items>(Assert.Single(form.CaptionBars).TargetControl).GridMode);
+
+                AppHelpers.UserPermissions.SettingsLevel = 0;
+                Ui.AnsweringDialogs(() => Ui.Call(sidebar, "panel8Button4_Click", null, System.EventArgs.Empty));
+                Assert.Single(form.CaptionBars);
+            }
+        }
+        finally
+        {
+            AppHelpers.UserPermissions.SettingsLevel = level;
+        }
+    }
+
+    [Fact]
     public void ASettingsScreenWithAChangeIsClosedOnlyOnYes()
     {
         using (var form = NewMainWindow())

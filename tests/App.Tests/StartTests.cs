@@ -21,6 +21,19 @@ public class StartTests
         Assert.Null(connection);
         Assert.True(watch.ElapsedMilliseconds >= 1000);
         Assert.NotEqual(string.Empty, DatabaseHelper.LastError);
+
+        // SQL Server's later tries change the connection string and must still end the same way.
+        DatabaseHelper.Provider = DatabaseKind.SqlServer;
+        DatabaseHelper.ConnectionString = "Server=127.0.0.1,1;Database=app;User Id=app;Password=app;Connect Timeout=1";
+        try
+        {
+            Assert.Null(DatabaseHelper.OpenWithRetry(DatabaseHelper.ConnectionString));
+            Assert.NotEqual(string.Empty, DatabaseHelper.LastError);
+        }
+        finally
+        {
+            Db.Use();
+        }
     }
 
     [Fact]

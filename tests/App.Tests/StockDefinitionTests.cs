@@ -63,6 +63,11 @@ public class StockDefinitionTests
         Save(editor);
 
         RecordEditor2 edited = Open(2, editor.recordId);
+        ComboBox manufacturer = Ui.Field<ComboBox>(edited, "manufacturerCodeComboBox");
+        edited.SetReadOnly(true);
+        Assert.False(manufacturer.Enabled);
+        edited.SetReadOnly(false);
+        Assert.True(manufacturer.Enabled);
         Ui.Field<Control>(edited, "kmTextBox").Text = "km2" + tag;
         Ui.Field<Control>(edited, "marginTextBox").Text = "20";
         Ui.Field<Control>(edited, "manufacturerCodeComboBox").Text = "XYZ";
