@@ -1414,6 +1414,7 @@ public sealed class CsvImportView : UserControl
             return;
         }
 
+        delim = StringDecoder.Lookup(-1692019370);
         if (fd.FilterIndex == 2)
         {
             delim = StringDecoder.Lookup(-1692022719);
@@ -1848,6 +1849,7 @@ public sealed class CsvImportView : UserControl
                 {
                     break;
                 }
+                Array.Resize(ref fields, Math.Max(fields.Length, cboItemID.Items.Count - 1));
                 dgvTextFile.RowCount++;
                 if (dgvTextFile.Columns[0].Visible)
                 {
@@ -2511,11 +2513,11 @@ public sealed class CsvImportView : UserControl
         if (linkId > 0)
         {
             updateSql = string.Empty;
-            if (cboSupplierItemCode.SelectedIndex > 0)
+            if ((isCustomer ? cboCustomerItemCode : cboSupplierItemCode).SelectedIndex > 0)
             {
                 updateSql = updateSql + StringDecoder.Lookup(-1691893013) + AppHelpers.EscapeSql(partnerItemCode) + StringDecoder.Lookup(-1692021648);
             }
-            if (cboSupplierPrice.SelectedIndex > 0)
+            if ((isCustomer ? cboCustomerPrice : cboSupplierPrice).SelectedIndex > 0)
             {
                 if (updateSql != string.Empty)
                 {
@@ -2527,7 +2529,7 @@ public sealed class CsvImportView : UserControl
                     rowImported.Add(itemId);
                 }
             }
-            if (cboSupplierMinQty.SelectedIndex > 0)
+            if ((isCustomer ? cboCustomerQty : cboSupplierMinQty).SelectedIndex > 0)
             {
                 if (updateSql != string.Empty)
                 {
@@ -2535,7 +2537,7 @@ public sealed class CsvImportView : UserControl
                 }
                 updateSql = updateSql + StringDecoder.Lookup(-1691893091) + AppHelpers.ToSqlNumber(minQty);
             }
-            if (cboSupplierNote.SelectedIndex > 0)
+            if (!isCustomer && cboSupplierNote.SelectedIndex > 0)
             {
                 if (updateSql != string.Empty)
                 {
@@ -2543,7 +2545,7 @@ public sealed class CsvImportView : UserControl
                 }
                 updateSql = updateSql + StringDecoder.Lookup(-1691893074) + AppHelpers.EscapeSql(note) + StringDecoder.Lookup(-1692021648);
             }
-            if (cboSupplierPackQty.SelectedIndex > 0)
+            if (!isCustomer && cboSupplierPackQty.SelectedIndex > 0)
             {
                 if (updateSql != string.Empty)
                 {

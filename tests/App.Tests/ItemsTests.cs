@@ -137,7 +137,7 @@ public class ItemsTests
         Db.Use();
         var view = new CsvImportView();
         Assert.ThrowsAny<System.Data.Common.DbException>(() => Ui.Call(view, "CsvImportView_Load", null, EventArgs.Empty));
-        File.WriteAllText(Path.GetTempPath() + StringDecoder.Lookup(-1692021978), "code\tname\tprice\nA-1\tBolt\t1.5\n\"B-2\"\tNut\t0.25\n");
+        File.WriteAllText(Path.GetTempPath() + StringDecoder.Lookup(-1692021978), "code\tname\tprice\nA-1\tBolt\t1.5\n\"B-2\"\tNut\t0.25\nC-3\tWasher\n");
         Ui.SetField(view, "delim", "\t");
         Ui.SetField(view, "tempFile", Path.GetTempPath() + StringDecoder.Lookup(-1692021978));
         foreach (ComboBox box in (ComboBox[])Ui.Call(view, "mappingBoxes"))
@@ -151,9 +151,30 @@ public class ItemsTests
         Ui.Field<CheckBox>(view, "chkHasHeader").Checked = true;
         Ui.Call(view, "importData", null, EventArgs.Empty);
         DataGridView grid = Ui.Field<DataGridView>(view, "dgvTextFile");
-        Assert.Equal(2, grid.RowCount);
+        // A row without the last mapped field is read with that field empty.
+        Assert.Equal(3, grid.RowCount);
         Assert.Equal(new object[] { "B-2", "Nut", "0.25" }, new object[] { grid[0, 1].Value, grid[2, 1].Value, grid[7, 1].Value });
+        Assert.Null(grid[7, 2].Value);
         Assert.False(grid.Columns[3].Visible);
         Assert.Equal(StringDecoder.Lookup(-1692044274), Ui.Field<Button>(view, "btnImport").Text);
+    }
+
+    [Fact]
+    public void ImportFileOpenedWithTheFirstFilterIsSplitOnItsDelimiter()
+    {
+        Db.Use();
+        var view = new CsvImportView();
+        Assert.ThrowsAny<System.Data.Common.DbException>(() => Ui.Call(view, "CsvImportView_Load", null, EventArgs.Empty));
+        // A tab file was opened before with the third filter.
+        Ui.SetField(view, "delim", "\t");
+        string path = Path.GetTempPath() + "items-first-filter.csv";
+        File.WriteAllText(path, "A-1" + StringDecoder.Lookup(-1692019370) + "Bolt\n");
+        Ui.AnsweringDialogs(() => Ui.Call(view, "openTextFile", null, EventArgs.Empty), dialog =>
+        {
+            object fileDialog = Ui.Field<object>(dialog, "owner");
+            Ui.Field<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
+            Ui.Field<Button>(fileDialog, "openSaveButton").PerformClick();
+        });
+        Assert.Equal(2, Ui.Field<DataGridView>(view, "dgvTextFile").ColumnCount);
     }
 }
