@@ -340,9 +340,10 @@ public sealed class RecordGridPanel : UserControl {
                     //コミット
                     command.Transaction.Commit();
                 }
-                catch {
+                catch (Exception ex) {
                     //エラーのときはロールバック
                     command.Transaction.Rollback();
+                    MessageBox.Show(ex.Message);
                 }
                 
                 DatabaseHelper.CloseConnection(connection);

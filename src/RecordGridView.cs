@@ -422,8 +422,9 @@ public sealed class RecordGridView : UserControl
 		int kanbanQty = 0;
 		i = 0;
 		// Rows are matched by the key in hidden column 2, and detail rows have none. An expanded
-		// slip is collapsed before it is reloaded, so that row i stays a header row.
-		for (i = 0; i < dataGrid.RowCount; i++) {
+		// slip is collapsed before it is reloaded, so that row i stays a header row. Rows are walked
+		// from the bottom, so a row that LoadRow takes off leaves the ones still to visit in place.
+		for (i = dataGrid.RowCount - 1; i >= 0; i--) {
 			kanbanQty = (int)AppHelpers.ParseNumber("" + dataGrid[2, i].Value);
 			if (toggleQueue.IndexOf(kanbanQty) > -1) {
 				if ("" + dataGrid[0, i].Value == "取消") {
@@ -490,10 +491,8 @@ public sealed class RecordGridView : UserControl
 			}
 			// In kind 8 a slip whose flag is no longer 1 is taken off the list instead of being
 			// refreshed.
-			if (ListKind == 8) {
-				if ((int)AppHelpers.ParseNumber("" + objDr["ikeiflg"]) != 1) {
-					dataGrid.Rows.RemoveAt(i2);
-				}
+			if (ListKind == 8 && (int)AppHelpers.ParseNumber("" + objDr["ikeiflg"]) != 1) {
+				dataGrid.Rows.RemoveAt(i2);
 			}
 			else {
 				dataGrid.Rows[i2].Cells[0] = new DataGridViewButtonCell();
@@ -1044,11 +1043,14 @@ public sealed class RecordGridView : UserControl
 		IDbCommand objCmd = DatabaseHelper.CreateCommand(objCn);
 
 		objCmd.CommandText = StringDecoder.LookupString(-1692076162) + korderno;
-		// Errors from the delete are ignored, so the follow-up call and the row removal still run.
+		// A failed delete is shown and the row stays in the grid.
 		try {
 			objCmd.ExecuteNonQuery();
 		}
-		catch {
+		catch (Exception ex) {
+			DatabaseHelper.CloseConnection(objCn);
+			MessageBox.Show(ex.Message);
+			return;
 		}
 
 		AppHelpers.AfterOrderDelete(objCmd, korderno);

@@ -139,6 +139,45 @@ public class JobsTests
     }
 
     [Fact]
+    public void TransferListRefreshesQueuedSlipsStillFlaggedAndTakesOffTheOthers()
+    {
+        Db.Execute("INSERT INTO piq.kanban (kanbanQty, prtqty, labelQty, inusr, ikeiflg) VALUES (8821, 0, 'L-21', 'cy', 1), (8822, 0, 'L-22', 'cy', 0), (8823, 0, 'L-23', 'cy', 0), (8824, 0, 'L-24', 'cy', 1)");
+        AppHelpers.MainButton = new Button();
+        RecordGridView view = new RecordGridView(8);
+        Form host = new Form();
+        host.Controls.Add(view);
+        Assert.ThrowsAny<Exception>(() => Ui.Call(view, "startTimer_Tick", null, EventArgs.Empty));
+        DataGridView grid = Ui.Field<DataGridView>(view, "dataGrid");
+        grid.Rows.Add(3);
+        for (int row = 0; row < 3; row++)
+        {
+            grid[2, row].Value = 8822 + row;
+            view.QueueToggle(8822 + row);
+        }
+        view.QueueAdd(8821);
+
+        view.FinishHost();
+
+        Assert.Equal(2, grid.RowCount);
+        Assert.Equal("8824 L-24,8821 L-21", grid[2, 0].Value + " " + grid[3, 0].Value + "," + grid[2, 1].Value + " " + grid[3, 1].Value);
+    }
+
+    [Fact]
+    public void AKanbanSlipWhoseDeleteFailsIsToldAndStaysListed()
+    {
+        RecordGridView view = new RecordGridView(2);
+        Assert.ThrowsAny<Exception>(() => Ui.Call(view, "startTimer_Tick", null, EventArgs.Empty));
+        DataGridView grid = Ui.Field<DataGridView>(view, "dataGrid");
+        grid.Rows.Add();
+        grid[2, 0].Value = 8831;
+        grid.CurrentCell = grid[3, 0];
+
+        // The delete's SQL is hidden, so the server refuses it here.
+        Assert.Single(Ui.AnsweringDialogs(() => Ui.Call(view, "RemoveRecord", 8831, string.Empty, false)));
+        Assert.Equal(1, grid.RowCount);
+    }
+
+    [Fact]
     public void WorkOrderRefreshGoesBackToTheDefaultLocation()
     {
         RecordGridPanel3 panel = new RecordGridPanel3(null, 13);
