@@ -116,16 +116,23 @@ public class JobsTests
         Assert.Equal(AppHelpers.FormatNumber(10.0, AppHelpers.NumberFormat), grid[15, 0].Value);
     }
 
-    [Fact]
-    public void KanbanListTakesNewSlipsWhenItsCaptionBarIsActivated()
+    // A kanban list of the given kind on a form, with the main button its host clicks.
+    private static RecordGridView KanbanList(int kind)
     {
-        Db.Execute("INSERT INTO piq.kanban (kanbanQty, prtqty, labelQty, prt_dt, inusr) VALUES (8801, 42, 'L-1', '2030-01-02', 'ann'), (8802, 0, 'L-2', '2030-01-03', 'bob')");
         AppHelpers.MainButton = new Button();
-        RecordGridView view = new RecordGridView(2);
+        RecordGridView view = new RecordGridView(kind);
         Form host = new Form();
         host.Controls.Add(view);
         // The first page's SQL is hidden and fails here; its columns are laid out before the query.
         Assert.ThrowsAny<Exception>(() => Ui.Call(view, "startTimer_Tick", null, EventArgs.Empty));
+        return view;
+    }
+
+    [Fact]
+    public void KanbanListTakesNewSlipsWhenItsCaptionBarIsActivated()
+    {
+        Db.Execute("INSERT INTO piq.kanban (kanbanQty, prtqty, labelQty, prt_dt, inusr) VALUES (8801, 42, 'L-1', '2030-01-02', 'ann'), (8802, 0, 'L-2', '2030-01-03', 'bob')");
+        RecordGridView view = KanbanList(2);
         view.QueueAdd(8801);
         view.QueueAdd(8802);
         CaptionBar bar = new CaptionBar();
@@ -142,11 +149,7 @@ public class JobsTests
     public void TransferListRefreshesQueuedSlipsStillFlaggedAndTakesOffTheOthers()
     {
         Db.Execute("INSERT INTO piq.kanban (kanbanQty, prtqty, labelQty, inusr, ikeiflg) VALUES (8821, 0, 'L-21', 'cy', 1), (8822, 0, 'L-22', 'cy', 0), (8823, 0, 'L-23', 'cy', 0), (8824, 0, 'L-24', 'cy', 1)");
-        AppHelpers.MainButton = new Button();
-        RecordGridView view = new RecordGridView(8);
-        Form host = new Form();
-        host.Controls.Add(view);
-        Assert.ThrowsAny<Exception>(() => Ui.Call(view, "startTimer_Tick", null, EventArgs.Empty));
+        RecordGridView view = KanbanList(8);
         DataGridView grid = Ui.Field<DataGridView>(view, "dataGrid");
         grid.Rows.Add(3);
         for (int row = 0; row < 3; row++)
@@ -165,8 +168,7 @@ public class JobsTests
     [Fact]
     public void AKanbanSlipWhoseDeleteFailsIsToldAndStaysListed()
     {
-        RecordGridView view = new RecordGridView(2);
-        Assert.ThrowsAny<Exception>(() => Ui.Call(view, "startTimer_Tick", null, EventArgs.Empty));
+        RecordGridView view = KanbanList(2);
         DataGridView grid = Ui.Field<DataGridView>(view, "dataGrid");
         grid.Rows.Add();
         grid[2, 0].Value = 8831;
