@@ -1065,7 +1065,7 @@ public sealed class RecordGridView : UserControl
 		}
 
 		// The two status updates and the history insert form one transaction. If any of them
-		// fails, all of them are rolled back.
+		// fails, all of them are rolled back and the error is shown.
 		objCmd.Transaction = objCn.BeginTransaction();
 
 		try {
@@ -1087,8 +1087,9 @@ public sealed class RecordGridView : UserControl
 
 			objCmd.Transaction.Commit();
 		}
-		catch {
+		catch (Exception ex) {
 			objCmd.Transaction.Rollback();
+			MessageBox.Show(ex.Message);
 		}
 
 		DatabaseHelper.CloseConnection(objCn);

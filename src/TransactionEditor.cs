@@ -629,9 +629,10 @@ public sealed class TransactionEditor : UserControl
 	// Choose On-Stock-Checked
 	void RadCheckedCheckedChanged(object sender, EventArgs e)
 	{
-		// The details stay disabled until BtnFromClick accepts two different locations.
+		// In move mode the details stay disabled until BtnFromClick accepts two different
+		// locations; leaving move mode enables them again.
 		panDetail.Visible = true;
-		panDetail.Enabled = false;
+		panDetail.Enabled = !radChecked.Checked;
 		if (radChecked.Checked == true)
 		{
 			panLocate.Left = radAdd.Left;

@@ -98,6 +98,16 @@ public class StockTests
     }
 
     [Fact]
+    public void LeavingMoveModeForAnotherModeLetsTheQuantityBeEntered()
+    {
+        var editor = Open(4202, true);
+        Assert.False(Ui.Field<Panel>(editor, "panDetail").Enabled);
+        Ui.Field<RadioButton>(editor, "radAdd").Checked = true;
+        Assert.False(Ui.Field<RadioButton>(editor, "radChecked").Checked);
+        Assert.True(Ui.Field<Panel>(editor, "panDetail").Enabled);
+    }
+
+    [Fact]
     public void QuantityBoxTakesDigitsAndOneDecimalSeparatorOnly()
     {
         var editor = Open(4301, false);
